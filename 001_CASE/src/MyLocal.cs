@@ -378,7 +378,7 @@ namespace CASE
             return invID;
         }
 
-        public static string GetNewInvoiceNo(string _ConStr, string _InvCode, string _InvoiceType, string _For)
+        public static string GetNewInvoiceNo(string _ConStr, string _InvCode, string _InvoiceType, string _For = "")
         {
             string InvNo = "0";
             string SQL = "";

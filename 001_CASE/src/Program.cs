@@ -1,3 +1,4 @@
+global using Security = Delved.security;
 using System;
 using System.Windows.Forms;
 using System.IO;

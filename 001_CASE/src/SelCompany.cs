@@ -76,7 +76,7 @@ namespace CASE
                             DataRow dr = aDT.NewRow();
                             dr["CompanyName"] = aCaption;
                             // The folder name relative to Data is used as the company alias.
-                            dr["Directory"] = dirs[i].Replace(aStartpath + @"\", "");
+                            dr["Directory"] = Path.GetFileName(dirs[i]);
                             dr["Path"] = dirs[i];
                             aDT.Rows.Add(dr);
                         }
@@ -336,7 +336,7 @@ namespace CASE
 
             // The connection strings are set from today's date first so that the tblCompany query
             // can run. They may be set again below once the company's financial year is known.
-            MyLocals.MyLocal.SetConnectionStrings(DateTime.Now);
+            MyLocal.SetConnectionStrings(DateTime.Now);
             try
             {
 
@@ -415,15 +415,15 @@ namespace CASE
                             if (aSDt.Year < aFYSD.Year)
                             {
                                 TELRIBEX.mvpCurrDate = aSDt.AddYears(1).AddDays(-1);
-                                MyLocals.MyLocal.setFinancilaYearDates();
-                                MyLocals.MyLocal.SetConnectionStrings(aSDt.AddYears(1).AddDays(-1));
+                                MyLocal.setFinancilaYearDates();
+                                MyLocal.SetConnectionStrings(aSDt.AddYears(1).AddDays(-1));
                             }
                             else
                                 if (aSDt.Year > aFYSD.Year)
                             {
                                 TELRIBEX.mvpCurrDate = aSDt;
-                                MyLocals.MyLocal.setFinancilaYearDates();
-                                MyLocals.MyLocal.SetConnectionStrings(aSDt);
+                                MyLocal.setFinancilaYearDates();
+                                MyLocal.SetConnectionStrings(aSDt);
                             }
                             aRetn = true;
                         }

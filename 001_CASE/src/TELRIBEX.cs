@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CASE.classes;
-using CASE.classes.dsTELRIBEXTableAdapters;
 
 /// <summary>
 /// Static members are session settings shared by all forms. The few instance fields need an TELRIBEX

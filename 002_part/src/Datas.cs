@@ -246,7 +246,7 @@ public class Datas
     /// <param name="_CompFldName">field name for comparison (used in NEXT/PREV)</param>
     /// <param name="_CompValue">value for comparison (used in NEXT/PREV)</param>
     /// <returns>datatable</returns>
-    public static DataTable GetDataTable(string _servertype, string _SelectStr, string _For, string _TableName, string _OrdFldName, string _ConStr,string _CompFldName,string _CompValue,string _Filter)
+    public static DataTable GetDataTable(string _servertype, string _SelectStr, string _For, string _TableName, string _OrdFldName, string _ConStr,string _CompFldName = "",string _CompValue = "",string _Filter = "")
     {
         IsDLLExpired();
         string _strSQL = "";
@@ -586,7 +586,7 @@ public class Datas
     /// <param name="_Type">A- Insert,M- Modify,D- Delete</param>
     /// <param name="_where">filter</param>
     /// <returns>success string</returns>
-    public static string ExecuteIM(string _servertype, string _TableName, ref DataTable _DT, string _connstr, string _Type, string _where)
+    public static string ExecuteIM(string _servertype, string _TableName, ref DataTable _DT, string _connstr, string _Type, string _where = "")
     {
         IsDLLExpired();
         string retval = "Error";
@@ -802,7 +802,7 @@ public class Datas
     /// <param name="_FldValue">field value</param>
     /// <param name="_FldType">field type</param>
     /// <returns></returns>
-    public static DataRow ReturnDataRow(DataTable _dt, string _FldName, string _FldValue, string _FldType)
+    public static DataRow ReturnDataRow(DataTable _dt, string _FldName, string _FldValue, string _FldType = "S")
     {
         DataRow dr;
         try

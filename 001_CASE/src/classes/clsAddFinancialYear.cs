@@ -33,8 +33,8 @@ namespace CASE.classes
 
             if (EnumFinYearFor == AddFinancialYear.NextYear)
             {
-                CASE.classes.MyLocal.RefreshAccounts(upgredeStatus);
-                CASE.classes.MyLocal.RefreshItems(upgredeStatus);
+                MyLocal.RefreshAccounts(upgredeStatus);
+                MyLocal.RefreshItems(upgredeStatus);
             }
 
             string strcon = "";
@@ -83,7 +83,7 @@ namespace CASE.classes
             TELRIBEX.ConnStrLOC = strcon;
             ExportTables(strXMLFILE);
             TELRIBEX.ConnStrLOC = strconnew;
-            if (CASE.classes.MyLocal.CreateNewFinancialYearDataBase(ref msg, strfinalyear))
+            if (MyLocal.CreateNewFinancialYearDataBase(ref msg, strfinalyear))
             {
                 // A newly created database takes the import without existence checks.
                 IMPORTINGMasters(strXMLFILE, false);
@@ -150,8 +150,8 @@ namespace CASE.classes
             // Accounts and items are refreshed against the target year even when the import did
             // not run.
             TELRIBEX.ConnStrLOC = strconnew; 
-            CASE.classes.MyLocal.RefreshAccounts(upgredeStatus);
-            CASE.classes.MyLocal.RefreshItems(upgredeStatus);
+            MyLocal.RefreshAccounts(upgredeStatus);
+            MyLocal.RefreshItems(upgredeStatus);
 
             TELRIBEX.ConnStrLOC = strTransferOldTELRIBEX;
         }

@@ -75,7 +75,7 @@ namespace CASE.classes
 
             // The left join keeps accounts without a detail row, and their detail columns then
             // read as empty strings.
-            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", TableName: "tblAccounts", "", TELRIBEX.ConnStrLOC);
+            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", "tblAccounts", "", TELRIBEX.ConnStrLOC);
 
             string Address = "";
             string AcctName = "";
@@ -216,7 +216,7 @@ namespace CASE.classes
 
             string Sql = "  Select ItemUnitName,ItemUnitAlias,ItemUnitQty from tblItemUnits";
 
-            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", TableName: "tblItemUnits", "", TELRIBEX.ConnStrLOC);
+            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", "tblItemUnits", "", TELRIBEX.ConnStrLOC);
 
             if (dT.Rows.Count > 0)
             {
@@ -248,7 +248,7 @@ namespace CASE.classes
 
             Sql = "Select ItemCatName from tblItemCat";
 
-            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", TableName: "tblItemCat", "", TELRIBEX.ConnStrLOC);
+            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", "tblItemCat", "", TELRIBEX.ConnStrLOC);
 
             if (dT.Rows.Count > 0)
             {
@@ -277,7 +277,7 @@ namespace CASE.classes
             // The ItemGroup and ItemUnit text is written as-is into PARENT and BASEUNITS. These
             // values must match the group and unit names emitted above.
             Sql = " Select ItemName,ItemGroup,ItemType,ItemUnit,ItemCGST,ItemSGST,ItemIGST,ItemCess from tblItems";
-            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", TableName: "tblItems", "", TELRIBEX.ConnStrLOC);
+            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", "tblItems", "", TELRIBEX.ConnStrLOC);
 
 
             string iUnit = "";
@@ -401,7 +401,7 @@ namespace CASE.classes
             Sql += "Left Outer Join tblAccountDet as D on D.AcctID = A.AcctID ";
             Sql += "Left outer join tblGroups as G on G.GrCode = A.AcctType";
 
-            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", TableName: "tblAccounts", "", TELRIBEX.ConnStrLOC);
+            dT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Sql, "", "tblAccounts", "", TELRIBEX.ConnStrLOC);
 
             string Address = "";
             string AcctName = "";

@@ -1,0 +1,598 @@
+CREATE TABLE tblAccounts (
+    AcctID INTEGER PRIMARY KEY AUTOINCREMENT,
+    AcctName NVARCHAR(255) COLLATE NOCASE,
+    AcctType INT,
+    GrCode INT,
+    OpeningBalance NUMERIC(18,2),
+    TotalDebit NUMERIC(18,2),
+    TotalCredit NUMERIC(18,2),
+    DebitCredit NVARCHAR(1) COLLATE NOCASE,
+    PrevYearAcctID INT,
+    NextYearAcctID INT
+);
+
+CREATE TABLE tblAccountDet (
+    AcctDetID INTEGER PRIMARY KEY AUTOINCREMENT,
+    AcctID INT,
+    ContPerName NVARCHAR(255) COLLATE NOCASE,
+    FlatNo NVARCHAR(255) COLLATE NOCASE,
+    Premises NVARCHAR(255) COLLATE NOCASE,
+    StreetNo NVARCHAR(255) COLLATE NOCASE,
+    Area NVARCHAR(255) COLLATE NOCASE,
+    TownCity NVARCHAR(255) COLLATE NOCASE,
+    State NVARCHAR(100) COLLATE NOCASE,
+    Country NVARCHAR(100) COLLATE NOCASE,
+    Pin NVARCHAR(20) COLLATE NOCASE,
+    StateCode NVARCHAR(10) COLLATE NOCASE,
+    StateID INT,
+    Phone NVARCHAR(255) COLLATE NOCASE,
+    Fax NVARCHAR(255) COLLATE NOCASE,
+    Mobile NVARCHAR(255) COLLATE NOCASE,
+    Email NVARCHAR(255) COLLATE NOCASE,
+    Website NVARCHAR(255) COLLATE NOCASE,
+    TIN NVARCHAR(50) COLLATE NOCASE,
+    TINWN NVARCHAR(50) COLLATE NOCASE,
+    CSTNO NVARCHAR(50) COLLATE NOCASE,
+    CSTWN NVARCHAR(50) COLLATE NOCASE,
+    TAN NVARCHAR(50) COLLATE NOCASE,
+    TANWN NVARCHAR(50) COLLATE NOCASE,
+    PAN NVARCHAR(50) COLLATE NOCASE,
+    PANWN NVARCHAR(50) COLLATE NOCASE,
+    ExciseNo NVARCHAR(50) COLLATE NOCASE,
+    ExciseWN NVARCHAR(50) COLLATE NOCASE,
+    STNo NVARCHAR(50) COLLATE NOCASE,
+    STWN NVARCHAR(50) COLLATE NOCASE,
+    DrugLicNo NVARCHAR(50) COLLATE NOCASE,
+    GSTIN NVARCHAR(50) COLLATE NOCASE,
+    GSTRegType NVARCHAR(50) COLLATE NOCASE,
+    GSTEfftDate DATETIME TEXT,
+    UINNo NVARCHAR(50) COLLATE NOCASE,
+    UINEfftDate DATETIME TEXT,
+    CINOrRegNo NVARCHAR(50) COLLATE NOCASE,
+    ExpImpLicNo NVARCHAR(50) COLLATE NOCASE,
+    BankName NVARCHAR(255) COLLATE NOCASE,
+    BankAddress NVARCHAR(255) COLLATE NOCASE,
+    BankPin NVARCHAR(20) COLLATE NOCASE,
+    BankAcctNo NVARCHAR(50) COLLATE NOCASE,
+    BankAcctType NVARCHAR(50) COLLATE NOCASE,
+    BankIFSC NVARCHAR(50) COLLATE NOCASE,
+    CreditDays INT,
+    InterestRate NUMERIC(18,2)
+);
+
+CREATE TABLE tblGroups (
+    GrCode INTEGER PRIMARY KEY AUTOINCREMENT,
+    GrName NVARCHAR(255) COLLATE NOCASE,
+    GrType NVARCHAR(255) COLLATE NOCASE,
+    GrParent INT,
+    GrLevel INT,
+    DrCr NVARCHAR(2) COLLATE NOCASE,
+    IsDefault BIT DEFAULT 0,
+    DetailsRequired NVARCHAR(3) COLLATE NOCASE
+);
+
+CREATE TABLE tblGroupTypes (
+    GroupTypeID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE tblAccountCat (
+    AccountCatID INTEGER PRIMARY KEY AUTOINCREMENT,
+    AccountCatName NVARCHAR(255) COLLATE NOCASE
+);
+
+CREATE TABLE tblItems (
+    ItemID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ItemName NVARCHAR(255) COLLATE NOCASE,
+    ItemAlias NVARCHAR(255) COLLATE NOCASE,
+    ItemUnit NVARCHAR(100) COLLATE NOCASE,
+    ItemGroup NVARCHAR(255) COLLATE NOCASE,
+    ItemType NVARCHAR(50) COLLATE NOCASE,
+    ItemSaleRate NUMERIC(18,2),
+    ItemPurcRate NUMERIC(18,2),
+    ItemMRP NUMERIC(18,2),
+    ItemVAT NUMERIC(18,2),
+    ItemCST NUMERIC(18,2),
+    ItemTaxCat NVARCHAR(50) COLLATE NOCASE,
+    ItemHSNCode NVARCHAR(50) COLLATE NOCASE,
+    HSNSACAID INT,
+    ItemCGST NUMERIC(18,2),
+    ItemSGST NUMERIC(18,2),
+    ItemIGST NUMERIC(18,2),
+    ItemCess NUMERIC(18,2),
+    CGSTAcct INT,
+    SGSTAcct INT,
+    IGSTAcct INT,
+    CessAcct INT,
+    CSTAcct INT,
+    VATAcct INT,
+    SaleAcct INT,
+    PurcAcct INT,
+    Taxability NVARCHAR(50) COLLATE NOCASE,
+    OpenStock NUMERIC(18,3),
+    OpenVal NUMERIC(18,2),
+    TotalSale NUMERIC(18,3),
+    TotalPurchase NUMERIC(18,3)
+);
+
+CREATE TABLE tblItemTypes (
+    ItemTypeID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ItemTypeName NVARCHAR(50) COLLATE NOCASE
+);
+
+CREATE TABLE tblItemCat (
+    ItemCatID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ItemCatName NVARCHAR(255) COLLATE NOCASE,
+    ItemCatVATRate NUMERIC(18,2),
+    ItemCatDiscRate NUMERIC(18,2)
+);
+
+CREATE TABLE tblItemUnits (
+    ItemUnitID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ItemUnitName NVARCHAR(100) COLLATE NOCASE,
+    ItemUnitAlias NVARCHAR(100) COLLATE NOCASE,
+    ItemUnitQty NUMERIC(18,3)
+);
+
+CREATE TABLE tblPWIR (
+    ItemID INT,
+    AcctID INT,
+    ItemRates NUMERIC(18,2)
+);
+
+CREATE TABLE tblHSNSACRates (
+    HSNSACAID INTEGER PRIMARY KEY AUTOINCREMENT,
+    HSNName NVARCHAR(255) COLLATE NOCASE,
+    HSNCode NVARCHAR(50) COLLATE NOCASE,
+    Description NVARCHAR(255) COLLATE NOCASE,
+    CGST NUMERIC(18,2),
+    SGST NUMERIC(18,2),
+    IGST NUMERIC(18,2),
+    Cess NUMERIC(18,2),
+    CGSTAcct INT,
+    SGSTAcct INT,
+    IGSTAcct INT,
+    CessAcct INT,
+    Efftdt DATETIME TEXT,
+    EfftdtTo DATETIME TEXT
+);
+
+CREATE TABLE tblVoucherMaster (
+    VoucherID INTEGER PRIMARY KEY AUTOINCREMENT,
+    VoucherCode NVARCHAR(50) COLLATE NOCASE,
+    VoucherName NVARCHAR(255) COLLATE NOCASE,
+    VoucherType NVARCHAR(10) COLLATE NOCASE,
+    VoucherMode NVARCHAR(50) COLLATE NOCASE,
+    VoucherTaxes NVARCHAR(50) COLLATE NOCASE,
+    SNo INT,
+    SearchMode NVARCHAR(50) COLLATE NOCASE,
+    Prefix NVARCHAR(50) COLLATE NOCASE,
+    StartNum INT,
+    Sufix NVARCHAR(50) COLLATE NOCASE,
+    NumbringMode NVARCHAR(20) COLLATE NOCASE,
+    NOROWIINV INT,
+    CorrespAcctID INT,
+    CorrespCartAcctID INT,
+    CorrespSAEAcctID INT,
+    CorrespDiscAcctID INT,
+    DefAcctName NVARCHAR(255) COLLATE NOCASE,
+    PrintStyle NVARCHAR(255) COLLATE NOCASE,
+    DefPrintStyle NVARCHAR(255) COLLATE NOCASE,
+    PrintFilePath NVARCHAR(255) COLLATE NOCASE,
+    DefChequeMaster INT,
+    EWayApplicableLimit NUMERIC(18,2),
+    EWayApplicableDate DATETIME TEXT,
+    IsPWIR NVARCHAR(3) COLLATE NOCASE,
+    TaxCalOn NUMERIC(18,2),
+    VatFromIM NVARCHAR(3) COLLATE NOCASE,
+    STFromIM NVARCHAR(3) COLLATE NOCASE,
+    PickTaxesFrom NVARCHAR(20) COLLATE NOCASE,
+    VATRATE NUMERIC(18,2),
+    CSTRATE NUMERIC(18,2),
+    SaleTaxInc NVARCHAR(3) COLLATE NOCASE,
+    SaleTaxROType NVARCHAR(20) COLLATE NOCASE,
+    SaleTaxRoTo NUMERIC(18,2),
+    CGSTRate NUMERIC(18,2),
+    SGSTRate NUMERIC(18,2),
+    IGSTRate NUMERIC(18,2),
+    IsGSTInclisive NVARCHAR(3) COLLATE NOCASE,
+    ShowGSTInEachLine NVARCHAR(3) COLLATE NOCASE,
+    ShowCessInEachLine NVARCHAR(3) COLLATE NOCASE,
+    ShowSerialNo NVARCHAR(3) COLLATE NOCASE,
+    GSTROType NVARCHAR(20) COLLATE NOCASE,
+    SerTaxRate NUMERIC(18,2),
+    SerTaxCESSRate NUMERIC(18,2),
+    SerTaxEDUCESSRate NUMERIC(18,2),
+    SwachhBharatRate NUMERIC(18,2),
+    KKCRate NUMERIC(18,2),
+    SerTaxTotalRate NUMERIC(18,2),
+    SerTaxInc NVARCHAR(3) COLLATE NOCASE,
+    SerTaxROType NVARCHAR(20) COLLATE NOCASE,
+    SerTaxRoTo NUMERIC(18,2),
+    ShowTranDetail NVARCHAR(3) COLLATE NOCASE,
+    ShowRefDetail NVARCHAR(3) COLLATE NOCASE,
+    ShowInvTypeDetail NVARCHAR(3) COLLATE NOCASE,
+    ShowCOQDetail NVARCHAR(50) COLLATE NOCASE,
+    ShowSiteDetail NVARCHAR(3) COLLATE NOCASE,
+    ShowDiscInEachLine NVARCHAR(3) COLLATE NOCASE,
+    ShowVATInEachLine NVARCHAR(3) COLLATE NOCASE,
+    ShowSTInEachLine NVARCHAR(3) COLLATE NOCASE,
+    ShowDiscount NVARCHAR(3) COLLATE NOCASE,
+    ShowBankColl NVARCHAR(3) COLLATE NOCASE,
+    ShowAdvBal NVARCHAR(3) COLLATE NOCASE,
+    ShowCashColl NVARCHAR(3) COLLATE NOCASE,
+    AutOpenSearch NVARCHAR(3) COLLATE NOCASE,
+    GridSearchMode NVARCHAR(20) COLLATE NOCASE,
+    WordWrap NVARCHAR(3) COLLATE NOCASE,
+    ColHeight INT,
+    VouchBackColor NVARCHAR(50) COLLATE NOCASE,
+    GRTotalROType NVARCHAR(20) COLLATE NOCASE,
+    SMSTYPE NVARCHAR(50) COLLATE NOCASE,
+    SMSUID NVARCHAR(255) COLLATE NOCASE,
+    SMSPWD NVARCHAR(255) COLLATE NOCASE,
+    SMSSENDERID NVARCHAR(255) COLLATE NOCASE,
+    SMSURL NVARCHAR(255) COLLATE NOCASE,
+    SMSMSGTEXT NTEXT COLLATE NOCASE,
+    LockAfterSave NVARCHAR(3) COLLATE NOCASE,
+    Naration NTEXT COLLATE NOCASE,
+    IsAutoNarration NVARCHAR(3) COLLATE NOCASE,
+    ReportShowRefVoucher NVARCHAR(3) COLLATE NOCASE
+);
+
+CREATE TABLE tblVouchM (
+    InvID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvoiceType NVARCHAR(10) COLLATE NOCASE,
+    InvoiceCode NVARCHAR(50) COLLATE NOCASE,
+    InvoiceNo INT,
+    InvoiceDate DATETIME TEXT,
+    InvoiceMode NVARCHAR(50) COLLATE NOCASE,
+    PartyID INT,
+    ShippedToPartyID INT,
+    ShippedToPartyName NVARCHAR(255) COLLATE NOCASE,
+    IsShippedToSame NVARCHAR(1) COLLATE NOCASE,
+    LocCen NVARCHAR(1) COLLATE NOCASE,
+    CorrespAcctID INT,
+    VATAcctID INT,
+    AgainstInvID INT,
+    Packaging NUMERIC(18,2),
+    Cartage NUMERIC(18,2),
+    Amount NUMERIC(18,2),
+    ItemsTotal NUMERIC(18,2),
+    CGSTRate NUMERIC(18,2),
+    SGSTRate NUMERIC(18,2),
+    IGSTRate NUMERIC(18,2),
+    CessRate NUMERIC(18,2),
+    CGSTAmount NUMERIC(18,2),
+    SGSTAmount NUMERIC(18,2),
+    IGSTAmount NUMERIC(18,2),
+    CessAmount NUMERIC(18,2),
+    VATRate NUMERIC(18,2),
+    CSTRate NUMERIC(18,2),
+    VATAmount NUMERIC(18,2),
+    CSTAmount NUMERIC(18,2),
+    InvVAT NUMERIC(18,2),
+    InvST NUMERIC(18,2),
+    InvDiscount NUMERIC(18,2),
+    Discount NUMERIC(18,2),
+    AdjustAmt NUMERIC(18,2),
+    Advance NUMERIC(18,2),
+    BankColl NUMERIC(18,2),
+    NetAmount NUMERIC(18,2),
+    NetAmountRO NUMERIC(18,2),
+    ReverseCharges NVARCHAR(10) COLLATE NOCASE,
+    EWayBillNo NVARCHAR(50) COLLATE NOCASE,
+    StateCode NVARCHAR(10) COLLATE NOCASE,
+    CountryID INT,
+    EmailCount INT DEFAULT 0,
+    DebitCredit NVARCHAR(1) COLLATE NOCASE,
+    IsSalTaxInc NVARCHAR(1) COLLATE NOCASE,
+    IsNational NVARCHAR(3) COLLATE NOCASE,
+    IsLocked BIT,
+    IsReconciled BIT,
+    IsApproved BIT,
+    AcctStockAffected NVARCHAR(10) COLLATE NOCASE DEFAULT 'Both'
+);
+
+CREATE TABLE tblVouchT (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    InvoiceType NVARCHAR(10) COLLATE NOCASE,
+    InvoiceCode NVARCHAR(50) COLLATE NOCASE,
+    InvoiceNo INT,
+    InvoiceDate DATETIME TEXT,
+    PartyID INT,
+    SNo INT,
+    SerialNo NVARCHAR(255) COLLATE NOCASE,
+    ItemID INT,
+    ItemDesc NVARCHAR(255) COLLATE NOCASE,
+    ItemType NVARCHAR(50) COLLATE NOCASE,
+    HSNCode NVARCHAR(50) COLLATE NOCASE,
+    HSNSACAID INT,
+    DrCr NVARCHAR(1) COLLATE NOCASE,
+    Qty NUMERIC(18,3),
+    Rate NUMERIC(18,2),
+    Amount NUMERIC(18,2),
+    DiscRate NUMERIC(18,2),
+    DiscAmt NUMERIC(18,2),
+    NetAmount NUMERIC(18,2),
+    NetITotal NUMERIC(18,2),
+    TaxCat NVARCHAR(50) COLLATE NOCASE,
+    CGSTRate NUMERIC(18,2),
+    SGSTRate NUMERIC(18,2),
+    IGSTRate NUMERIC(18,2),
+    CessRate NUMERIC(18,2),
+    CGSTAmount NUMERIC(18,2),
+    SGSTAmount NUMERIC(18,2),
+    IGSTAmount NUMERIC(18,2),
+    CessAmount NUMERIC(18,2),
+    CGSTAcctID INT,
+    SGSTAcctID INT,
+    IGSTAcctID INT,
+    CessAcctID INT,
+    VATRate NUMERIC(18,2),
+    CSTRate NUMERIC(18,2),
+    VATAmt NUMERIC(18,2),
+    CSTAmt NUMERIC(18,2),
+    VATAcctID INT,
+    CSTAcctID INT,
+    IsLocked BIT,
+    AcctStockAffected NVARCHAR(10) COLLATE NOCASE DEFAULT 'Both'
+);
+
+CREATE TABLE tblVouchO (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    ChallanNo NVARCHAR(50) COLLATE NOCASE,
+    ChallanDate DATETIME TEXT,
+    PONo NVARCHAR(50) COLLATE NOCASE,
+    PODate DATETIME TEXT,
+    QuotNo NVARCHAR(50) COLLATE NOCASE,
+    QuotDate DATETIME TEXT
+);
+
+CREATE TABLE tblVouchTrns (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    InvoiceNo INT,
+    TranMode NVARCHAR(255) COLLATE NOCASE,
+    GRNo NVARCHAR(50) COLLATE NOCASE,
+    GRDate DATETIME TEXT,
+    VehicleNo NVARCHAR(50) COLLATE NOCASE,
+    GoodsDesc NVARCHAR(255) COLLATE NOCASE,
+    RoadPermitNo NVARCHAR(50) COLLATE NOCASE
+);
+
+CREATE TABLE tblVouchR (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    RefNo NVARCHAR(50) COLLATE NOCASE,
+    RefName NVARCHAR(255) COLLATE NOCASE,
+    RefAddress NVARCHAR(255) COLLATE NOCASE,
+    RefPhone NVARCHAR(50) COLLATE NOCASE
+);
+
+CREATE TABLE tblVouchRem (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    Remarks NTEXT COLLATE NOCASE,
+    ModeOfPay NVARCHAR(50) COLLATE NOCASE,
+    InstrumentNo NVARCHAR(50) COLLATE NOCASE,
+    InstrumentDate DATETIME TEXT
+);
+
+CREATE TABLE tblEstimateM (
+    InvID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvoiceType NVARCHAR(10) COLLATE NOCASE,
+    InvoiceCode NVARCHAR(50) COLLATE NOCASE,
+    InvoiceNo INT,
+    InvoiceDate DATETIME TEXT,
+    InvoiceMode NVARCHAR(50) COLLATE NOCASE,
+    PartyID INT,
+    ShippedToPartyID INT,
+    ShippedToPartyName NVARCHAR(255) COLLATE NOCASE,
+    IsShippedToSame NVARCHAR(1) COLLATE NOCASE,
+    LocCen NVARCHAR(1) COLLATE NOCASE,
+    CorrespAcctID INT,
+    VATAcctID INT,
+    AgainstInvID INT,
+    Packaging NUMERIC(18,2),
+    Cartage NUMERIC(18,2),
+    Amount NUMERIC(18,2),
+    ItemsTotal NUMERIC(18,2),
+    CGSTRate NUMERIC(18,2),
+    SGSTRate NUMERIC(18,2),
+    IGSTRate NUMERIC(18,2),
+    CessRate NUMERIC(18,2),
+    CGSTAmount NUMERIC(18,2),
+    SGSTAmount NUMERIC(18,2),
+    IGSTAmount NUMERIC(18,2),
+    CessAmount NUMERIC(18,2),
+    VATRate NUMERIC(18,2),
+    CSTRate NUMERIC(18,2),
+    VATAmount NUMERIC(18,2),
+    CSTAmount NUMERIC(18,2),
+    InvVAT NUMERIC(18,2),
+    InvST NUMERIC(18,2),
+    InvDiscount NUMERIC(18,2),
+    Discount NUMERIC(18,2),
+    AdjustAmt NUMERIC(18,2),
+    Advance NUMERIC(18,2),
+    BankColl NUMERIC(18,2),
+    NetAmount NUMERIC(18,2),
+    NetAmountRO NUMERIC(18,2),
+    ReverseCharges NVARCHAR(10) COLLATE NOCASE,
+    EWayBillNo NVARCHAR(50) COLLATE NOCASE,
+    StateCode NVARCHAR(10) COLLATE NOCASE,
+    CountryID INT,
+    EmailCount INT DEFAULT 0,
+    DebitCredit NVARCHAR(1) COLLATE NOCASE,
+    IsSalTaxInc NVARCHAR(1) COLLATE NOCASE,
+    IsNational NVARCHAR(3) COLLATE NOCASE,
+    IsLocked BIT,
+    IsReconciled BIT,
+    IsApproved BIT,
+    AcctStockAffected NVARCHAR(10) COLLATE NOCASE DEFAULT 'Both'
+);
+
+CREATE TABLE tblEstimateT (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    InvoiceType NVARCHAR(10) COLLATE NOCASE,
+    InvoiceCode NVARCHAR(50) COLLATE NOCASE,
+    InvoiceNo INT,
+    InvoiceDate DATETIME TEXT,
+    PartyID INT,
+    SNo INT,
+    SerialNo NVARCHAR(255) COLLATE NOCASE,
+    ItemID INT,
+    ItemDesc NVARCHAR(255) COLLATE NOCASE,
+    ItemType NVARCHAR(50) COLLATE NOCASE,
+    HSNCode NVARCHAR(50) COLLATE NOCASE,
+    HSNSACAID INT,
+    DrCr NVARCHAR(1) COLLATE NOCASE,
+    Qty NUMERIC(18,3),
+    Rate NUMERIC(18,2),
+    Amount NUMERIC(18,2),
+    DiscRate NUMERIC(18,2),
+    DiscAmt NUMERIC(18,2),
+    NetAmount NUMERIC(18,2),
+    NetITotal NUMERIC(18,2),
+    TaxCat NVARCHAR(50) COLLATE NOCASE,
+    CGSTRate NUMERIC(18,2),
+    SGSTRate NUMERIC(18,2),
+    IGSTRate NUMERIC(18,2),
+    CessRate NUMERIC(18,2),
+    CGSTAmount NUMERIC(18,2),
+    SGSTAmount NUMERIC(18,2),
+    IGSTAmount NUMERIC(18,2),
+    CessAmount NUMERIC(18,2),
+    CGSTAcctID INT,
+    SGSTAcctID INT,
+    IGSTAcctID INT,
+    CessAcctID INT,
+    VATRate NUMERIC(18,2),
+    CSTRate NUMERIC(18,2),
+    VATAmt NUMERIC(18,2),
+    CSTAmt NUMERIC(18,2),
+    VATAcctID INT,
+    CSTAcctID INT,
+    IsLocked BIT,
+    AcctStockAffected NVARCHAR(10) COLLATE NOCASE DEFAULT 'Both'
+);
+
+CREATE TABLE tblEstimateO (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    ChallanNo NVARCHAR(50) COLLATE NOCASE,
+    ChallanDate DATETIME TEXT,
+    PONo NVARCHAR(50) COLLATE NOCASE,
+    PODate DATETIME TEXT,
+    QuotNo NVARCHAR(50) COLLATE NOCASE,
+    QuotDate DATETIME TEXT
+);
+
+CREATE TABLE tblEstimateTrns (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    InvoiceNo INT,
+    TranMode NVARCHAR(255) COLLATE NOCASE,
+    GRNo NVARCHAR(50) COLLATE NOCASE,
+    GRDate DATETIME TEXT,
+    VehicleNo NVARCHAR(50) COLLATE NOCASE,
+    GoodsDesc NVARCHAR(255) COLLATE NOCASE,
+    RoadPermitNo NVARCHAR(50) COLLATE NOCASE
+);
+
+CREATE TABLE tblEstimateR (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    RefNo NVARCHAR(50) COLLATE NOCASE,
+    RefName NVARCHAR(255) COLLATE NOCASE,
+    RefAddress NVARCHAR(255) COLLATE NOCASE,
+    RefPhone NVARCHAR(50) COLLATE NOCASE
+);
+
+CREATE TABLE tblEstimateRem (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvID INT,
+    Remarks NTEXT COLLATE NOCASE,
+    ModeOfPay NVARCHAR(50) COLLATE NOCASE,
+    InstrumentNo NVARCHAR(50) COLLATE NOCASE,
+    InstrumentDate DATETIME TEXT
+);
+
+CREATE TABLE tblAgainstVoucherDet (
+    AID INTEGER PRIMARY KEY AUTOINCREMENT,
+    InvoiceID INT,
+    InvoiceType NVARCHAR(10) COLLATE NOCASE,
+    AgnstInvoiceID INT,
+    AgnstInvoiceType NVARCHAR(10) COLLATE NOCASE,
+    AgnstInvoiceNo INT
+);
+
+CREATE TABLE tblPrintMaster (
+    PrnMID INTEGER PRIMARY KEY AUTOINCREMENT,
+    PrintCode NVARCHAR(50) COLLATE NOCASE,
+    PrintName NVARCHAR(255) COLLATE NOCASE,
+    PrintFilePath NVARCHAR(255) COLLATE NOCASE,
+    VouchType NVARCHAR(50) COLLATE NOCASE,
+    PrinterName NVARCHAR(255) COLLATE NOCASE,
+    TnC NTEXT COLLATE NOCASE
+);
+
+CREATE TABLE tblMailData (
+    AID INTEGER PRIMARY KEY AUTOINCREMENT,
+    VchID INT,
+    ReportName NVARCHAR(255) COLLATE NOCASE,
+    Subject NVARCHAR(255) COLLATE NOCASE,
+    Body NTEXT COLLATE NOCASE,
+    IsHTML NVARCHAR(3) COLLATE NOCASE
+);
+
+CREATE TABLE tblSentMails (
+    AccountID INT,
+    InvoiceID INT,
+    SentEmailID NVARCHAR(255) COLLATE NOCASE,
+    SendDate DATETIME TEXT,
+    ReportName NVARCHAR(255) COLLATE NOCASE
+);
+
+CREATE TABLE tblReportSettings (
+    SettingAID INTEGER PRIMARY KEY AUTOINCREMENT,
+    SettingName NVARCHAR(255) COLLATE NOCASE,
+    Setting NTEXT COLLATE NOCASE
+);
+
+CREATE TABLE tblMyUpdates (
+    DUdt DATETIME TEXT,
+    DUBy NVARCHAR(20) COLLATE NOCASE,
+    DUVersion NVARCHAR(50) COLLATE NOCASE
+);
+
+CREATE TABLE tblTransporter (
+    TransID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE tblTransporters (
+    TransID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE tblCurrRecv (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+-- Default groups (level 0, IsDefault): frmMstAcctGrp builds every new group under one and locks them, frmMstAccounts needs a group per account; names are the GrType values the code selects on (G.GrType 'Liability'/'Income'/'Expense', LIKE 'BANK%'/'Cash%'/'Sundry%', clsTExport) and frmMstAccounts' default 'Sundry Debtors'. Master.sql starts tblGroups' LastID at 11.
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (1, 'Liability', 'Liability', NULL, 0, 'Cr', 1, 'No');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (2, 'Income', 'Income', NULL, 0, 'Cr', 1, 'No');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (3, 'Expense', 'Expense', NULL, 0, 'Dr', 1, 'No');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (4, 'Bank Account', 'Bank Account', NULL, 0, 'Dr', 1, 'Yes');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (5, 'Cash', 'Cash', NULL, 0, 'Dr', 1, 'No');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (6, 'Sundry Debtors', 'Sundry Debtors', NULL, 0, 'Dr', 1, 'Yes');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (7, 'Sundry Creditor', 'Sundry Creditor', NULL, 0, 'Cr', 1, 'Yes');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (8, 'Trading Income', 'Trading Income', NULL, 0, 'Cr', 1, 'No');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (9, 'Trading Expense', 'Trading Expense', NULL, 0, 'Dr', 1, 'No');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (10, 'Profit & Loss Income', 'Profit & Loss Income', NULL, 0, 'Cr', 1, 'No');
+INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault, DetailsRequired) VALUES (11, 'Profit & Loss Expense', 'Profit & Loss Expense', NULL, 0, 'Dr', 1, 'No');
+
+-- Item types: frmMstItems lists tblItemTypes; invoice printing, GST 3B, stock and trading reports select ItemType 'Product'/'Services'.
+INSERT INTO tblItemTypes (ItemTypeID, ItemTypeName) VALUES (1, 'Product');
+INSERT INTO tblItemTypes (ItemTypeID, ItemTypeName) VALUES (2, 'Services');
