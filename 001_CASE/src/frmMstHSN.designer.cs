@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CASE.classes;
-using CASE.data;
 using System.Data.SqlServerCe;
 
 namespace CASE

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using CASE.classes;
-using myLibrary.vb;
 using CASE;
 
 

@@ -5,7 +5,6 @@ using System.Data;
 using Microsoft.Win32;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using MyLocals;
 using System.Linq;
 namespace CASE
 {

@@ -37,6 +37,23 @@ namespace CASE
             this.mnuBooks = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAccounts = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAccountGroups = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItems = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemCategories = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemUnits = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuHSNRates = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuVoucherTypes = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuChequeLayouts = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPrintStyles = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAccountLedger = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCurrentStock = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStockLedger = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTradingAccount = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGST3B = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGST3BDetail = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMaintenance = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuQueryAnalyser = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -76,6 +93,16 @@ namespace CASE
             // 
             // mnuMasters
             // 
+            this.mnuMasters.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuAccounts,
+            this.mnuAccountGroups,
+            this.mnuItems,
+            this.mnuItemCategories,
+            this.mnuItemUnits,
+            this.mnuHSNRates,
+            this.mnuVoucherTypes,
+            this.mnuChequeLayouts,
+            this.mnuPrintStyles});
             this.mnuMasters.Name = "mnuMasters";
             this.mnuMasters.Text = "&Masters";
             // 
@@ -91,13 +118,125 @@ namespace CASE
             // 
             // mnuReports
             // 
+            this.mnuReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuAccountLedger,
+            this.mnuCurrentStock,
+            this.mnuStockLedger,
+            this.mnuTradingAccount,
+            this.mnuGST3B,
+            this.mnuGST3BDetail});
             this.mnuReports.Name = "mnuReports";
             this.mnuReports.Text = "&Reports";
             // 
             // mnuTools
             // 
+            this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuMaintenance,
+            this.mnuQueryAnalyser});
             this.mnuTools.Name = "mnuTools";
             this.mnuTools.Text = "&Tools";
+            // 
+            // mnuAccounts
+            // 
+            this.mnuAccounts.Name = "mnuAccounts";
+            this.mnuAccounts.Text = "&Accounts";
+            this.mnuAccounts.Click += new System.EventHandler(this.mnuAccounts_Click);
+            // 
+            // mnuAccountGroups
+            // 
+            this.mnuAccountGroups.Name = "mnuAccountGroups";
+            this.mnuAccountGroups.Text = "Account &Groups";
+            this.mnuAccountGroups.Click += new System.EventHandler(this.mnuAccountGroups_Click);
+            // 
+            // mnuItems
+            // 
+            this.mnuItems.Name = "mnuItems";
+            this.mnuItems.Text = "&Items";
+            this.mnuItems.Click += new System.EventHandler(this.mnuItems_Click);
+            // 
+            // mnuItemCategories
+            // 
+            this.mnuItemCategories.Name = "mnuItemCategories";
+            this.mnuItemCategories.Text = "Item &Categories";
+            this.mnuItemCategories.Click += new System.EventHandler(this.mnuItemCategories_Click);
+            // 
+            // mnuItemUnits
+            // 
+            this.mnuItemUnits.Name = "mnuItemUnits";
+            this.mnuItemUnits.Text = "Item &Units";
+            this.mnuItemUnits.Click += new System.EventHandler(this.mnuItemUnits_Click);
+            // 
+            // mnuHSNRates
+            // 
+            this.mnuHSNRates.Name = "mnuHSNRates";
+            this.mnuHSNRates.Text = "&HSN / SAC Rates";
+            this.mnuHSNRates.Click += new System.EventHandler(this.mnuHSNRates_Click);
+            // 
+            // mnuVoucherTypes
+            // 
+            this.mnuVoucherTypes.Name = "mnuVoucherTypes";
+            this.mnuVoucherTypes.Text = "&Voucher Types";
+            this.mnuVoucherTypes.Click += new System.EventHandler(this.mnuVoucherTypes_Click);
+            // 
+            // mnuChequeLayouts
+            // 
+            this.mnuChequeLayouts.Name = "mnuChequeLayouts";
+            this.mnuChequeLayouts.Text = "C&heque Layouts";
+            this.mnuChequeLayouts.Click += new System.EventHandler(this.mnuChequeLayouts_Click);
+            // 
+            // mnuPrintStyles
+            // 
+            this.mnuPrintStyles.Name = "mnuPrintStyles";
+            this.mnuPrintStyles.Text = "&Print Styles";
+            this.mnuPrintStyles.Click += new System.EventHandler(this.mnuPrintStyles_Click);
+            // 
+            // mnuAccountLedger
+            // 
+            this.mnuAccountLedger.Name = "mnuAccountLedger";
+            this.mnuAccountLedger.Text = "&Account Ledger";
+            this.mnuAccountLedger.Click += new System.EventHandler(this.mnuAccountLedger_Click);
+            // 
+            // mnuCurrentStock
+            // 
+            this.mnuCurrentStock.Name = "mnuCurrentStock";
+            this.mnuCurrentStock.Text = "&Current Stock";
+            this.mnuCurrentStock.Click += new System.EventHandler(this.mnuCurrentStock_Click);
+            // 
+            // mnuStockLedger
+            // 
+            this.mnuStockLedger.Name = "mnuStockLedger";
+            this.mnuStockLedger.Text = "&Stock Ledger";
+            this.mnuStockLedger.Click += new System.EventHandler(this.mnuStockLedger_Click);
+            // 
+            // mnuTradingAccount
+            // 
+            this.mnuTradingAccount.Name = "mnuTradingAccount";
+            this.mnuTradingAccount.Text = "&Trading Account";
+            this.mnuTradingAccount.Click += new System.EventHandler(this.mnuTradingAccount_Click);
+            // 
+            // mnuGST3B
+            // 
+            this.mnuGST3B.Name = "mnuGST3B";
+            this.mnuGST3B.Text = "&GST 3B";
+            this.mnuGST3B.Click += new System.EventHandler(this.mnuGST3B_Click);
+            // 
+            // mnuGST3BDetail
+            // 
+            this.mnuGST3BDetail.Name = "mnuGST3BDetail";
+            this.mnuGST3BDetail.Text = "GST 3B &Detail";
+            this.mnuGST3BDetail.Click += new System.EventHandler(this.mnuGST3BDetail_Click);
+            // 
+            // mnuMaintenance
+            // 
+            this.mnuMaintenance.Name = "mnuMaintenance";
+            this.mnuMaintenance.Text = "&Maintenance";
+            this.mnuMaintenance.Click += new System.EventHandler(this.mnuMaintenance_Click);
+            // 
+            // mnuQueryAnalyser
+            // 
+            this.mnuQueryAnalyser.Name = "mnuQueryAnalyser";
+            this.mnuQueryAnalyser.Text = "&Query Analyser";
+            this.mnuQueryAnalyser.Click += new System.EventHandler(this.mnuQueryAnalyser_Click);
             // 
             // mdiMain
             // 
@@ -129,5 +268,22 @@ namespace CASE
         private System.Windows.Forms.ToolStripMenuItem mnuBooks;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuTools;
+        private System.Windows.Forms.ToolStripMenuItem mnuAccounts;
+        private System.Windows.Forms.ToolStripMenuItem mnuAccountGroups;
+        private System.Windows.Forms.ToolStripMenuItem mnuItems;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemCategories;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemUnits;
+        private System.Windows.Forms.ToolStripMenuItem mnuHSNRates;
+        private System.Windows.Forms.ToolStripMenuItem mnuVoucherTypes;
+        private System.Windows.Forms.ToolStripMenuItem mnuChequeLayouts;
+        private System.Windows.Forms.ToolStripMenuItem mnuPrintStyles;
+        private System.Windows.Forms.ToolStripMenuItem mnuAccountLedger;
+        private System.Windows.Forms.ToolStripMenuItem mnuCurrentStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuStockLedger;
+        private System.Windows.Forms.ToolStripMenuItem mnuTradingAccount;
+        private System.Windows.Forms.ToolStripMenuItem mnuGST3B;
+        private System.Windows.Forms.ToolStripMenuItem mnuGST3BDetail;
+        private System.Windows.Forms.ToolStripMenuItem mnuMaintenance;
+        private System.Windows.Forms.ToolStripMenuItem mnuQueryAnalyser;
     }
 }

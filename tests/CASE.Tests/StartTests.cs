@@ -113,6 +113,7 @@ namespace CASE.Tests
                     Assert.Equal(TELRIBEX.mvpFYSDate, TELRIBEX.mvpRepFromDate);
                     ToolStripMenuItem vouchers = UI.Get<ToolStripMenuItem>(main, "mnuVouchers");
                     Assert.Equal(new[] { "Journal", "Sales GST" }, vouchers.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                    Assert.Equal(new[] { "Sales GST" }, UI.Get<ToolStripMenuItem>(main, "mnuBooks").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 
                     Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, "DELETE FROM tblVoucherMaster WHERE VoucherType = 'JRV'", TELRIBEX.ConnStrLOC);
                     main.CreateMyMenu("ReCreate");

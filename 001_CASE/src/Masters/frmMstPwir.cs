@@ -25,7 +25,7 @@ namespace CASE.Masters
         private string m_Caller;
 
         private string mSTblName = "tblPWIR";
-        private string ConnStrLOC = SELVENEX.TELRIBEX.ConnStrLOC;
+        private string ConnStrLOC = TELRIBEX.ConnStrLOC;
         
         private string CalledFrm = "";
         private int mSelItemID = 0;
@@ -127,7 +127,7 @@ namespace CASE.Masters
 
             DataTable dtbl = new DataTable("FnV");
 
-            StrDel = Datas.ExecuteIM(SELVENEX.TELRIBEX.SERVERTYPE, mSTblName, ref dtbl, ConnStrLOC, "D", "ItemID=" + mSelItemID.ToString());
+            StrDel = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, mSTblName, ref dtbl, ConnStrLOC, "D", "ItemID=" + mSelItemID.ToString());
         }
         
         #endregion ----------------------------------------
@@ -170,7 +170,7 @@ namespace CASE.Masters
                         dtblRec2Save.Rows.Add(Datas.ReturnDataRow(dtblRec2Save, "AcctID", dgvItemOrAcct.Rows[i].Cells["AcctID"].Value.ToString(), "I"));
                         dtblRec2Save.Rows.Add(Datas.ReturnDataRow(dtblRec2Save, "ItemRates", dgvItemOrAcct.Rows[i].Cells["ItemRates"].Value.ToString(), "I"));
 
-                        SelSQLL = Datas.ExecuteIM(SELVENEX.TELRIBEX.SERVERTYPE, mSTblName, ref dtblRec2Save, SELVENEX.TELRIBEX.ConnStrLOC, "A", "");
+                        SelSQLL = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, mSTblName, ref dtblRec2Save, TELRIBEX.ConnStrLOC, "A", "");
                     }
                     catch (Exception ex) {
                         System.Windows.Forms.MessageBox.Show(ex.Message);
@@ -191,7 +191,7 @@ namespace CASE.Masters
 
             DataTable dtbl = new DataTable("FnV");
 
-            StrDel = Datas.ExecuteIM(SELVENEX.TELRIBEX.SERVERTYPE, mSTblName, ref  dtbl, SELVENEX.TELRIBEX.ConnStrLOC, "D", "AcctID=" + mSelAcctID.ToString());
+            StrDel = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, mSTblName, ref  dtbl, TELRIBEX.ConnStrLOC, "D", "AcctID=" + mSelAcctID.ToString());
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace CASE.Masters
                         dtblRec2Save.Rows.Add(Datas.ReturnDataRow(dtblRec2Save, "ItemID", dgvItemOrAcct.Rows[i].Cells["ItemID"].Value.ToString(), "I"));
                         dtblRec2Save.Rows.Add(Datas.ReturnDataRow(dtblRec2Save, "ItemRates", dgvItemOrAcct.Rows[i].Cells["ItemRates"].Value.ToString(), "I"));
 
-                        SelSQLL = Datas.ExecuteIM(SELVENEX.TELRIBEX.SERVERTYPE, mSTblName, ref dtblRec2Save, SELVENEX.TELRIBEX.ConnStrLOC, "A", "");
+                        SelSQLL = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, mSTblName, ref dtblRec2Save, TELRIBEX.ConnStrLOC, "A", "");
                     }
                     catch (Exception ex) {
                         System.Windows.Forms.MessageBox.Show(ex.Message);
@@ -271,7 +271,7 @@ namespace CASE.Masters
                 this.Text = "Party Rates For " + this.m_ItemName;
                 cboItemOrParty.Text = m_ItemName;
                 strQry = "Select ItemName,ItemID from tblItems ";
-                dtbl = Datas.GetDataTable(SELVENEX.TELRIBEX.SERVERTYPE, strQry, "", "tblItems","",SELVENEX.TELRIBEX.SERVERTYPE);
+                dtbl = Datas.GetDataTable(TELRIBEX.SERVERTYPE, strQry, "", "tblItems","",TELRIBEX.SERVERTYPE);
 
                 if (dtbl != null) {
 
@@ -287,7 +287,7 @@ namespace CASE.Masters
                 cboCatagories.Visible = true;
                 cboCatagories.Text = m_CatName;
                 strQry = "Select AccountCatName,AccountCatID from tblAccountCat";
-                dtbl = Datas.GetDataTable(SELVENEX.TELRIBEX.SERVERTYPE, strQry, "","tblAccountCat","", SELVENEX.TELRIBEX.SERVERTYPE);
+                dtbl = Datas.GetDataTable(TELRIBEX.SERVERTYPE, strQry, "","tblAccountCat","", TELRIBEX.SERVERTYPE);
                 if (dtbl != null) {
                     Datas.FillComboBox(dtbl, "AccountCatName", "AccountCatID", ref cboCatagories);
                 }
@@ -295,7 +295,7 @@ namespace CASE.Masters
                 this.Text = "Item Rates For " + this.m_AcctName;
                 cboItemOrParty.Text = m_AcctName;
                 strQry = "Select AcctName,AcctID from tblAccounts";
-                dtbl = Datas.GetDataTable(SELVENEX.TELRIBEX.SERVERTYPE, strQry, "", "tblAccounts", "", SELVENEX.TELRIBEX.SERVERTYPE);
+                dtbl = Datas.GetDataTable(TELRIBEX.SERVERTYPE, strQry, "", "tblAccounts", "", TELRIBEX.SERVERTYPE);
                 if (dtbl != null) {
                     Datas.FillComboBox(dtbl, "AcctName", "AcctID", ref cboItemOrParty);
                 }
@@ -324,7 +324,7 @@ namespace CASE.Masters
                     Strqry = "SELECT DISTINCT A.AcctID, A.AcctName, P.ItemRates, P.ItemRates as LastRate " +
                                            "FROM tblAccounts as A LEFT OUTER JOIN tblPWIR as P ON P.AcctID = A.AcctID AND P.ItemID = " + mSelItemID.ToString()+ " ORDER BY A.AcctName";
 
-                    dt = Datas.GetDataTable(SELVENEX.TELRIBEX.SERVERTYPE, Strqry, "", "tblAccounts", "", ConnStrLOC);
+                    dt = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Strqry, "", "tblAccounts", "", ConnStrLOC);
                     // Lets the user type into the rate cells of the bound table.
                     dt.Columns["ItemRates"].ReadOnly = false;
                     dgvItemOrAcct.DataSource = dt;
@@ -346,7 +346,7 @@ namespace CASE.Masters
                     Strqry = "SELECT DISTINCT I.ItemID, I.ItemName, P.ItemRates, P.ItemRates as LastRate " +
                                           "FROM tblItems as I LEFT OUTER JOIN tblPWIR as P ON P.ItemID = I.ItemID AND P.AcctID = " + mSelAcctID.ToString() + " ORDER BY I.ItemName";
 
-                    dt = Datas.GetDataTable(SELVENEX.TELRIBEX.SERVERTYPE, Strqry, "", "tblItems", "", ConnStrLOC);
+                    dt = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Strqry, "", "tblItems", "", ConnStrLOC);
                     dt.Columns["ItemRates"].ReadOnly = false;
                     dgvItemOrAcct.DataSource = dt;
                     dgvItemOrAcct.Columns["ItemRates"].ReadOnly = false;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 
-using MyLocals;
 
 
 namespace CASE.Transections
@@ -128,18 +127,6 @@ namespace CASE.Transections
             return value == null ? "" : value.Replace("'", "''");
         }
 
-        /// <summary>
-        /// Yields text that is always a plain invariant-culture number. Only a sign, a decimal
-        /// point and surrounding spaces are accepted, so " -12.50 " gives "-12.50". Anything else,
-        /// including "1,200", "1e3", a comma decimal, empty or null, gives "0".
-        /// </summary>
-        private static string ToSqlNumber(string value)
-        {
-            decimal number;
-            if (decimal.TryParse(value, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
-                return number.ToString(CultureInfo.InvariantCulture);
-            return "0";
-        }
 #endregion
         
         public void NextControl(int ctrlTabIndex)

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.SqlServerCe;
-using MyLocals;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Excel = Microsoft.Office.Interop.Excel;

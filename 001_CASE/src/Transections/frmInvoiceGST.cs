@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
-using MyLocals;
 using CrystalDecisions.Windows.Forms;
 
 namespace CASE.Transections

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using MyLocals; // DO AFTER ADDING 'MyLocals' AS 'LOCAL DLL
 using System.Linq;
 
 namespace CASE.Transections
@@ -106,7 +105,6 @@ namespace CASE.Transections
         }
         #endregion
 
-        IContainer components = null;
         bool Isdatechanged = false;
 
         bool invUnderUpdate = false; //This flag is used for Ignoring Fillings/Changings if user is selecting voucher or Invoice

@@ -1,13 +1,12 @@
 using CASE.Masters;
-using GenLib;
 using System;
 using System.Data;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
-using static CASE.TELRIBEX;
 using static System.Math;
+using static TELRIBEX;
 namespace CASE.Transections
 {
     public partial class frmInvoiceSTD : Form

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CASE;
 using CASE.tools;
-using CASE.master;
 
 
 namespace CASE.Transections

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 
-using MyLocals;
 
-using MC = MyLocals.MyCommands;
 #endregion
 
 namespace CASE.Transections

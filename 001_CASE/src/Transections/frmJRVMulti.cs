@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.SqlServerCe;
-using MyLocals;
 using System.Globalization;
 
 namespace CASE.Transections

@@ -33,13 +33,13 @@ namespace CASE.reports
             // settings are.
             sqlstr += "where A.AcctType like 'Trading Expen%' and M.Invoicedate < dateAdd(Second,-1,DAteAdd(Day,1,'" + dtpcurrDate.Value.ToString("yyyyMMdd") + "')) ";
             sqlstr += "group by A.AcctID,A.AcctName ";
-            DataTable TradingExpTable = MyLocals.Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
+            DataTable TradingExpTable = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
 
             sqlstr = "Select A.AcctName, cast(SUM(Amount)as decimal(18,2)) as Amount,'' as Total from tblVouchT as M ";
             sqlstr += "left outer Join tblAccounts as A on A.AcctID = M.PartyID ";
             sqlstr += "where A.AcctType like 'Trading Income%' and M.Invoicedate < dateAdd(Second,-1,DAteAdd(Day,1,'" + dtpcurrDate.Value.ToString("yyyyMMdd") + "')) ";
             sqlstr += "group by A.AcctID,A.AcctName ";
-            DataTable TradingIncTable = MyLocals.Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
+            DataTable TradingIncTable = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
 
             DataTable tradingTable = new DataTable();
             tradingTable.Columns.Add("Exp. Account Name", typeof(string));
@@ -211,15 +211,15 @@ namespace CASE.reports
             // ItemVal is the opening value per unit. It is 0 when either figure is not positive,
             // which also avoids dividing by zero.
             string sqlstr = " Select ItemID,OpenStock,(case when OpenVal > 0 and openStock > 0 then (openval/openStock)  else 0 end )as ItemVal from tblItems ";
-            DataTable dtItems = MyLocals.Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblItems", "", TELRIBEX.ConnStrLOC, "", "", "");
+            DataTable dtItems = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblItems", "", TELRIBEX.ConnStrLOC, "", "", "");
 
             sqlstr = " Select ItemID,Sum(Qty) as TotalSale from tblVouchT where InvoiceType = 'SAL' ";
             sqlstr += " and ItemType in ('Product','Services') and Invoicedate < dateAdd(Second,-1,DateAdd(Day,1,'" + dtpcurrDate.Value.ToString("yyyyMMdd") + "')) Group by ItemID ";
-            DataTable dtSaleHistory = MyLocals.Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
+            DataTable dtSaleHistory = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
 
             sqlstr = " Select ItemID,Sum(Qty) as TotalPurchase from tblVouchT where InvoiceType = 'PUR' ";
             sqlstr += " and ItemType in ('Product','Services') and Invoicedate < dateAdd(Second,-1,DateAdd(Day,1,'" + dtpcurrDate.Value.ToString("yyyyMMdd") + "')) Group by ItemID ";
-            DataTable dtPurchaseHistory = MyLocals.Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
+            DataTable dtPurchaseHistory = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
 
             decimal stockvalue = 0;
             foreach (DataRow dr in dtItems.Rows)
@@ -270,7 +270,7 @@ namespace CASE.reports
                     // value the remaining quantity from the latest purchases.
                     sqlstr += " where runingsum > " + tot_sale;
                     sqlstr += " order by newtbl.Invoicedate desc ";
-                    DataTable invoice = MyLocals.Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
+                    DataTable invoice = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
                     if (invoice != null)
                     {
                         if (invoice.Rows.Count > 0)
