@@ -297,8 +297,7 @@ namespace Delved
                     SqlCeCommand cmd = new SqlCeCommand(strSql, (SqlCeConnection)conn);
                     foreach (DataRow drFld in _DT.Rows)
                     {
-                        if (Convert.ToDouble(drFld["FldType"]) == (double)SqlDbType.NVarChar)
-                            cmd.Parameters.AddWithValue("@" + drFld["FldName"], drFld["FldVal"]);
+                        cmd.Parameters.AddWithValue("@" + drFld["FldName"], drFld["FldVal"]);
                     }
                     if (conn.State == ConnectionState.Closed)
                         conn.Open();
