@@ -50,7 +50,7 @@ namespace Delved
 						Thread.Sleep(3000);
 						serialPort.WriteLine("AT+CMGS=" + (char)(34) + cellNo + (char)(34));
 						Thread.Sleep(5000);
-						serialPort.WriteLine(">" + msg + (char)(26));
+						serialPort.WriteLine(msg + (char)(26));
 
 					}
 					catch (Exception ex)
@@ -81,7 +81,7 @@ namespace Delved
 						Thread.Sleep(3000);
 						serialPort.WriteLine("AT+CMGS=" + (char)(34) + cellNo + (char)(34));
 						Thread.Sleep(5000);
-						serialPort.WriteLine(">" + msg + (char)(26));
+						serialPort.WriteLine(msg + (char)(26));
 
 					}
 					catch (Exception ex)
