@@ -14,6 +14,8 @@ namespace System.Data.SqlServerCe
         public string Sql = "";
         public List<KeyValuePair<string, object>> Values = new List<KeyValuePair<string, object>>();
         public bool ChangesSchema;
+        /// <summary>For each column of the first select list, the type its text tells (null when it tells none).</summary>
+        public List<string> Types = new List<string>();
     }
 
     internal static class SqlCeTranslator
@@ -70,6 +72,8 @@ namespace System.Data.SqlServerCe
             bool infoSchema = false;
             foreach (List<Node> statement in Split(Nest(Tokenize(sql))))
             {
+                if (result.Types.Count == 0)
+                    result.Types = SelectTypes(statement, connection);
                 Functions(statement, ref infoSchema);
                 string first = statement[0].Kind == K.Word ? statement[0].Text.ToUpperInvariant() : "";
                 bool ddl = first == "CREATE" || first == "ALTER" || first == "DROP";
@@ -541,6 +545,46 @@ namespace System.Data.SqlServerCe
             }
         }
 
+        /// <summary>
+        /// The column types SQL Server Compact gives select-list expressions that SQLite leaves
+        /// untyped: a NULL literal is an int, CAST(x AS t) a t; SUM, AVG, MIN, MAX, ROUND or ABS takes the widest
+        /// numeric column it reads (MIN or MAX of one column, that column's type).
+        /// </summary>
+        private static List<string> SelectTypes(List<Node> s, SqlCeConnection connection)
+        {
+            var types = new List<string>();
+            int start = 1, from = s.FindIndex(n => n.Is("FROM"));
+            if (!s[0].Is("SELECT"))
+                return types;
+            if (start < s.Count && s[start].Is("DISTINCT"))
+                start++;
+            if (start < s.Count && s[start].Is("TOP"))
+                start += 2;
+            var tables = new List<string>();
+            for (int i = 0; i + 1 < s.Count; i++)
+                if (s[i].Is("FROM") || s[i].Is("JOIN"))
+                    tables.Add(s[i + 1].Name);
+            var numeric = new[] { ValueKind.Int, ValueKind.BigInt, ValueKind.Decimal, ValueKind.Double };
+            foreach (List<Node> part in SplitCommas(s.GetRange(start, Math.Max(0, (from < 0 ? s.Count : from) - start))))
+            {
+                int alias = part.FindIndex(n => n.Is("AS"));
+                List<Node> e = alias < 0 ? part : part.GetRange(0, alias);
+                string type = null;
+                if (e.Count == 1 && e[0].Is("NULL"))
+                    type = "INT";
+                else if (e.Count == 2 && e[0].Is("CAST") && e[1].Kind == K.Group && e[1].Items.FindIndex(n => n.Is("AS")) > 0)
+                    type = Emit(e[1].Items.GetRange(e[1].Items.FindIndex(n => n.Is("AS")) + 1, e[1].Items.Count - e[1].Items.FindIndex(n => n.Is("AS")) - 1));
+                else if (e.Count == 2 && new[] { "SUM", "AVG", "MIN", "MAX", "ROUND", "ABS" }.Any(e[0].Is) && e[1].Kind == K.Group)
+                {
+                    List<string> read = Flatten(e[1].Items).Where(n => n.Kind == K.Word || n.Kind == K.Quoted).Select(n => Declared(connection, tables, n.Name)).Where(t => t != null).ToList();
+                    type = read.Count == 1 && (e[0].Is("MIN") || e[0].Is("MAX")) ? read[0]
+                        : read.Where(t => numeric.Contains(SqlCeValues.KindOf(t))).OrderBy(t => Array.IndexOf(numeric, SqlCeValues.KindOf(t))).LastOrDefault();
+                }
+                types.Add(type);
+            }
+            return types;
+        }
+
         private static void Walk(List<Node> nodes, List<KeyValuePair<Node, string>> slots)
         {
             for (int i = 0; i < nodes.Count; i++)
@@ -570,6 +614,16 @@ namespace System.Data.SqlServerCe
         private static string Column(List<Node> nodes, int i)
         {
             return nodes[i].Kind == K.Word || nodes[i].Kind == K.Quoted ? nodes[i].Name : null;
+        }
+
+        private static string Declared(SqlCeConnection connection, List<string> tables, string column)
+        {
+            Dictionary<string, string> columns;
+            string declared;
+            foreach (string table in tables)
+                if (connection.Tables.TryGetValue(table, out columns) && columns.TryGetValue(column, out declared))
+                    return declared;
+            return null;
         }
 
         private static ValueKind Kind(SqlCeConnection connection, List<string> tables, string column)

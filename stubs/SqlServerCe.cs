@@ -216,18 +216,21 @@ namespace System.Data.SqlServerCe
                 var reader = new SqlCeDataReader();
                 if (cmd != null)
                     using (var inner = cmd.ExecuteReader())
-                        reader.Load(inner);
+                        reader.Load(inner, selectTypes);
                 if ((behavior & CommandBehavior.CloseConnection) != 0)
                     connection.Close();
                 return reader;
             }
         }
 
+        private List<string> selectTypes;
+
         private SqliteCommand Build()
         {
             if (connection == null || connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("The command needs an open connection.");
             var translated = SqlCeTranslator.Translate(CommandText ?? "", connection, parameters);
+            selectTypes = translated.Types;
             if (translated.Sql.Trim().Length == 0)
                 return null;
             var cmd = new SqliteCommand(translated.Sql, connection.Inner);
@@ -369,7 +372,7 @@ namespace System.Data.SqlServerCe
         private bool closed;
         private int recordsAffected = -1;
 
-        internal void Load(SqliteDataReader inner)
+        internal void Load(SqliteDataReader inner, List<string> types)
         {
             do
             {
@@ -381,6 +384,8 @@ namespace System.Data.SqlServerCe
                 {
                     result.Names[i] = inner.GetName(i);
                     declared[i] = SqlCeValues.DeclaredType(inner, i);
+                    if (declared[i].Length == 0 && results.Count == 0 && i < types.Count && types[i] != null)
+                        declared[i] = types[i];
                 }
                 while (inner.Read())
                 {

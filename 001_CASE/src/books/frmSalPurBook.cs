@@ -160,9 +160,9 @@ namespace CASE.books
 
             // The icon files are read from the program folder on every generation. A missing file
             // makes Bitmap throw.
-            Image lImage1 = new Bitmap(Application.StartupPath + "\\lock.case");
+            Image lImage1 = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "lock.case"));
             Bitmap ibmLock = new Bitmap(lImage1, 20, 20); //Resizing
-            lImage1 = new Bitmap(Application.StartupPath + "\\mail.case");
+            lImage1 = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "mail.case"));
             Bitmap ibmMail = new Bitmap(lImage1, 20, 20); //Resizing
             // A blank image is written into cells with no marker, so the image cells never stay
             // null.
@@ -354,7 +354,7 @@ namespace CASE.books
             dgvReport.Columns["PartyID"].Visible = false;
             dgvReport.Columns["InvID"].Visible = false;
             dgvReport.Columns["IsLocked"].Visible = false;
-            dgvReport.Columns["isLocked"].Visible = false;
+            dgvReport.Columns["IsLocked"].Visible = false;
             dgvReport.Columns["EmailCount"].Visible = false;
             dgvReport.Columns["InvoiceType"].Visible = false;
             if (mbShowAgainstBills)
@@ -424,9 +424,9 @@ namespace CASE.books
                     DataPath = lsPath,
                     FromDate = dtpFromDate.Value,
                     ToDate = dtpToDate.Value,
-                    AccountName = cboAccount.SelectedItem.ToString(),
+                    AccountName = cboAccount.Text,
                     AccountID = cboAccount.SelectedValue.ToString(),
-                    ReportName = msBookName + " - (" + cboBookName.SelectedItem.ToString() + ")",
+                    ReportName = msBookName + " - (" + cboBookName.Text + ")",
                     ReportNameForMailing = msBookName,
                     DataTableName = "dtblSalePur",
                     DataSetName = "dsSalePur"
@@ -457,7 +457,7 @@ namespace CASE.books
             if (ltbl.Rows.Count > 0)
             {
                 // Preselects the book passed in through BookID.
-                cboBookName.SelectedValue = msBookID;
+                cboBookName.SelectedValue = int.Parse(msBookID);
             }
             else
                 cboBookName.SelectedIndex = 0;

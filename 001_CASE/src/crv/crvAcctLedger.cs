@@ -241,11 +241,11 @@ namespace CASE.crv
             {
                 if (dtMailDet.Rows.Count > 0)
                 {
-                    string sFrom = Security.Decrypt(dtMailDet.Rows[0]["CommSenderMailID"].ToString(), "KEY_PLACEHOLDER").Replace("Bad Data.", "");
-                    string sHost = Security.Decrypt(dtMailDet.Rows[0]["CommSMTP"].ToString(), "KEY_PLACEHOLDER").Replace("Bad Data.", "");
-                    string sUsername = Security.Decrypt(dtMailDet.Rows[0]["CommMailUN"].ToString(), "KEY_PLACEHOLDER").Replace("Bad Data.", "");
-                    string spassword = Security.Decrypt(dtMailDet.Rows[0]["CommMailPassword"].ToString(), "KEY_PLACEHOLDER").Replace("Bad Data.", "");
-                    string sBCCMailID = Security.Decrypt(dtMailDet.Rows[0]["CommBCCMailID"].ToString(), "KEY_PLACEHOLDER").Replace("Bad Data.", "");
+                    string sFrom = Security.Decrypt(dtMailDet.Rows[0]["CommSenderMailID"].ToString(), "YOUR_ENC_KEY").Replace("Bad Data.", "");
+                    string sHost = Security.Decrypt(dtMailDet.Rows[0]["CommSMTP"].ToString(), "YOUR_ENC_KEY").Replace("Bad Data.", "");
+                    string sUsername = Security.Decrypt(dtMailDet.Rows[0]["CommMailUN"].ToString(), "YOUR_ENC_KEY").Replace("Bad Data.", "");
+                    string spassword = Security.Decrypt(dtMailDet.Rows[0]["CommMailPassword"].ToString(), "YOUR_ENC_KEY").Replace("Bad Data.", "");
+                    string sBCCMailID = Security.Decrypt(dtMailDet.Rows[0]["CommBCCMailID"].ToString(), "YOUR_ENC_KEY").Replace("Bad Data.", "");
 
                     // Line breaks are stripped so that stray ones in stored values do not reach
                     // the sender and Bcc address fields.

@@ -87,7 +87,7 @@ namespace CASE.reports
         /// <summary>
         /// Enter moves focus to the next control through a Tab, except on the listed buttons, where
         /// it falls through so the button handles it. F1 opens help, F4 prints, F5 exports, F8
-        /// generates and F11 opens mail settings.
+        /// generates, F11 opens mail settings and F12 the report settings.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
@@ -124,6 +124,14 @@ namespace CASE.reports
             else if (msg.WParam.ToInt32() == Convert.ToInt32(Keys.F11))
             {
                 ShowMailSettings();
+                r = true;
+            }
+            else if (msg.WParam.ToInt32() == Convert.ToInt32(Keys.F12))
+            {
+                if (new frmReportSettings() { CalledFrom = "accountledger" }.ShowDialog() == DialogResult.OK)
+                {
+                    InitializeVariables();
+                }
                 r = true;
             }
 
@@ -245,7 +253,7 @@ namespace CASE.reports
 
                         try
                         {
-                            Image i = new Bitmap(Application.StartupPath + "\\lock.case");
+                            Image i = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "lock.case"));
                             Bitmap n = new Bitmap(i, (int)20, (int)20);
                             Bitmap n1 = new Bitmap(20, 20);
                             n1.SetPixel(0, 0, Color.White);
@@ -374,9 +382,9 @@ namespace CASE.reports
 
                         try
                         {
-                            Image i = new Bitmap(Application.StartupPath + "\\lock.case");
+                            Image i = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "lock.case"));
                             Bitmap n = new Bitmap(i, (int)20, (int)20);
-                            i = new Bitmap(Application.StartupPath + "\\mail.case");
+                            i = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "mail.case"));
                             Bitmap m = new Bitmap(i, (int)20, (int)20);
 
                             // A 20x20 bitmap with one white pixel stands in for "no icon", so
@@ -528,7 +536,7 @@ namespace CASE.reports
                             strCmdText += " (Case When T.InvoiceType = 'Sal' then 'To Bill No. - ' + Convert(Nvarchar,T.InvoiceNo) ";
                             strCmdText += " When T.InvoiceType = 'PUR' then 'By Bill No. - ' + Convert(Nvarchar,T.InvoiceNo)  else R.Remarks end) as Particulars,";
                         }
-                        strCmdText += " (CASE when A.AcctType = 'cash' then Ref.RefName else '' end) as ReferenceName,";
+                        strCmdText += " (CASE when A.AcctType in (Select GrCode from tblGroups where GrType = 'cash') then Ref.RefName else '' end) as ReferenceName,";
                         strCmdText += " '               ' as Debit,'                ' as Credit,'                     'as Balance, M.EmailCount from tblVouchT as T   ";
                         strCmdText += " Left outer Join tblaccounts as A on T.PartyID = A.AcctID ";
                         strCmdText += " Left outer Join tblVouchM as M on M.InvID = T.InvID  ";
@@ -636,7 +644,7 @@ namespace CASE.reports
                     // When there are no records
                     strCmdText = " Select T.InvoiceCode, T.InvID,T.InvoiceType,T.DrCr, SUM(T.NetAmount)as NetAmount,'      ' as SNo,Convert(Nvarchar, T.InvoiceDate,106) as Date,  T.InvoiceCode+'-'+Convert(Nvarchar,T.InvoiceNo) as VoucherNo ,T.IsLocked, ";
                     strCmdText += " (Case When T.InvoiceType = 'Sal' then 'To Bill No. - ' + Convert(Nvarchar,T.InvoiceNo) When T.InvoiceType = 'PUR' then 'By Bill No. - ' + Convert(Nvarchar,T.InvoiceNo) When T.InvoiceType = 'JRV' then T.ItemDesc else R.Remarks end) as Particulars,";
-                    strCmdText += " (CASE when A.AcctType = 'cash' then Ref.RefName else '' end) as ReferenceName,";
+                    strCmdText += " (CASE when A.AcctType in (Select GrCode from tblGroups where GrType = 'cash') then Ref.RefName else '' end) as ReferenceName,";
                     strCmdText += " '               ' as Debit,'                ' as Credit,'                     'as Balance, null as EmailCount from tblVouchT as T   ";
                     strCmdText += " Left outer Join tblaccounts as A on T.PartyID = A.AcctID ";
                     strCmdText += " Left outer Join tblVouchRem as R on T.InvID = R.InvID  ";
@@ -801,7 +809,7 @@ namespace CASE.reports
                     DataPath = path,
                     FromDate = dtpFrom.Value,
                     ToDate = dtpTo.Value,
-                    AccountName = cboPartyName.SelectedItem.ToString(),
+                    AccountName = cboPartyName.Text,
                     AccountID = cboPartyName.SelectedValue.ToString(),
                     ReportName = "Account Ledger Report",
                     ReportNameForMailing = "Account Ledger Report",
@@ -910,9 +918,9 @@ namespace CASE.reports
 
                 try
                 {
-                    Image i1 = new Bitmap(Application.StartupPath + "\\lock.case");
+                    Image i1 = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "lock.case"));
                     Bitmap n = new Bitmap(i1, (int)20, (int)20);
-                    i1 = new Bitmap(Application.StartupPath + "\\mail.case");
+                    i1 = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "mail.case"));
                     Bitmap m = new Bitmap(i1, (int)20, (int)20);
                     Bitmap n1 = new Bitmap(20, 20);
                     n1.SetPixel(0, 0, Color.White);

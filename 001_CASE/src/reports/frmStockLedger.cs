@@ -148,11 +148,11 @@ namespace CASE.reports
         {
             decimal oBal = 0;
             string qry = "";
-            qry = " Select  SUM(Case when M.DebitCredit = 'D' then M.NetAmount else ((-1) * M.NetAmount) end )  as CMOB from tblVouchM as M ";
-            // Sums debits minus credits from vouchers dated before the From date. This sum is then
-            // added to the account's stored opening balance.
-            qry = qry + " where M.InvoiceDate < DATEADD(second , -1, '" + dtpFrom.Value.ToString("yyyyMMdd") + "')";
-            qry = qry + " and M.PartyID = " + cboItemName.SelectedValue;
+            qry = " Select  SUM(Case when T.DrCr = 'D' then T.Qty else ((-1) * T.Qty) end )  as CMOB from tblVouchT as T ";
+            // Sums the item's quantities in (debit) less out (credit) dated before the From date.
+            // This sum is then added to the item's opening stock.
+            qry = qry + " where T.InvoiceDate < DATEADD(second , -1, '" + dtpFrom.Value.ToString("yyyyMMdd") + "')";
+            qry = qry + " and T.ItemID = " + cboItemName.SelectedValue + " AND AcctStockAffected ='BOTH' ";
 
             DataTable dt = Datas.GetDataTable(TELRIBEX.SERVERTYPE, qry, "", "tblVouchM", "", TELRIBEX.ConnStrLOC, "", "", "");
             decimal typevalue = 0;
@@ -163,7 +163,7 @@ namespace CASE.reports
                 // then fails and the part counts as 0.
                 OB1 = decimal.TryParse(dt.Rows[0]["CMOB"].ToString(), out typevalue) ? decimal.Parse(dt.Rows[0]["CMOB"].ToString()) : 0;
             }
-            qry = " Select  A.OpeningBalance as FYOB  from tblAccounts as A where A.AcctID = " + cboItemName.SelectedValue;
+            qry = " Select  I.OpenStock as FYOB  from tblItems as I where I.ItemID = " + cboItemName.SelectedValue;
             dt = Datas.GetDataTable(TELRIBEX.SERVERTYPE, qry, "", "tblVouchM", "", TELRIBEX.ConnStrLOC, "", "", "");
             if (dt.Rows.Count > 0)
             {
@@ -436,7 +436,7 @@ namespace CASE.reports
             // MinDate/MaxDate or setting Value throws.
             if (mAutoLoad)
             {
-                cboItemName.SelectedValue = mItemID;
+                cboItemName.SelectedValue = int.Parse(mItemID);
                 dtpTo.Value = mtoDate;
                 GenerateReport();
             }

@@ -31,13 +31,13 @@ namespace CASE.reports
             // The cutoff is one second before the next day's midnight, so the chosen day is
             // included. The yyyyMMdd literal is read the same way whatever the server's date
             // settings are.
-            sqlstr += "where A.AcctType like 'Trading Expen%' and M.Invoicedate < dateAdd(Second,-1,DAteAdd(Day,1,'" + dtpcurrDate.Value.ToString("yyyyMMdd") + "')) ";
+            sqlstr += "where A.AcctType in (Select GrCode from tblGroups where GrType like 'Trading Expen%') and M.Invoicedate < dateAdd(Second,-1,DAteAdd(Day,1,'" + dtpcurrDate.Value.ToString("yyyyMMdd") + "')) ";
             sqlstr += "group by A.AcctID,A.AcctName ";
             DataTable TradingExpTable = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
 
             sqlstr = "Select A.AcctName, cast(SUM(Amount)as decimal(18,2)) as Amount,'' as Total from tblVouchT as M ";
             sqlstr += "left outer Join tblAccounts as A on A.AcctID = M.PartyID ";
-            sqlstr += "where A.AcctType like 'Trading Income%' and M.Invoicedate < dateAdd(Second,-1,DAteAdd(Day,1,'" + dtpcurrDate.Value.ToString("yyyyMMdd") + "')) ";
+            sqlstr += "where A.AcctType in (Select GrCode from tblGroups where GrType like 'Trading Income%') and M.Invoicedate < dateAdd(Second,-1,DAteAdd(Day,1,'" + dtpcurrDate.Value.ToString("yyyyMMdd") + "')) ";
             sqlstr += "group by A.AcctID,A.AcctName ";
             DataTable TradingIncTable = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
 

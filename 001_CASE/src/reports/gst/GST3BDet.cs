@@ -538,7 +538,7 @@ namespace CASE.reports.gst
         {
             DataTable GstData = new DataTable();
             GstData.Columns.Add("Nature of Supplies", typeof(string));
-            GstData.Columns.Add("Inter-state supplies", typeof(string));
+            GstData.Columns.Add("Inter-state Supplies", typeof(string));
             GstData.Columns.Add("Intra-state Supplies", typeof(string));
 
             string Qry = " Select D.State , T.Amount from tblVouchT as T ";
