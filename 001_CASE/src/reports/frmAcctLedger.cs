@@ -66,11 +66,6 @@ namespace CASE.reports
             get { return mtoDate; }
         }
 
-        /// <summary>
-        /// Shows the loading form modally on whichever thread runs it; btnGenerate_Click starts it
-        /// on a separate thread.
-        /// </summary>
-        static ThreadStart k = new ThreadStart(() => new CASE.tools.frmLoadingImage().ShowDialog());
         #endregion
 
         #region Constructor
@@ -310,15 +305,17 @@ namespace CASE.reports
         private void btnGenerate_Click(object sender, EventArgs e)
         {
             // GenerateReport runs on the UI thread and blocks it. The loading dialog gets its own
-            // thread and message loop via ShowDialog.
-            Thread thrDialog = new Thread(() => k());
+            // thread and message loop via ShowDialog, and is closed through StopThread.
+            CASE.tools.frmLoadingImage processing = new CASE.tools.frmLoadingImage();
+            Thread thrDialog = new Thread(() => processing.ShowDialog());
             thrDialog.Start();
             // Cleared before each run so an earlier cancel does not stop this one.
             IsCancelled = false;
 
             GenerateReport();
 
-            thrDialog.Abort();
+            processing.StopThread();
+            thrDialog.Join();
         }
 
         void GenerateReport()
