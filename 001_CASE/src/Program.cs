@@ -17,66 +17,7 @@ namespace CASE
             {
                 ReadMarticulationFile(Application.StartupPath + "\\marticula.case");
 
-                #region "Check for Left over operations"
-                // Leftover.txt has the operation name on its first line and that operation's
-                // arguments on the following lines, in a fixed order per operation.
-                if (File.Exists(Application.StartupPath + "\\Leftover.txt"))
-                {
-                    //Read the contents of the file line by line
-                    string[] content = File.ReadAllText(Application.StartupPath + "\\Leftover.txt").Split('\n');
-                    if (content.Length > 0)
-                    {
-                        // Splitting on '\n' leaves the '\r' of CRLF line endings, so every line is
-                        // stripped of it before use.
-                        var fileoperation = content[0].Replace("\r", "");
-                        #region "Check for BackUp CONTINUITY"
-                        // Matching is a case-insensitive substring test. Backup is tested before
-                        // restore and delete, so a first line naming several operations runs only
-                        // the first match. If the operation throws, the delete below is skipped
-                        // and the job is retried on the next start.
-                        if (fileoperation.ToLower().Contains("backup"))
-                        {
-                            string DESTDRIVE = content[1].Replace("\r", "");
-                            string DBSIZE = content[2].Replace("\r", "");
-                            string DBNAME = content[3].Replace("\r", "").Replace("\n", "");
-
-                            classes.clsBackUpRestore objBackUp = new classes.clsBackUpRestore();
-                            // The file stores drive, size, name, but BackUp takes size, drive,
-                            // name.
-                            objBackUp.BackUp(DBSIZE, DESTDRIVE, DBNAME);
-                        }
-                        #endregion
-                        #region "Check for restore Continuity"
-                        else if (fileoperation.ToLower().Contains("restore"))
-                        {
-                            string ServerType = content[1].Replace("\r", "");
-                            string DB = content[2].Replace("\r", "");
-                            string BFROMPATH = content[3].Replace("\r", "");
-                            string DBSIZE = content[4].Replace("\r", "");
-                            string BACKUPFILE = content[5].Replace("\r", "");
-                            classes.clsBackUpRestore objRestore = new classes.clsBackUpRestore();
-                            // A server type containing "compact" restores an .sdf file. Any other
-                            // server type restores an .mdf file.
-                            objRestore.Restore(BFROMPATH, DB, DBSIZE, BACKUPFILE, ServerType.ToLower().Contains( "compact") ? ".sdf" : ".mdf");
-                        }
-                        #endregion
-                        #region "Check for Local delete Continuity"
-                        else if (fileoperation.ToLower().Contains("delete"))
-                        {
-                            string DBPATHLOC = content[1].Replace("\r", "");
-                            // Deletes the whole directory tree, including subfolders and files.
-                            Directory.Delete(DBPATHLOC, true);
-                        }
-                        #endregion
-
-                        //Remove the leftover file after continuity.
-                        File.Delete(Application.StartupPath + "\\Leftover.txt");
-                    }
-                    else
-                        File.Delete(Application.StartupPath + "\\Leftover.txt");
-                }
-
-                #endregion"Check for Left over operations"
+                DoLeftOverOperations();
             }
             else
             {
@@ -99,6 +40,74 @@ namespace CASE
                 if (TELRIBEX.mvpisUNPWCorrent)
                     Application.Run(new mdiMain());
             } while (TELRIBEX.mvpContinueToLogin);
+        }
+
+        /// <summary>
+        /// Carries out the backup, restore or delete that Leftover.txt beside the program asks
+        /// for, then removes the file. Main runs it at start when the registration file exists.
+        /// </summary>
+        internal static void DoLeftOverOperations()
+        {
+            #region "Check for Left over operations"
+            // Leftover.txt has the operation name on its first line and that operation's
+            // arguments on the following lines, in a fixed order per operation.
+            if (File.Exists(Application.StartupPath + "\\Leftover.txt"))
+            {
+                //Read the contents of the file line by line
+                string[] content = File.ReadAllText(Application.StartupPath + "\\Leftover.txt").Split('\n');
+                if (content.Length > 0)
+                {
+                    // Splitting on '\n' leaves the '\r' of CRLF line endings, so every line is
+                    // stripped of it before use.
+                    var fileoperation = content[0].Replace("\r", "");
+                    #region "Check for BackUp CONTINUITY"
+                    // Matching is a case-insensitive substring test. Backup is tested before
+                    // restore and delete, so a first line naming several operations runs only
+                    // the first match. If the operation throws, the delete below is skipped
+                    // and the job is retried on the next start.
+                    if (fileoperation.ToLower().Contains("backup"))
+                    {
+                        string DESTDRIVE = content[1].Replace("\r", "");
+                        string DBSIZE = content[2].Replace("\r", "");
+                        string DBNAME = content[3].Replace("\r", "").Replace("\n", "");
+
+                        classes.clsBackUpRestore objBackUp = new classes.clsBackUpRestore();
+                        // The file stores the drive (the data folder), the size (kept as the
+                        // backup's narration) and the name, in the order BackUp takes them.
+                        objBackUp.BackUp(DESTDRIVE, DBSIZE, DBNAME);
+                    }
+                    #endregion
+                    #region "Check for restore Continuity"
+                    else if (fileoperation.ToLower().Contains("restore"))
+                    {
+                        string ServerType = content[1].Replace("\r", "");
+                        string DB = content[2].Replace("\r", "");
+                        string BFROMPATH = content[3].Replace("\r", "");
+                        string DBSIZE = content[4].Replace("\r", "");
+                        string BACKUPFILE = content[5].Replace("\r", "");
+                        classes.clsBackUpRestore objRestore = new classes.clsBackUpRestore();
+                        // A server type containing "compact" restores an .sdf file. Any other
+                        // server type restores an .mdf file.
+                        objRestore.Restore(BFROMPATH, DB, DBSIZE, BACKUPFILE, ServerType.ToLower().Contains( "compact") ? ".sdf" : ".mdf");
+                    }
+                    #endregion
+                    #region "Check for Local delete Continuity"
+                    else if (fileoperation.ToLower().Contains("delete"))
+                    {
+                        string DBPATHLOC = content[1].Replace("\r", "");
+                        // Deletes the whole directory tree, including subfolders and files.
+                        Directory.Delete(DBPATHLOC, true);
+                    }
+                    #endregion
+
+                    //Remove the leftover file after continuity.
+                    File.Delete(Application.StartupPath + "\\Leftover.txt");
+                }
+                else
+                    File.Delete(Application.StartupPath + "\\Leftover.txt");
+            }
+
+            #endregion"Check for Left over operations"
         }
 
         /// <summary>

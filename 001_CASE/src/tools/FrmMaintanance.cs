@@ -1006,7 +1006,8 @@ namespace CASE.tools
 
     private void btnTransferNewYear_Click(object sender, EventArgs e)
     {
-      classes.clsAddFinancialYear pop = new classes.clsAddFinancialYear(TELRIBEX.mvpCurrDate, classes.clsAddFinancialYear.AddFinancialYear.NextYear);
+      // The class takes a date in the year it makes: the day after the open year ends.
+      classes.clsAddFinancialYear pop = new classes.clsAddFinancialYear(TELRIBEX.mvpFYEDate.AddDays(1), classes.clsAddFinancialYear.AddFinancialYear.NextYear);
       pop.TransferFundsNew();
     }
 
