@@ -1,7 +1,8 @@
 // Part of the SQL Server Compact stand-in (see SqlServerCe.cs): turns the SQL Server Compact forms
 // of the project's SQL into SQLite (TOP, INSERT/DELETE without INTO/FROM, identity reseeds,
 // CONVERT/CAST/DATEADD/DATEPART/ISNULL/LEN, string '+', INFORMATION_SCHEMA, T-SQL column types in
-// DDL) and puts parameter values and date or bit literals into the form their column stores.
+// DDL, dropping or adding an identity column) and puts parameter values and date or bit literals
+// into the form their column stores.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -74,7 +75,7 @@ namespace System.Data.SqlServerCe
                 string first = statement[0].Kind == K.Word ? statement[0].Text.ToUpperInvariant() : "";
                 bool ddl = first == "CREATE" || first == "ALTER" || first == "DROP";
                 result.ChangesSchema |= ddl;
-                List<List<Node>> rewritten = Statement(statement);
+                List<List<Node>> rewritten = Statement(statement, connection);
                 foreach (List<Node> s in rewritten)
                 {
                     Tops(s, true);
@@ -333,7 +334,7 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>Statement forms: INSERT/DELETE without INTO/FROM, identity statements, DDL types.</summary>
-        private static List<List<Node>> Statement(List<Node> s)
+        private static List<List<Node>> Statement(List<Node> s, SqlCeConnection connection)
         {
             var single = new List<List<Node>> { s };
             if (s[0].Is("SET") && s.Count > 1 && s[1].Is("IDENTITY_INSERT"))
@@ -369,6 +370,13 @@ namespace System.Data.SqlServerCe
                     insert.Add(new Node(K.Group, "", new List<Node> { new Node(K.Str, table), new Node(K.Op, ","), new Node(K.Num, (seed - 1).ToString(CultureInfo.InvariantCulture)) }));
                     return new List<List<Node>> { delete, insert };
                 }
+                if (s[3].Is("DROP") || (s[3].Is("ADD") && s.Any(n => n.Is("IDENTITY"))))
+                {
+                    int at = s.Count > 4 && s[4].Is("COLUMN") ? 5 : 4;
+                    List<List<Node>> rebuilt = Rebuild(connection, table, s[3].Is("DROP") ? s[at].Name : null, s[3].Is("ADD") ? s.GetRange(at, s.Count - at) : null);
+                    if (rebuilt != null)
+                        return rebuilt;
+                }
                 if (s[3].Is("ADD"))
                 {
                     var added = new List<List<Node>>();
@@ -384,6 +392,42 @@ namespace System.Data.SqlServerCe
                 }
             }
             return single;
+        }
+
+        /// <summary>
+        /// Dropping the identity column or adding an identity column, which SQLite cannot do in place:
+        /// the table is made anew from its stored definition and its rows copied over in their order,
+        /// so that an added identity numbers them from 1. Null for a drop SQLite does itself.
+        /// </summary>
+        private static List<List<Node>> Rebuild(SqlCeConnection connection, string table, string dropped, List<Node> added)
+        {
+            string sql;
+            using (var cmd = new Mono.Data.Sqlite.SqliteCommand("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @name COLLATE NOCASE", connection.Inner))
+            {
+                cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@name", table));
+                sql = cmd.ExecuteScalar() as string;
+            }
+            if (sql == null)
+                return null;
+            List<List<Node>> columns = SplitCommas(Nest(Tokenize(sql)).Last(n => n.Kind == K.Group).Items);
+            Func<List<Node>, bool> isDropped = c => dropped != null && string.Equals(c[0].Name, dropped, StringComparison.OrdinalIgnoreCase);
+            if (dropped != null && !columns.Any(c => isDropped(c) && c.Any(n => n.Is("PRIMARY"))))
+                return null;
+            columns.RemoveAll(c => isDropped(c));
+            string kept = string.Join(", ", columns.Select(c => "[" + c[0].Name + "]"));
+            if (added != null)
+            {
+                ColumnType(added);
+                columns.Insert(0, added);
+            }
+            string copy = "[" + table + "__rebuilt]";
+            return new[]
+            {
+                "CREATE TABLE " + copy + " (" + string.Join(", ", columns.Select(Emit)) + ")",
+                "INSERT INTO " + copy + " (" + kept + ") SELECT " + kept + " FROM [" + table + "] ORDER BY rowid",
+                "DROP TABLE [" + table + "]",
+                "ALTER TABLE " + copy + " RENAME TO [" + table + "]"
+            }.Select(x => Nest(Tokenize(x))).ToList();
         }
 
         /// <summary>T-SQL column types of one column definition in SQLite; true when it was an identity.</summary>

@@ -126,5 +126,319 @@ namespace CASE.Tests
                 }
             }
         }
+    
+
+        [Fact]
+        public void ResetCentralisedIDsSetsEachTablesLastIDToItsHighestID()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.UserPassword);
+                Fixtures();
+                using (mdiMain main = new mdiMain())
+                {
+                    frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
+                    Dialogs.Reset();
+                    UI.Call(form, "btnResetAIDs_Click");
+                    Assert.Equal("Done", Dialogs.All);
+                }
+                DataTable ids = Rows("SELECT tblName, LastID FROM tblDATAMasters WHERE tblName IN ('tblAccounts', 'tblItems', 'tblVoucherMaster', 'tblGroups', 'tblMailData') ORDER BY tblName", TELRIBEX.MasterConnStrLOC);
+                Assert.Equal(new[] { "tblAccounts 4", "tblGroups 11", "tblItems 1", "tblMailData 0", "tblVoucherMaster 2" }, ids.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            }
+        }
+
+        [Fact]
+        public void DuplicateInvoiceNumbersAreListedAndADoubleClickOpensTheVoucherInItsWindow()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.UserPassword);
+                Fixtures();
+                using (mdiMain main = new mdiMain())
+                {
+                    frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
+                    UI.Call(form, "btnCHeckDuplicate_Click");
+                    DataGridView grid = UI.Get<DataGridView>(form, "dgvReport");
+                    Assert.True(grid.Visible);
+                    Assert.Equal(new[] { "2 S-2", "3 S-2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["InvID"].Value + " " + r.Cells["InvNo"].Value));
+                    Assert.Contains("2 duplicate records found", UI.Get<ListBox>(form, "lsbxResults").Items.Cast<string>());
+
+                    UI.Call(form, "dgvReport_CellContentDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["InvNo"].Index, 1));
+                    frmInvoiceGST invoice = main.MdiChildren.OfType<frmInvoiceGST>().Single();
+                    Assert.Equal(3, invoice.InvoiceID);
+                    Assert.Equal("SAL", invoice.InvoiceType);
+                    Assert.Equal("Sales GST", invoice.InvoiceName);
+                }
+            }
+        }
+
+        [Fact]
+        public void MissingVoucherNumbersAreListedByVoucherType()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.UserPassword);
+                Fixtures();
+                Sql("INSERT INTO tblVouchM (InvID, InvoiceType, InvoiceCode, InvoiceNo, PartyID) VALUES (6, 'PUR', 'P', 4, 2)");
+                using (mdiMain main = new mdiMain())
+                {
+                    frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
+                    UI.Call(form, "btnMissingVOuchers_Click");
+                    Assert.True(UI.Get<GroupBox>(form, "grpbxMissing").Visible);
+                    DataGridView grid = UI.Get<DataGridView>(form, "dgvMissing");
+                    Assert.Equal(new[] { "SAL S 3", "PUR P 2", "PUR P 3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["InvType"].Value + " " + r.Cells["InvCode"].Value + " " + r.Cells["InvNo"].Value));
+                }
+            }
+        }
+
+        [Fact]
+        public void CompactRewritesTheDataFileWithoutItsFreeSpace()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.UserPassword);
+                Fixtures();
+                string body = new string('x', 4000);
+                for (int i = 0; i < 100; i++)
+                    Sql("INSERT INTO tblMailData (ReportName, Body) VALUES ('r', '" + body + "')");
+                Sql("DELETE FROM tblMailData");
+                string file = Directory.GetFiles(company.Folder, "Data2627.*").Single();
+                long before = new FileInfo(file).Length;
+                using (mdiMain main = new mdiMain())
+                {
+                    frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
+                    Dialogs.Reset();
+                    UI.Call(form, "btnCompact_Click");
+                    Assert.Equal("Compact Successfully Done", Dialogs.All);
+                }
+                Assert.True(new FileInfo(file).Length < before - 300000);
+                Assert.Equal(4L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblAccounts")));
+            }
+        }
+    
+
+        /// <summary>
+        /// Starts the stand-in update server (stubs/updateserver.py) on port 80 with the given
+        /// updates; the code's host name reaches it through the /etc/hosts entry .ci/run makes.
+        /// </summary>
+        private static Process StartUpdateServer(string updatesFile)
+        {
+            string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MaintenanceTests).Assembly.Location), "../../../../.."));
+            Process server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "updateserver.py") + "\" \"" + updatesFile + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 50; i++)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", 80))
+                        return server;
+                }
+                catch (SocketException)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
+            server.Kill();
+            throw new InvalidOperationException("The stand-in update server did not start.");
+        }
+
+        [Fact]
+        public void CheckUpdatesRunsTheServersNewerUpdatesOnTheirFilesAndTheAutomaticModeCloses()
+        {
+            string updates = Path.GetTempFileName();
+            using (TestCompany company = new TestCompany())
+            using (Process server = StartUpdateServer(updates))
+            {
+                try
+                {
+                    company.SignIn(TestCompany.UserPassword);
+                    Fixtures();
+                    File.WriteAllText(updates, "20200101 10:00:00\tdata\tUPDATE tblAccounts SET AcctName = 'Cash in Hand' WHERE AcctID = 1\n" +
+                        "20210101 10:00:00\tmaster\tUPDATE tblCompany SET CompPin = '110001'\n");
+                    using (mdiMain main = new mdiMain())
+                    {
+                        frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
+                        UI.Call(form, "btnDUNV_Click");
+                        Assert.Equal("Cash in Hand", Value("SELECT AcctName FROM tblAccounts WHERE AcctID = 1"));
+                        Assert.Equal("110001", Value("SELECT CompPin FROM tblCompany", TELRIBEX.MasterConnStrLOC));
+                        Assert.Equal(DateTime.Now.Date, Convert.ToDateTime(Value("SELECT DUdt FROM tblMyUpdates")).Date);
+                        ListBox results = UI.Get<ListBox>(form, "lsbxResults");
+                        Assert.Equal(new[] { "Checking Updates........", "Updation Started.....", "Updation Successfully Done", " -- END -- " }, results.Items.Cast<string>());
+
+                        UI.Call(form, "btnDUNV_Click");
+                        Assert.Contains("No Updates found...", results.Items.Cast<string>());
+
+                        File.AppendAllText(updates, "20991231 10:00:00\tresources\tUPDATE States SET Name = 'Delhi NCR' WHERE Name = 'Delhi'\n");
+                        frmMaintanance automatic = new frmMaintanance { UpdateMode = "automatic" };
+                        UI.Load(automatic);
+                        Assert.True(automatic.IsDisposed);
+                        Assert.Equal(1L, Convert.ToInt64(Value("SELECT COUNT(*) FROM States WHERE Name = 'Delhi NCR'", TELRIBEX.ResourcesConnStrLOC)));
+                    }
+                }
+                finally
+                {
+                    Sql("UPDATE States SET Name = 'Delhi' WHERE Name = 'Delhi NCR'", TELRIBEX.ResourcesConnStrLOC);
+                    server.Kill();
+                    File.Delete(updates);
+                }
+            }
+        }
+    
+
+        [Fact]
+        public void QueryAnalyserClosesForOtherThanTheDeveloperGroup()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.ManagerPassword);
+                using (mdiMain main = new mdiMain())
+                {
+                    UI.Load(main);
+                    UI.Call(main, "mnuQueryAnalyser_Click");
+                    Application.DoEvents();
+                    Assert.Empty(main.MdiChildren.OfType<frmQueryAnalyser>());
+                }
+            }
+        }
+    
+
+        /// <summary>Presses F5 in the query box, as the user runs a query.</summary>
+        private static void PressF5(frmQueryAnalyser form)
+        {
+            TextBox query = UI.Get<TextBox>(form, "tbxQuery");
+            query.Focus();
+            Application.DoEvents();
+            Message key = Message.Create(query.Handle, 0x100, (IntPtr)Keys.F5, IntPtr.Zero);
+            UI.Call(form, "ProcessCmdKey", key, Keys.F5);
+        }
+
+        private static string[] Listed(ListBox list)
+        {
+            return list.Items.Cast<object>().Select(list.GetItemText).ToArray();
+        }
+
+        [Fact]
+        public void QueryAnalyserListsTablesAndColumnsOfTheChosenFileAndRunsTheQueryOnF5()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.ManagerPassword);
+                Fixtures();
+                TELRIBEX.LOCAL_USER_GROUP = "DEV";
+                using (mdiMain main = new mdiMain())
+                {
+                    frmQueryAnalyser form = Open<frmQueryAnalyser>(main, "mnuQueryAnalyser_Click");
+                    ListBox tables = UI.Get<ListBox>(form, "lstbxTableName");
+                    Assert.Contains("tblVouchM", Listed(tables));
+                    UI.Get<RadioButton>(form, "rbtnMaster").Checked = true;
+                    Assert.Contains("tblCompany", Listed(tables));
+                    UI.Get<RadioButton>(form, "rbtnResources").Checked = true;
+                    Assert.Contains("States", Listed(tables));
+                    UI.Get<RadioButton>(form, "rbtnData").Checked = true;
+
+                    tables.SelectedIndex = Listed(tables).ToList().IndexOf("tblAccounts");
+                    Assert.Equal("AcctID", Listed(UI.Get<ListBox>(form, "lstbxColumnName"))[0]);
+                    UI.Call(form, "btnSelect_Click");
+                    PressF5(form);
+                    Assert.Equal(4, UI.Get<DataGridView>(form, "dgvQuery").Rows.Count);
+                    Assert.Equal("4 Records found.", UI.Text(form, "lblStatus"));
+
+                    UI.Type(form, "tbxQuery", "UPDATE tblAccounts SET OpeningBalance = 5 WHERE AcctID > 2");
+                    PressF5(form);
+                    Assert.Equal("Query has been executed successfully.", UI.Text(form, "tbxErrorMsg"));
+                    Assert.Equal("2 Records effected.", UI.Text(form, "lblStatus"));
+
+                    UI.Type(form, "tbxQuery", "SELECT * FROM tblNothing");
+                    PressF5(form);
+                    Assert.Contains("tblNothing", UI.Text(form, "tbxErrorMsg"));
+
+                    UI.Type(form, "tbxQuery", "");
+                    UI.Type(form, "tbxErrorMsg", "");
+                    PressF5(form);
+                    Assert.Null(UI.Get<DataGridView>(form, "dgvQuery").DataSource);
+                    Assert.NotEmpty(UI.Text(form, "tbxErrorMsg"));
+                }
+            }
+        }
+    
+
+        [Fact]
+        public void TheDeveloperEmptiesTransactionsMastersAndVoucherTypes()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.ManagerPassword);
+                Fixtures();
+                Sql("INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault) VALUES (12, 'Local Debtors', 'Sundry Debtors', 6, 1, 'Dr', 0)");
+                TELRIBEX.LOCAL_USER_GROUP = "DEV";
+                using (mdiMain main = new mdiMain())
+                {
+                    frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
+                    Assert.True(UI.Get<GroupBox>(form, "grpbxDev").Visible);
+                    UI.Call(form, "btnEmptyTransections_Click");
+                    Assert.Equal(0L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblVouchM")) + Convert.ToInt64(Value("SELECT COUNT(*) FROM tblVouchT")));
+                    Sql("INSERT INTO tblVouchM (InvoiceType) VALUES ('SAL')");
+                    Assert.Equal(1, Convert.ToInt32(Value("SELECT InvID FROM tblVouchM")));
+
+                    UI.Call(form, "btnEmptyMaster_Click");
+                    Assert.Equal(0L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblAccounts")) + Convert.ToInt64(Value("SELECT COUNT(*) FROM tblItems")));
+                    Assert.Equal(11L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblGroups")));
+                    Assert.Equal(2L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblVoucherMaster")));
+
+                    UI.Call(form, "btnEmptyVchMaster_Click");
+                    Assert.Equal(0L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblVoucherMaster")));
+                }
+            }
+        }
+
+        [Fact]
+        public void ReseedingOneTableNumbersItsRowsAfreshAndMovesTheReferences()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.ManagerPassword);
+                Fixtures();
+                Sql("DELETE FROM tblAccounts WHERE AcctID IN (1, 3)");
+                TELRIBEX.LOCAL_USER_GROUP = "DEV";
+                using (mdiMain main = new mdiMain())
+                {
+                    frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
+                    UI.Type(form, "tbxReseedTableName", "tblAccounts");
+                    Dialogs.Reset();
+                    UI.Call(form, "btnReseed_Click");
+                    Assert.EndsWith("Reseeding/Reserialisation Done Successfully", Dialogs.All);
+                }
+                Assert.Equal(new[] { "1 Ravi Traders", "2 Purchase" }, Rows("SELECT AcctID, AcctName FROM tblAccounts ORDER BY AcctID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                Assert.Equal(1L, Convert.ToInt64(Value("SELECT COUNT(DISTINCT PartyID) FROM tblVouchM WHERE PartyID = 1")));
+                Assert.Equal(new[] { "C 1", "D 2" }, Rows("SELECT DrCr, PartyID FROM tblVouchT WHERE InvID = 5 ORDER BY DrCr").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                Assert.Equal(2, Convert.ToInt32(Value("SELECT LastID FROM tblDATAMasters WHERE tblName = 'tblAccounts'", TELRIBEX.MasterConnStrLOC)));
+                Sql("INSERT INTO tblAccounts (AcctName) VALUES ('Bank')");
+                Assert.Equal(3, Convert.ToInt32(Value("SELECT AcctID FROM tblAccounts WHERE AcctName = 'Bank'")));
+            }
+        }
+
+        [Fact]
+        public void TheDeveloperChangesTheLastUpdateDate()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.ManagerPassword);
+                Sql("INSERT INTO tblMyUpdates (DUBy, DUdt, DUVersion) VALUES ('', '20260110 09:30:00', '1.0')");
+                TELRIBEX.LOCAL_USER_GROUP = "DEV";
+                using (mdiMain main = new mdiMain())
+                {
+                    frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
+                    UI.Call(form, "btnNVUpdatesDate_Click");
+                    Assert.True(UI.Get<Panel>(form, "PnlCurrDate").Visible);
+                    Assert.Equal("10/01/2026 09:30:00", UI.Text(form, "lblLastUpdateDate"));
+                    UI.Get<DateTimePicker>(form, "dtpCurrDate").Value = new DateTime(2020, 5, 6, 8, 0, 0);
+                    Dialogs.Reset();
+                    UI.Call(form, "btnCurrdateOk_Click");
+                    Assert.Equal("Reset Done", Dialogs.All);
+                }
+                DataRow row = Rows("SELECT DUdt, DUBy FROM tblMyUpdates").Rows[0];
+                Assert.Equal(new DateTime(2020, 5, 6, 8, 0, 0), row["DUdt"]);
+                Assert.Equal("DEV", row["DUBy"]);
+            }
+        }
     }
 }

@@ -200,8 +200,9 @@ namespace CASE.tools
             // Only the DEV group, matched without regard to case, may use this screen.
             if (!TELRIBEX.LOCAL_USER_GROUP.ToUpper().Equals("DEV"))
             {
-                this.Close();
-                this.Dispose();
+                // Closed once Load has ended: under Mono an MDI child closed in its own Load
+                // breaks the main window's MDI area.
+                this.BeginInvoke(new MethodInvoker(this.Close));
             }
             else
             {
