@@ -440,5 +440,39 @@ namespace CASE.Tests
                 Assert.Equal("DEV", row["DUBy"]);
             }
         }
+    
+
+        [Fact]
+        public void TheStartBacksUpRestoresAndDeletesAsLeftoverTxtAsks()
+        {
+            using (TestCompany company = new TestCompany())
+            {
+                company.SignIn(TestCompany.UserPassword);
+                Fixtures();
+                TELRIBEX.mvpCurrDate = DateTime.Now.Date;
+                string leftover = Path.Combine(ProgramFolder.Path, "Leftover.txt");
+                string data = Path.Combine(company.Folder, "Data2627.sdf");
+                string backup = Path.Combine(company.Folder, "ResPnt", "bk1.sdf");
+                Dialogs.Reset();
+                File.WriteAllText(leftover, "BackUp\r\n" + company.Folder + "\r\nBefore the year end\r\nbk1.sdf\r\n");
+                Program.DoLeftOverOperations();
+                Assert.Equal("", Dialogs.All);
+                Assert.False(File.Exists(leftover));
+                Assert.Equal(File.ReadAllBytes(data), File.ReadAllBytes(backup));
+                Assert.Equal(Environment.NewLine + "Before the year end", File.ReadAllText(Path.Combine(company.Folder, "ResPnt", "ResPnt.case")).TrimEnd());
+
+                Sql("DELETE FROM tblAccounts");
+                File.WriteAllText(leftover, "Restore\nCompact\nbk1.sdf\n\n\n" + company.Folder);
+                Program.DoLeftOverOperations();
+                Assert.Equal("Restoring done successfully.", Dialogs.All);
+                Assert.Equal(4L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblAccounts")));
+                Assert.False(File.Exists(leftover));
+
+                File.WriteAllText(leftover, "Delete\n" + company.Folder);
+                Program.DoLeftOverOperations();
+                Assert.False(Directory.Exists(company.Folder));
+                Assert.False(File.Exists(leftover));
+            }
+        }
     }
 }

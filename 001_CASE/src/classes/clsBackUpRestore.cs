@@ -68,7 +68,7 @@ namespace CASE.classes
             {
                 // This throws if a backup with this name already exists. The message is then shown
                 // below.
-                File.Copy(TELRIBEXDataPath + @"\Data" + mvpDataFileName + ".mdf", TELRIBEXDataPath + @"\ResPnt\" + backupFileName);
+                File.Copy(TELRIBEXDataPath + @"\Data" + mvpDataFileName + (TELRIBEX.SERVERTYPE.ToLower().Equals("sql") ? ".mdf" : ".sdf"), TELRIBEXDataPath + @"\ResPnt\" + backupFileName);
 
                 String filePath = TELRIBEXDataPath + @"\ResPnt\ResPnt.case";
                 String contents = Environment.NewLine + msnarration;
