@@ -334,8 +334,10 @@ namespace CASE
             bool aRetn = false;
             string aQry;
 
-            // The connection strings are set from today's date first so that the tblCompany query
-            // can run. They may be set again below once the company's financial year is known.
+            // The working date and connection strings are set from today first so that the
+            // tblCompany query can run and no date pinned by an earlier sign-in stays. They may be
+            // set again below once the company's financial year is known.
+            TELRIBEX.mvpCurrDate = DateTime.Now.Date;
             MyLocal.SetConnectionStrings(DateTime.Now);
             try
             {

@@ -94,39 +94,40 @@ namespace CASE.Tests
         {
             using (TestCompany company = new TestCompany())
             {
-                try
+                // A company whose year 2025-26 has ended: its sign-in opens that year on 31 March 2026.
+                File.Move(Path.Combine(company.Folder, "Data2627.sdf"), Path.Combine(company.Folder, "Data2526.sdf"));
+                company.SignIn(TestCompany.UserPassword);
+                Sql("UPDATE tblCompany SET CompFYSD = '20250401', CompBSD = '20250401'", TELRIBEX.MasterConnStrLOC);
+                company.SignIn(TestCompany.UserPassword);
+                Assert.Contains("Data2526", TELRIBEX.ConnStrLOC);
+                Fixtures();
+                Sql("INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault) VALUES (12, 'Local Debtors', 'Sundry Debtors', 6, 1, 'Dr', 0)");
+                using (mdiMain main = new mdiMain())
                 {
-                    company.SignIn(TestCompany.UserPassword);
-                    Fixtures();
-                    Sql("INSERT INTO tblGroups (GrCode, GrName, GrType, GrParent, GrLevel, DrCr, IsDefault) VALUES (12, 'Local Debtors', 'Sundry Debtors', 6, 1, 'Dr', 0)");
-                    using (mdiMain main = new mdiMain())
-                    {
-                        frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
-                        Dialogs.Reset();
-                        UI.Call(form, "btnTransferNewYear_Click");
-                    }
-                    Assert.True(File.Exists(Path.Combine(company.Folder, "Data2728.sdf")));
-                    company.SignIn(TestCompany.UserPassword);
-                    Assert.Contains("Data2728", TELRIBEX.ConnStrLOC);
-                    Assert.Equal(new DateTime(2027, 4, 1), TELRIBEX.mvpCurrDate);
-                    DataTable accounts = Rows("SELECT AcctName, OpeningBalance, TotalDebit, TotalCredit FROM tblAccounts ORDER BY AcctID");
-                    Assert.Equal(new[] { "Cash 1000 0 0", "Ravi Traders 72 0 0", "Sales -400 0 0", "Purchase 400 0 0" },
-                        accounts.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0") + " " + Convert.ToDecimal(r[2]).ToString("0") + " " + Convert.ToDecimal(r[3]).ToString("0")));
-                    Assert.Equal("Soap", Value("SELECT ItemName FROM tblItems WHERE ItemID = 1"));
-                    Assert.Equal(2L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblVoucherMaster")));
-                    Assert.Equal("Local Debtors", Value("SELECT GrName FROM tblGroups WHERE GrCode = 12"));
-                    Assert.Equal(12L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblGroups")));
-                    Assert.Equal(0L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblVouchM")));
-                    Assert.Equal(new DateTime(2027, 4, 1), Convert.ToDateTime(Value("SELECT CompFYSD FROM tblCompany", TELRIBEX.MasterConnStrLOC)));
+                    frmMaintanance form = Open<frmMaintanance>(main, "mnuMaintenance_Click");
+                    UI.Call(form, "btnTransferNewYear_Click");
                 }
-                finally
+                Assert.Equal(new DateTime(2026, 4, 1), Convert.ToDateTime(Value("SELECT CompFYSD FROM tblCompany", TELRIBEX.MasterConnStrLOC)));
+
+                company.SignIn(TestCompany.UserPassword);
+                Assert.Contains("Data2627", TELRIBEX.ConnStrLOC);
+                using (mdiMain main = new mdiMain())
                 {
-                    TELRIBEX.mvpCurrDate = DateTime.Now.Date;
-                    MyLocal.setFinancilaYearDates();
+                    UI.Load(main);
+                    Assert.EndsWith("Financial Year 01/04/2026 to 31/03/2027", main.Text);
                 }
+                DataTable accounts = Rows("SELECT AcctName, OpeningBalance, TotalDebit, TotalCredit FROM tblAccounts ORDER BY AcctID");
+                Assert.Equal(new[] { "Cash 1000 0 0", "Ravi Traders 72 0 0", "Sales -400 0 0", "Purchase 400 0 0" },
+                    accounts.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0") + " " + Convert.ToDecimal(r[2]).ToString("0") + " " + Convert.ToDecimal(r[3]).ToString("0")));
+                Assert.Equal("Soap", Value("SELECT ItemName FROM tblItems WHERE ItemID = 1"));
+                Assert.Equal(2L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblVoucherMaster")));
+                Assert.Equal("Local Debtors", Value("SELECT GrName FROM tblGroups WHERE GrCode = 12"));
+                Assert.Equal(12L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblGroups")));
+                Assert.Equal(0L, Convert.ToInt64(Value("SELECT COUNT(*) FROM tblVouchM")));
+                Sql("INSERT INTO tblAccounts (AcctName) VALUES ('Bank')");
+                Assert.Equal(5, Convert.ToInt32(Value("SELECT AcctID FROM tblAccounts WHERE AcctName = 'Bank'")));
             }
         }
-    
 
         [Fact]
         public void ResetCentralisedIDsSetsEachTablesLastIDToItsHighestID()
@@ -163,7 +164,7 @@ namespace CASE.Tests
                     Assert.Equal(new[] { "2 S-2", "3 S-2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["InvID"].Value + " " + r.Cells["InvNo"].Value));
                     Assert.Contains("2 duplicate records found", UI.Get<ListBox>(form, "lsbxResults").Items.Cast<string>());
 
-                    UI.Call(form, "dgvReport_CellContentDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["InvNo"].Index, 1));
+                    UI.Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["InvNo"].Index, 1));
                     frmInvoiceGST invoice = main.MdiChildren.OfType<frmInvoiceGST>().Single();
                     Assert.Equal(3, invoice.InvoiceID);
                     Assert.Equal("SAL", invoice.InvoiceType);

@@ -613,6 +613,7 @@ namespace CASE.tools
       }
     }
 
+    // Wired to CellDoubleClick: Mono raises no CellContentDoubleClick for a text cell.
     private void dgvReport_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
     {
       try
@@ -1488,7 +1489,7 @@ namespace CASE.tools
       this.dgvReport.Size = new Size(300, 150);
       this.dgvReport.TabIndex = 290;
       this.dgvReport.Visible = false;
-      this.dgvReport.CellContentDoubleClick += new DataGridViewCellEventHandler(this.dgvReport_CellContentDoubleClick);
+      this.dgvReport.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvReport_CellContentDoubleClick);
       // 
       // button3
       // 
