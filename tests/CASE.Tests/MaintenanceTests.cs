@@ -56,7 +56,7 @@ namespace CASE.Tests
             Sql("INSERT INTO tblVouchT (InvID, InvoiceType, InvoiceCode, InvoiceNo, PartyID, ItemID, DrCr, Qty, NetAmount) VALUES (5, 'PUR', 'P', 1, 4, 1, 'D', 8, 400)");
         }
 
-        /// <summary>Signs in, opens the main window and a Tools menu item's window.</summary>
+        /// <summary>Shows the main window and opens a Tools menu item's window in it.</summary>
         private static T Open<T>(mdiMain main, string menu) where T : Form
         {
             UI.Load(main);
@@ -392,7 +392,7 @@ namespace CASE.Tests
         }
 
         [Fact]
-        public void ReseedingOneTableNumbersItsRowsAfreshAndMovesTheReferences()
+        public void ReseedingNumbersTheRowsAfreshAndMovesTheReferencesForOneTableOrAll()
         {
             using (TestCompany company = new TestCompany())
             {
@@ -407,11 +407,18 @@ namespace CASE.Tests
                     Dialogs.Reset();
                     UI.Call(form, "btnReseed_Click");
                     Assert.EndsWith("Reseeding/Reserialisation Done Successfully", Dialogs.All);
+                    Assert.Equal(new[] { "1 Ravi Traders", "2 Purchase" }, Rows("SELECT AcctID, AcctName FROM tblAccounts ORDER BY AcctID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                    Assert.Equal(new[] { "C 1", "D 2" }, Rows("SELECT DrCr, PartyID FROM tblVouchT WHERE InvID = 5 ORDER BY DrCr").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                    Assert.Equal(2, Convert.ToInt32(Value("SELECT LastID FROM tblDATAMasters WHERE tblName = 'tblAccounts'", TELRIBEX.MasterConnStrLOC)));
+                    Assert.Equal(1, Convert.ToInt32(Value("SELECT MAX(PartyID) FROM tblVouchM")));
+
+                    Sql("DELETE FROM tblVouchM WHERE InvID = 2");
+                    Sql("DELETE FROM tblVouchT WHERE InvID = 2");
+                    UI.Type(form, "tbxReseedTableName", "");
+                    UI.Call(form, "btnReseed_Click");
                 }
-                Assert.Equal(new[] { "1 Ravi Traders", "2 Purchase" }, Rows("SELECT AcctID, AcctName FROM tblAccounts ORDER BY AcctID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
-                Assert.Equal(1L, Convert.ToInt64(Value("SELECT COUNT(DISTINCT PartyID) FROM tblVouchM WHERE PartyID = 1")));
-                Assert.Equal(new[] { "C 1", "D 2" }, Rows("SELECT DrCr, PartyID FROM tblVouchT WHERE InvID = 5 ORDER BY DrCr").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
-                Assert.Equal(2, Convert.ToInt32(Value("SELECT LastID FROM tblDATAMasters WHERE tblName = 'tblAccounts'", TELRIBEX.MasterConnStrLOC)));
+                Assert.Equal(new[] { "1 1", "2 2", "3 4", "4 1" }, Rows("SELECT InvID, InvoiceNo FROM tblVouchM ORDER BY InvID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                Assert.Equal(new[] { "4 D 2", "4 C 1" }, Rows("SELECT InvID, DrCr, PartyID FROM tblVouchT WHERE InvoiceType = 'PUR' ORDER BY PartyID DESC").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
                 Sql("INSERT INTO tblAccounts (AcctName) VALUES ('Bank')");
                 Assert.Equal(3, Convert.ToInt32(Value("SELECT AcctID FROM tblAccounts WHERE AcctName = 'Bank'")));
             }
