@@ -613,6 +613,7 @@ namespace CASE.tools
       }
     }
 
+    // Wired to CellDoubleClick: Mono raises no CellContentDoubleClick for a text cell.
     private void dgvReport_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
     {
       try
@@ -1006,7 +1007,8 @@ namespace CASE.tools
 
     private void btnTransferNewYear_Click(object sender, EventArgs e)
     {
-      classes.clsAddFinancialYear pop = new classes.clsAddFinancialYear(TELRIBEX.mvpCurrDate, classes.clsAddFinancialYear.AddFinancialYear.NextYear);
+      // The class takes a date in the year it makes: the day after the open year ends.
+      classes.clsAddFinancialYear pop = new classes.clsAddFinancialYear(TELRIBEX.mvpFYEDate.AddDays(1), classes.clsAddFinancialYear.AddFinancialYear.NextYear);
       pop.TransferFundsNew();
     }
 
@@ -1487,7 +1489,7 @@ namespace CASE.tools
       this.dgvReport.Size = new Size(300, 150);
       this.dgvReport.TabIndex = 290;
       this.dgvReport.Visible = false;
-      this.dgvReport.CellContentDoubleClick += new DataGridViewCellEventHandler(this.dgvReport_CellContentDoubleClick);
+      this.dgvReport.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvReport_CellContentDoubleClick);
       // 
       // button3
       // 
