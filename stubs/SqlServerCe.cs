@@ -229,6 +229,8 @@ namespace System.Data.SqlServerCe
         {
             if (connection == null || connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("The command needs an open connection.");
+            if (string.IsNullOrWhiteSpace(CommandText))
+                throw new InvalidOperationException("ExecuteReader: CommandText property has not been initialized");
             var translated = SqlCeTranslator.Translate(CommandText ?? "", connection, parameters);
             selectTypes = translated.Types;
             if (translated.Sql.Trim().Length == 0)

@@ -356,7 +356,7 @@ namespace CASE.Tests
                     UI.Type(form, "tbxErrorMsg", "");
                     PressF5(form);
                     Assert.Null(UI.Get<DataGridView>(form, "dgvQuery").DataSource);
-                    Assert.NotEmpty(UI.Text(form, "tbxErrorMsg"));
+                    Assert.Contains("CommandText", UI.Text(form, "tbxErrorMsg"));
                 }
             }
         }
