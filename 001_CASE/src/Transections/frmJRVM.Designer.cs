@@ -619,7 +619,7 @@ namespace CASE.Transections
             this.btnTSVSearch.Size = new System.Drawing.Size(151, 20);
             this.btnTSVSearch.Text = "Search Invoice (F5)";
             this.btnTSVSearch.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnTSVSearch.Click += new System.EventHandler(this.btnSearchBill_Click);
+            this.btnTSVSearch.Click += new System.EventHandler(this.btnSTList_Click);
             // 
             // btnTSVDeleteRow
             // 

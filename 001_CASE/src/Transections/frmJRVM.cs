@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.Data.SqlServerCe;
 using System.Drawing;
 using System.Windows.Forms;
 using CASE.classes;
@@ -242,6 +243,17 @@ namespace CASE.Transections
         private static DataTable QueryTable(string sql, params SqlParameter[] prms)
         {
             var dt = new DataTable();
+            if (TELRIBEX.SERVERTYPE.ToUpper().Equals("COMPACT"))
+            {
+                using (var cn = new SqlCeConnection(TELRIBEX.ConnStrLOC))
+                using (var cmd = new SqlCeCommand(sql, cn))
+                {
+                    foreach (var p in prms)
+                        cmd.Parameters.AddWithValue(p.ParameterName, p.Value ?? DBNull.Value);
+                    new SqlCeDataAdapter(cmd).Fill(dt);
+                }
+                return dt;
+            }
             using (var cn = new SqlConnection(TELRIBEX.ConnStrLOC))
             using (var cmd = new SqlCommand(sql, cn))
             {
@@ -263,6 +275,17 @@ namespace CASE.Transections
 
         private static int ExecuteCommand(string sql, params SqlParameter[] prms)
         {
+            if (TELRIBEX.SERVERTYPE.ToUpper().Equals("COMPACT"))
+            {
+                using (var cn = new SqlCeConnection(TELRIBEX.ConnStrLOC))
+                using (var cmd = new SqlCeCommand(sql, cn))
+                {
+                    foreach (var p in prms)
+                        cmd.Parameters.AddWithValue(p.ParameterName, p.Value ?? DBNull.Value);
+                    cn.Open();
+                    return cmd.ExecuteNonQuery();
+                }
+            }
             using (var cn = new SqlConnection(TELRIBEX.ConnStrLOC))
             using (var cmd = new SqlCommand(sql, cn))
             {
@@ -1072,19 +1095,12 @@ namespace CASE.Transections
             msSql += " M.InvoiceDate between @Fromdt AND DATEADD(second , -1, DateAdd(Day,1, @Todt))  order by M.InvoiceDate desc";
             try
             {
-                var cn = new SqlConnection(TELRIBEX.ConnStrLOC);
-                var ds = new DataTable();
-                using (var myCommand = new SqlCommand(msSql, cn))
-                {
-                    myCommand.Parameters.Add("@InvoiceCode", SqlDbType.NVarChar).Value = (object)InvoiceCode ?? DBNull.Value;
-                    myCommand.Parameters.Add("@InvoiceType", SqlDbType.NVarChar).Value = (object)InvoiceType ?? DBNull.Value;
-                    myCommand.Parameters.Add("@VouchNo", SqlDbType.NVarChar).Value = tbxSearchVouchNo.Text;
-                    myCommand.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                    myCommand.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value;
-
-                    var mySqlDataAdapter = new SqlDataAdapter(myCommand);
-                    mySqlDataAdapter.Fill(ds);
-                }
+                var ds = QueryTable(msSql,
+                    new SqlParameter("@InvoiceCode", SqlDbType.NVarChar) { Value = (object)InvoiceCode ?? DBNull.Value },
+                    new SqlParameter("@InvoiceType", SqlDbType.NVarChar) { Value = (object)InvoiceType ?? DBNull.Value },
+                    new SqlParameter("@VouchNo", SqlDbType.NVarChar) { Value = tbxSearchVouchNo.Text },
+                    new SqlParameter("@Fromdt", SqlDbType.DateTime) { Value = dtpSrchDateFrom.Value.Date },
+                    new SqlParameter("@Todt", SqlDbType.DateTime) { Value = dtpSrchDateTo.Value });
 
                 if (ds.Rows.Count > 0)
                 {
@@ -1128,6 +1144,7 @@ namespace CASE.Transections
             }
             else
             {
+                mEntOpt = "M";
                 tbxInvoiceNo.Text = dgvSearchBill.CurrentRow.Cells["InvoiceNo"].Value.ToString();
                 LoadInvoiceValues(tbxInvoiceNo.Text, decimal.Parse(InvoiceID));
             }
