@@ -754,7 +754,7 @@ namespace CASE.Transections
             this.btnTSVSearch.Size = new System.Drawing.Size(151, 20);
             this.btnTSVSearch.Text = "Search Invoice (F5)";
             this.btnTSVSearch.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnTSVSearch.Click += new System.EventHandler(this.btnSearchBill_Click);
+            this.btnTSVSearch.Click += new System.EventHandler(this.btnSTList_Click);
             // 
             // btnTSVDeleteRow
             // 
@@ -1449,16 +1449,13 @@ namespace CASE.Transections
                         else if (e.ColumnIndex > 5)
                         {
                             
-                            if (e.ColumnIndex == 5) // Amount
+                            if (e.ColumnIndex == 7) // Particulars
                             {
                                 if (decimal.Parse(dgvInvoice.Rows[rowIndex].Cells["Amount"].Value.ToString()) != 0)
                                 {
-                                    string DrCr = "";
-                                    DrCr = dgvInvoice.Rows[rowIndex].Cells["DrCr"].Value.ToString().ToLower().Contains("c") ? "Cr" : "Dr";
-                                    dgvInvoice.Rows[rowIndex].Cells["DrCr"].Value = DrCr;
                                     if (AutoNaration)
                                     {
-                                        dgvInvoice.Rows[rowIndex].Cells["Particulars"].Value = ((DrCr.Equals("Cr") ? "By " : "To ") + dgvInvoice.Rows[rowIndex].Cells["AcctName"].Value.ToString());
+                                        dgvInvoice.Rows[rowIndex].Cells["Particulars"].Value = "To " + dgvInvoice.Rows[rowIndex].Cells["Debit Account"].Value.ToString() + " By " + dgvInvoice.Rows[rowIndex].Cells["Credit Account"].Value.ToString();
                                     }                                    
                                 }
                             }
@@ -2201,6 +2198,7 @@ namespace CASE.Transections
             }
             else 
             {
+                mEntOpt = "M";
                 tbxInvoiceNo.Text = dgvSearchBill.CurrentRow.Cells["InvoiceNo"].Value.ToString();    
                 LoadInvoiceValues(tbxInvoiceNo.Text, decimal.Parse(InvoiceID));
             }
