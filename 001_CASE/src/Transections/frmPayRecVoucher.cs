@@ -1026,12 +1026,12 @@ namespace CASE.Transections
                     {
                         m_InvID = decimal.Parse(dt.Rows[0]["InvID"].ToString());
                         this.tbxInvoiceNo.Text = dt.Rows[0]["InvoiceNo"].ToString();
-                        this.dtpInvDate.Text = dt.Rows[0]["InvoiceDate"].ToString();
-                        cboPartyName.SelectedValue = dt.Rows[0]["PartyID"].ToString();
+                        this.dtpInvDate.Value = DateTime.Parse(dt.Rows[0]["InvoiceDate"].ToString());
+                        cboPartyName.SelectedValue = dt.Rows[0]["PartyID"];
                         this.nudTotalInvValue.Value = decimal.Parse(dt.Rows[0]["NetAmount"].ToString());
                         mdLastInvAmount = nudTotalInvValue.Value;
                         this.lblWDofInvDate.Text = MyLocal.ShowDayofWeek(dtpInvDate.Value);
-                        this.cboAgainstParty.SelectedValue = dt.Rows[0]["CorrespAcctID"].ToString();
+                        this.cboAgainstParty.SelectedValue = dt.Rows[0]["CorrespAcctID"];
                         lblAgainstAID.Text = dt.Rows[0]["AgainstInvID"].ToString();
                         this.tbxAgainstBill.Text = GetInvNoFromID(lblAgainstAID.Text);
                         tsbLockUnlockInv.Text = (dt.Rows[0]["IsLocked"].ToString().Equals("True") ? "UnLock" : "Lock");
@@ -1056,7 +1056,7 @@ namespace CASE.Transections
                         }
                         if (!string.IsNullOrEmpty(dt.Rows[0]["InstrumentDate"].ToString()))
                         {
-                            dtpInstrumentDate.Text = dt.Rows[0]["InstrumentDate"].ToString();
+                            dtpInstrumentDate.Value = DateTime.Parse(dt.Rows[0]["InstrumentDate"].ToString());
                         }
                         else
                         {
@@ -1535,7 +1535,7 @@ namespace CASE.Transections
                 ch.AccountNumber = "";
                 ch.CHequeID = cboCheques.SelectedValue.ToString();
                 ch.AmonutInWords = AmountInWords(nudTotalInvValue.Value);
-                ch.Printer = this.lsbxPrinterName.SelectedItem.ToString();
+                ch.Printer = Convert.ToString(this.lsbxPrinterName.SelectedItem);
                 ch.PrintCheque();
 
             }

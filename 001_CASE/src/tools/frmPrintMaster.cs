@@ -271,9 +271,9 @@ namespace CASE.tools
                     // index 4, so Substring(0, 3) gives "SAL"; for "CASR - Cash Receipt" it is at
                     // 5, giving "CASR".
                     _DT.Rows.Add(Datas.ReturnDataRow(_DT, "VouchType", (cboVouchType.Text.Trim().Length > 2 ? cboVouchType.Text.Substring(0, cboVouchType.Text.IndexOf('-') - 1) : ""), ""));
-                    // A printer must be selected here. SetItemInListBox falls back to the first
-                    // installed printer whenever the list has any.
-                    _DT.Rows.Add(Datas.ReturnDataRow(_DT, "PrinterName", lsbxPrinterName.SelectedItem.ToString(), ""));
+                    // SetItemInListBox falls back to the first installed printer whenever the list
+                    // has any; with no printer installed the name is stored blank.
+                    _DT.Rows.Add(Datas.ReturnDataRow(_DT, "PrinterName", Convert.ToString(lsbxPrinterName.SelectedItem), ""));
                     _DT.Rows.Add(Datas.ReturnDataRow(_DT, "TnC", tbxTnC.Text, ""));
                     // An add passes no condition; edit and delete are aimed at the current PrnMID
                     // only.
