@@ -1487,7 +1487,7 @@ namespace CASE.tools
       this.dgvReport.Size = new Size(300, 150);
       this.dgvReport.TabIndex = 290;
       this.dgvReport.Visible = false;
-      this.dgvReport.CellContentDoubleClick += new DataGridViewCellEventHandler(this.dgvReport_CellContentDoubleClick);
+      this.dgvReport.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvReport_CellContentDoubleClick);
       // 
       // button3
       // 
