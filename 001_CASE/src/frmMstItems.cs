@@ -823,10 +823,10 @@ namespace CASE
                             nudItemIGST.Value = decimal.Parse(hsnTable.Rows[0]["IGST"].ToString()) ;
                             nudItemSGST.Value = decimal.Parse(hsnTable.Rows[0]["SGST"].ToString() );
                             // A blank account column in the HSN row selects value 0.
-                            cboSGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["SGSTAcct"].ToString()) ? 0 : decimal.Parse(hsnTable.Rows[0]["SGSTAcct"].ToString() ) ;
-                            cboCGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["CGSTAcct"].ToString()) ? 0 : decimal.Parse(hsnTable.Rows[0]["CGSTAcct"].ToString() ) ;
-                            cboIGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["IGSTAcct"].ToString()) ? 0 : decimal.Parse(hsnTable.Rows[0]["IGSTAcct"].ToString() ) ;
-                            cboCessAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["CessAcct"].ToString()) ? 0 : decimal.Parse(hsnTable.Rows[0]["CessAcct"].ToString() ) ;
+                            cboSGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["SGSTAcct"].ToString()) ? 0 : int.Parse(hsnTable.Rows[0]["SGSTAcct"].ToString() ) ;
+                            cboCGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["CGSTAcct"].ToString()) ? 0 : int.Parse(hsnTable.Rows[0]["CGSTAcct"].ToString() ) ;
+                            cboIGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["IGSTAcct"].ToString()) ? 0 : int.Parse(hsnTable.Rows[0]["IGSTAcct"].ToString() ) ;
+                            cboCessAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["CessAcct"].ToString()) ? 0 : int.Parse(hsnTable.Rows[0]["CessAcct"].ToString() ) ;
                         }
                         functionReturnValue = true;
                     }
