@@ -44,7 +44,7 @@ namespace CASE.Transections
             // previous row's choice.
             if (!string.IsNullOrEmpty(dgvInvoice.Rows[rIndex].Cells["CGSTAcct"].Value.ToString()))            
             {
-                cboAcctSelCGST.SelectedValue = dgvInvoice.Rows[rIndex].Cells["CGSTAcct"].Value.ToString();            
+                cboAcctSelCGST.SelectedValue = int.Parse(dgvInvoice.Rows[rIndex].Cells["CGSTAcct"].Value.ToString());            
             }
             else
             {
@@ -52,7 +52,7 @@ namespace CASE.Transections
             }
             if (!string.IsNullOrEmpty(dgvInvoice.Rows[rIndex].Cells["SGSTAcct"].Value.ToString()))
             {
-                cboAcctSelSGST.SelectedValue = dgvInvoice.Rows[rIndex].Cells["SGSTAcct"].Value.ToString();
+                cboAcctSelSGST.SelectedValue = int.Parse(dgvInvoice.Rows[rIndex].Cells["SGSTAcct"].Value.ToString());
             }
             else
             {
@@ -60,7 +60,7 @@ namespace CASE.Transections
             }
             if (!string.IsNullOrEmpty(dgvInvoice.Rows[rIndex].Cells["IGSTAcct"].Value.ToString()))
             {
-                cboAcctSelIGST.SelectedValue = dgvInvoice.Rows[rIndex].Cells["IGSTAcct"].Value.ToString();
+                cboAcctSelIGST.SelectedValue = int.Parse(dgvInvoice.Rows[rIndex].Cells["IGSTAcct"].Value.ToString());
             }
             else
             {
@@ -68,7 +68,7 @@ namespace CASE.Transections
             }
             if (!string.IsNullOrEmpty(dgvInvoice.Rows[rIndex].Cells["SalPurAcct"].Value.ToString()))
             {
-                cboAcctSelSalPur.SelectedValue = dgvInvoice.Rows[rIndex].Cells["SalPurAcct"].Value.ToString();
+                cboAcctSelSalPur.SelectedValue = int.Parse(dgvInvoice.Rows[rIndex].Cells["SalPurAcct"].Value.ToString());
             }
             else
             {
@@ -77,7 +77,7 @@ namespace CASE.Transections
 
             if (!string.IsNullOrEmpty(dgvInvoice.Rows[rIndex].Cells["CessAcct"].Value.ToString()))
             {
-                cboAcctSelCess.SelectedValue = dgvInvoice.Rows[rIndex].Cells["CessAcct"].Value.ToString();
+                cboAcctSelCess.SelectedValue = int.Parse(dgvInvoice.Rows[rIndex].Cells["CessAcct"].Value.ToString());
             }
             else
             {
@@ -109,6 +109,8 @@ namespace CASE.Transections
             // "InvGST" from here on.
             TELRIBEX.CALLEDFROM = "InvGST";
             ssItemCaller.ConnString = TELRIBEX.ConnStrLOC;
+            // Mono writes an open cell editor's text back over the values set below, even unchanged.
+            dgvInvoice.EndEdit();
             // The grid is filled only when the dialog returns OK. Cancelling leaves the row
             // unchanged.
             if (ssItemCaller.ShowDialog() == DialogResult.OK)
@@ -167,7 +169,7 @@ namespace CASE.Transections
                             ind = dgvr.Index;
                             break;
                         }
-                        else if (string.IsNullOrEmpty(dgvr.Cells["ItemDesc"].Value.ToString()) && decimal.Parse(dgvr.Cells["ItemDesc"].Value.ToString()) == 0)
+                        else if (string.IsNullOrEmpty(dgvr.Cells["ItemDesc"].Value.ToString()) && decimal.Parse(dgvr.Cells["Amount"].Value.ToString()) == 0)
                         {
                             ind = dgvr.Index;
                             break;
@@ -186,8 +188,8 @@ namespace CASE.Transections
                 // Qty is 1, so rate equals amount. Both are stored negative so the discount
                 // reduces totals: a discount of 250 gives -250.
                 dgvInvoice.Rows[ind].Cells["Qty"].Value = "1";
-                dgvInvoice.Rows[ind].Cells["rate"].Value = (nudInvTotalDiscount.Value) * -1;
-                dgvInvoice.Rows[ind].Cells["amount"].Value = (nudInvTotalDiscount.Value) * -1;
+                dgvInvoice.Rows[ind].Cells["Rate"].Value = (nudInvTotalDiscount.Value) * -1;
+                dgvInvoice.Rows[ind].Cells["Amount"].Value = (nudInvTotalDiscount.Value) * -1;
                 dgvInvoice.Rows[ind].Cells["ItemType"].Value = "Disc";
                 dgvInvoice.Rows[ind].Cells["SalPurAcct"].Value = msCorespDiscAcct;
             }
@@ -259,7 +261,7 @@ namespace CASE.Transections
                             ind = dgvr.Index;
                             break;
                         }
-                        else if (string.IsNullOrEmpty(dgvr.Cells["ItemDesc"].Value.ToString()) && decimal.Parse(dgvr.Cells["ItemDesc"].Value.ToString()) == 0)
+                        else if (string.IsNullOrEmpty(dgvr.Cells["ItemDesc"].Value.ToString()) && decimal.Parse(dgvr.Cells["Amount"].Value.ToString()) == 0)
                         {
                             ind = dgvr.Index;
                             break;
@@ -274,9 +276,9 @@ namespace CASE.Transections
                 dgvInvoice.Rows[ind].Cells["ItemDesc"].Value = "Cartage Charges";
                 dgvInvoice.Rows[ind].Cells["HSNCode"].Value = "";
                 dgvInvoice.Rows[ind].Cells["Qty"].Value = "1";
-                dgvInvoice.Rows[ind].Cells["rate"].Value = nudCartage.Value;
+                dgvInvoice.Rows[ind].Cells["Rate"].Value = nudCartage.Value;
                 // Cartage is stored positive, unlike the discount line, so it adds to totals.
-                dgvInvoice.Rows[ind].Cells["amount"].Value = nudCartage.Value;
+                dgvInvoice.Rows[ind].Cells["Amount"].Value = nudCartage.Value;
                 dgvInvoice.Rows[ind].Cells["ItemType"].Value = "Cart";
                 dgvInvoice.Rows[ind].Cells["SalPurAcct"].Value = msCorespCartAcct;
             }
@@ -332,8 +334,7 @@ namespace CASE.Transections
                     // Deletes by the grid row's index, so this relies on the grid rows staying in
                     // the same order as dt4Grid. The grid is then rebound and totals recalculated.
                     dt4Grid.Rows[dgvInvoice.CurrentRow.Index].Delete();
-                    dgvInvoice.DataSource = null;
-                    dgvInvoice.DataSource = dt4Grid;
+                    SetupGrid("F");
                     CalculateTotal();
                 }
             }

@@ -526,6 +526,9 @@ namespace CASE.Transections
             dgvInvoice.DataSource = null;
             try
             {
+                // Mono drops the generated columns when the source is unset and makes none while
+                // this is off, so it is turned on for each binding here.
+                dgvInvoice.AutoGenerateColumns = true;
                 dgvInvoice.DataSource = dt4Grid;
                 // A column name not found gives null and the next access throws. The catch then
                 // shows the message and skips the rest of the setup, including the current cell.
@@ -534,7 +537,7 @@ namespace CASE.Transections
                 dgvInvoice.Columns["HSNCode"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["Qty"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["Rate"].SortMode = DataGridViewColumnSortMode.NotSortable;
-                dgvInvoice.Columns["rateinctax"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgvInvoice.Columns["RateIncTax"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["CGSTRate"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["CGSTAmount"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["SGSTRate"].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -556,20 +559,20 @@ namespace CASE.Transections
                 dgvInvoice.Columns["Rate"].HeaderText = "Rate";
                 dgvInvoice.Columns["Rate"].DefaultCellStyle.Format = "0.00\\";
                 dgvInvoice.Columns["Rate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                dgvInvoice.Columns["rateinctax"].HeaderText = "Rate";
-                dgvInvoice.Columns["rateinctax"].DefaultCellStyle.Format = "0.00\\";
-                dgvInvoice.Columns["rateinctax"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dgvInvoice.Columns["RateIncTax"].HeaderText = "Rate";
+                dgvInvoice.Columns["RateIncTax"].DefaultCellStyle.Format = "0.00\\";
+                dgvInvoice.Columns["RateIncTax"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
                 dgvInvoice.Columns["ItemType"].Visible = false;
                 // Only one rate column is ever shown: the tax-inclusive one when mbTaxInc is set,
                 // otherwise the plain rate.
                 if (mbTaxInc)
                 {
-                    dgvInvoice.Columns["Rateinctax"].Visible = true;
+                    dgvInvoice.Columns["RateIncTax"].Visible = true;
                     dgvInvoice.Columns["Rate"].Visible = false;
                 }
                 else
                 {
-                    dgvInvoice.Columns["Rateinctax"].Visible = false;
+                    dgvInvoice.Columns["RateIncTax"].Visible = false;
                     dgvInvoice.Columns["Rate"].Visible = true;
                 }
                 // The account columns stay in the table for use by code but are hidden from the
@@ -584,12 +587,12 @@ namespace CASE.Transections
                 dgvInvoice.Columns["Amount"].HeaderText = "Amount" + System.Environment.NewLine + "0.00";
                 dgvInvoice.Columns["Amount"].DefaultCellStyle.Format = "0.00\\";
                 dgvInvoice.Columns["Amount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                dgvInvoice.Columns["disrate"].HeaderText = "Disc Rate";
-                dgvInvoice.Columns["disrate"].DefaultCellStyle.Format = "0.00\\";
-                dgvInvoice.Columns["disrate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                dgvInvoice.Columns["disAmount"].HeaderText = "Disc Amount";
-                dgvInvoice.Columns["disAmount"].DefaultCellStyle.Format = "0.00\\";
-                dgvInvoice.Columns["disAmount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dgvInvoice.Columns["DisRate"].HeaderText = "Disc Rate";
+                dgvInvoice.Columns["DisRate"].DefaultCellStyle.Format = "0.00\\";
+                dgvInvoice.Columns["DisRate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dgvInvoice.Columns["DisAmount"].HeaderText = "Disc Amount";
+                dgvInvoice.Columns["DisAmount"].DefaultCellStyle.Format = "0.00\\";
+                dgvInvoice.Columns["DisAmount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
                 dgvInvoice.Columns["CGSTRate"].HeaderText = "CGST";
                 dgvInvoice.Columns["CGSTRate"].DefaultCellStyle.Format = "0.00\\";
                 dgvInvoice.Columns["CGSTRate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;

@@ -62,9 +62,9 @@ namespace CASE.Transections
             }
             if (ShowDisInEachLine)
             {
-                dgvInvoice.Columns["disrate"].Width = 40;
+                dgvInvoice.Columns["DisRate"].Width = 40;
 
-                dgvInvoice.Columns["disAmount"].Width = 80;
+                dgvInvoice.Columns["DisAmount"].Width = 80;
 
                 // Moves the last editable column index past the two discount columns.
                 miLastEditableColofGrid += 2;
@@ -73,9 +73,9 @@ namespace CASE.Transections
             }
             else
             {
-                dgvInvoice.Columns["disrate"].Visible = false;
+                dgvInvoice.Columns["DisRate"].Visible = false;
 
-                dgvInvoice.Columns["disamount"].Visible = false;
+                dgvInvoice.Columns["DisAmount"].Visible = false;
 
             }
             if (mvShowTAXInEachLine)

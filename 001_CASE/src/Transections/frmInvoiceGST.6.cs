@@ -111,7 +111,7 @@ namespace CASE.Transections
                             mEntOpt = "M";
 
                             mpPartyID = dtInv.Rows[0]["PartyID"].ToString();
-                            cboPartyName.SelectedValue = dtInv.Rows[0]["PartyID"].ToString();
+                            cboPartyName.SelectedValue = dtInv.Rows[0]["PartyID"];
 
                             if (!String.IsNullOrEmpty(dtInv.Rows[0]["EmailCount"].ToString()))
                             {
@@ -142,7 +142,7 @@ namespace CASE.Transections
                             // PartyID. Otherwise only the saved name is put in as text.
                             if (cbxIsShippedToSame.Checked)
                             {
-                                cboShippedToPartyName.SelectedValue = dtInv.Rows[0]["PartyID"].ToString();
+                                cboShippedToPartyName.SelectedValue = dtInv.Rows[0]["PartyID"];
                             }
                             else
                             {
@@ -367,6 +367,8 @@ namespace CASE.Transections
                                 // matched the rate table; after a Yes or No answer, later lines
                                 // take that choice without being compared.
                                 string sAction = "";
+                                // Mono writes an open cell editor's text back after its row is gone.
+                                dgvInvoice.EndEdit();
                                 // The grid table is cleared only when the invoice has item rows.
                                 // With no rows, lines from an earlier load stay in dt4Grid.
                                 dt4Grid.Rows.Clear();
@@ -767,10 +769,10 @@ namespace CASE.Transections
                     {
                         if (dtHSNCode.Rows.Count > 0)
                         {
-                            decimal mCGSTRateinDB = ((string.IsNullOrEmpty(dr1.Cells["cgstrate"].Value.ToString())) ? 0 : System.Convert.ToDecimal(dr1.Cells["cgstrate"].Value.ToString()));
-                            decimal mSGSTRateinDB = ((string.IsNullOrEmpty(dr1.Cells["sgstrate"].Value.ToString())) ? 0 : System.Convert.ToDecimal(dr1.Cells["sgstrate"].Value.ToString()));
-                            decimal mIGSTRateinDB = ((string.IsNullOrEmpty(dr1.Cells["igstrate"].Value.ToString())) ? 0 : System.Convert.ToDecimal(dr1.Cells["igstrate"].Value.ToString()));
-                            decimal mCessRateinDB = ((string.IsNullOrEmpty(dr1.Cells["cessrate"].Value.ToString())) ? 0 : System.Convert.ToDecimal(dr1.Cells["cessrate"].Value.ToString()));
+                            decimal mCGSTRateinDB = ((string.IsNullOrEmpty(dr1.Cells["CGSTRate"].Value.ToString())) ? 0 : System.Convert.ToDecimal(dr1.Cells["CGSTRate"].Value.ToString()));
+                            decimal mSGSTRateinDB = ((string.IsNullOrEmpty(dr1.Cells["SGSTRate"].Value.ToString())) ? 0 : System.Convert.ToDecimal(dr1.Cells["SGSTRate"].Value.ToString()));
+                            decimal mIGSTRateinDB = ((string.IsNullOrEmpty(dr1.Cells["IGSTRate"].Value.ToString())) ? 0 : System.Convert.ToDecimal(dr1.Cells["IGSTRate"].Value.ToString()));
+                            decimal mCessRateinDB = ((string.IsNullOrEmpty(dr1.Cells["CessRate"].Value.ToString())) ? 0 : System.Convert.ToDecimal(dr1.Cells["CessRate"].Value.ToString()));
                             decimal mCGSTRateinHSN = ((string.IsNullOrEmpty(dtHSNCode.Rows[0]["cgst"].ToString())) ? 0 : System.Convert.ToDecimal(dtHSNCode.Rows[0]["cgst"].ToString()));
                             decimal mSGSTRateinHSN = ((string.IsNullOrEmpty(dtHSNCode.Rows[0]["sgst"].ToString())) ? 0 : System.Convert.ToDecimal(dtHSNCode.Rows[0]["sgst"].ToString()));
                             decimal mIGSTRateinHSN = ((string.IsNullOrEmpty(dtHSNCode.Rows[0]["igst"].ToString())) ? 0 : System.Convert.ToDecimal(dtHSNCode.Rows[0]["igst"].ToString()));
@@ -847,10 +849,10 @@ namespace CASE.Transections
                                     dr1.Cells["Rate"].Value = 0;
                                     dr1.Cells["RateIncTax"].Value = 0;
                                 }
-                                dr1.Cells["cgstrate"].Value = mCGSTRate;
-                                dr1.Cells["sgstrate"].Value = mSGSTRate;
-                                dr1.Cells["igstrate"].Value = mIGSTRate;
-                                dr1.Cells["cessrate"].Value = mCessRate;
+                                dr1.Cells["CGSTRate"].Value = mCGSTRate;
+                                dr1.Cells["SGSTRate"].Value = mSGSTRate;
+                                dr1.Cells["IGSTRate"].Value = mIGSTRate;
+                                dr1.Cells["CessRate"].Value = mCessRate;
                             }
                         }
                     }

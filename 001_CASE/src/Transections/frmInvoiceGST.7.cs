@@ -663,8 +663,7 @@ namespace CASE.Transections {
                     dt4Grid.Rows[dgvInvoice.CurrentRow.Index].Delete();
                     // Rebinding refreshes the grid from dt4Grid before the totals are
                     // recalculated.
-                    dgvInvoice.DataSource = null;
-                    dgvInvoice.DataSource = dt4Grid;
+                    SetupGrid("F");
                     CalculateTotal();
                 }
             }

@@ -524,7 +524,7 @@ namespace CASE.Transections
                 {
                     // mdtryout is used only as the out target, and a value that cannot be parsed
                     // counts as zero. Pack and Cart lines and zero-amount lines add no tax.
-                    _Amount = decimal.TryParse(row.Cells["amount"].Value.ToString(), out mdtryout) ? decimal.Parse(row.Cells["amount"].Value.ToString()) : 0;
+                    _Amount = decimal.TryParse(row.Cells["Amount"].Value.ToString(), out mdtryout) ? decimal.Parse(row.Cells["Amount"].Value.ToString()) : 0;
                     if (!row.Cells["ItemType"].Value.ToString().Equals("Pack") && !row.Cells["ItemType"].Value.ToString().Equals("Cart"))
                     {
 
@@ -537,10 +537,10 @@ namespace CASE.Transections
                                 if (_For.ToUpper().Equals("BE"))
                                 {
 
-                                    LoopthroughBE(ref table, ref _row, "CGSTAcct", "cgstamount", _rowIndex);
-                                    LoopthroughBE(ref table, ref _row, "SGSTAcct", "sgstamount", _rowIndex);
-                                    LoopthroughBE(ref table, ref _row, "IGSTAcct", "igstamount", _rowIndex);
-                                    LoopthroughBE(ref table, ref _row, "CessAcct", "cessamount", _rowIndex);
+                                    LoopthroughBE(ref table, ref _row, "CGSTAcct", "CGSTAmount", _rowIndex);
+                                    LoopthroughBE(ref table, ref _row, "SGSTAcct", "SGSTAmount", _rowIndex);
+                                    LoopthroughBE(ref table, ref _row, "IGSTAcct", "IGSTAmount", _rowIndex);
+                                    LoopthroughBE(ref table, ref _row, "CessAcct", "CessAmount", _rowIndex);
 
                                     // This check runs after the four accounts of the row have been
                                     // added. When it fails, that row's taxes are already in the
@@ -562,10 +562,10 @@ namespace CASE.Transections
 
                                 else if (_For.ToUpper().Equals("FE"))
                                 {
-                                    LoopthroughFE(ref table, ref _row, "CGSTrate", "cgstamount", _rowIndex);
-                                    LoopthroughFE(ref table, ref _row, "SGSTrate", "sgstamount", _rowIndex);
-                                    LoopthroughFE(ref table, ref _row, "IGSTrate", "igstamount", _rowIndex);
-                                    LoopthroughFE(ref table, ref _row, "Cessrate", "cessamount", _rowIndex);
+                                    LoopthroughFE(ref table, ref _row, "CGSTRate", "CGSTAmount", _rowIndex);
+                                    LoopthroughFE(ref table, ref _row, "SGSTRate", "SGSTAmount", _rowIndex);
+                                    LoopthroughFE(ref table, ref _row, "IGSTRate", "IGSTAmount", _rowIndex);
+                                    LoopthroughFE(ref table, ref _row, "CessRate", "CessAmount", _rowIndex);
                                 }
                         }
                     }

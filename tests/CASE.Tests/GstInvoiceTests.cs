@@ -1,0 +1,219 @@
+using System;
+using System.Data;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using CASE;
+using CASE.classes;
+using CASE.invoice;
+using CASE.tools;
+using CASE.Transections;
+using Xunit;
+
+namespace CASE.Tests
+{
+    /// <summary>
+    /// GST invoices through frmInvoiceGST as the Vouchers menu opens it (a manager signed in, the
+    /// company in Delhi). Accounts: 1 Ram Stores (Delhi), 2 Kumar Traders (Maharashtra, creditor),
+    /// 3 Patel Agencies (Gujarat), 4 Sales, 5 Purchase, 6-9 CGST/SGST/IGST/Cess payable,
+    /// 10 Discount, 11 Round Off, 12 Cartage. Items: 1 Cotton T-shirt (HSN 6109, 12%, 500),
+    /// 2 Smart Phone (HSN 8517, 18% and cess 10, 10000). Print styles: GST Invoice A4 and
+    /// DMP 40 Slip.
+    /// </summary>
+    public class GstInvoiceTests : IDisposable
+    {
+        private readonly TestCompany company = new TestCompany();
+        private readonly mdiMain main;
+        private readonly string report;
+
+        public GstInvoiceTests()
+        {
+            company.SignIn(TestCompany.ManagerPassword);
+            Sql("INSERT INTO tblAccounts (AcctName, AcctType, OpeningBalance, TotalDebit, TotalCredit, DebitCredit) VALUES ('Ram Stores',6,0,0,0,'D'),('Kumar Traders',7,0,0,0,'C'),('Patel Agencies',6,0,0,0,'D'),('Sales Account',2,0,0,0,'C'),('Purchase Account',3,0,0,0,'D'),('CGST Payable',1,0,0,0,'C'),('SGST Payable',1,0,0,0,'C'),('IGST Payable',1,0,0,0,'C'),('Cess Payable',1,0,0,0,'C'),('Discount Allowed',3,0,0,0,'D'),('Round Off',3,0,0,0,'D'),('Cartage Received',2,0,0,0,'C')");
+            Sql("INSERT INTO tblAccountDet (AcctID, FlatNo, Premises, State, StateCode, Country, GSTIN, GSTEfftDate, Email) VALUES (1,'5','CHANDNI CHOWK','DELHI','07','India','07AABCR1111A1Z1','20260401','ram@stores.example'),(2,'9','MARKET ROAD','MAHARASHTRA','27','India','27AABCK2222B1Z2','20260401','kumar@example.com'),(3,'9','MARKET ROAD','GUJARAT','24','India','24AABCP3333C1Z3','20260401','patel@example.com')");
+            Sql("INSERT INTO tblHSNSACRates (HSNName, HSNCode, CGST, SGST, IGST, Cess, CGSTAcct, SGSTAcct, IGSTAcct, CessAcct, Efftdt, EfftdtTo) VALUES ('GARMENTS','6109',6,6,12,0,6,7,8,9,'20260401','99991231 23:59:59'),('PHONES','8517',9,9,18,10,6,7,8,9,'20260401','99991231 23:59:59')");
+            Sql("INSERT INTO tblItems (ItemName, ItemType, ItemSaleRate, ItemPurcRate, ItemHSNCode, ItemCGST, ItemSGST, ItemIGST, ItemCess, CGSTAcct, SGSTAcct, IGSTAcct, CessAcct, SaleAcct, PurcAcct, Taxability, TotalSale, TotalPurchase) VALUES ('Cotton T-shirt','Product',500,300,'6109',6,6,12,0,6,7,8,9,4,5,'Taxable',0,0),('Smart Phone','Product',10000,8000,'8517',9,9,18,10,6,7,8,9,4,5,'Taxable',0,0)");
+            string columns = "(VoucherName, VoucherType, VoucherCode, VoucherTaxes, SNo, StartNum, NOROWIINV, IsGSTInclisive, ShowGSTInEachLine, ShowCessInEachLine, CGSTRate, SGSTRate, IGSTRate, GSTROType, CorrespDiscAcctID, CorrespSAEAcctID, CorrespCartAcctID, PrintStyle, DefPrintStyle, ShowCOQDetail, ShowDiscount, LockAfterSave, IsPWIR, EWayApplicableLimit, EWayApplicableDate)";
+            Sql("INSERT INTO tblVoucherMaster " + columns + " VALUES ('Sales GST','SAL','GS','GST',1,1,10,'No','Yes','Yes',0,0,0,'Higher',10,11,12,'Show Options','GST Invoice A4','Challan','Yes','No','No',50000,'20260401'),('Purchase GST','PUR','GP','GST',2,1,10,'No','Yes','Yes',0,0,0,'Manually',10,11,12,'None','','Challan','Yes','No','No',0,'20260401'),('Sales Return GST','SRE','GR','GST',3,1,10,'No','Yes','Yes',0,0,0,'Auto',10,11,12,'None','','Challan','Yes','No','No',0,'20260401'),('Retail GST','SAL','RG','GST',4,1,10,'No','No','No',2.5,2.5,5,'None',10,11,12,'None','','None','Yes','No','No',0,'20260401')");
+            report = Path.Combine(company.Folder, "crInvoiceGST.rpt");
+            File.WriteAllText(report, "");
+            Sql("INSERT INTO tblPrintMaster (PrintCode, PrintName, PrintFilePath, VouchType, PrinterName, TnC) VALUES ('GSTA4','GST Invoice A4','" + report + "','SAL','','Goods once sold will not be taken back.'),('DMP40','DMP 40 Slip','" + report + "','SAL','Slip Printer','')");
+            main = new mdiMain();
+            UI.Load(main);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is crvInvoiceGST || f is frmHelpWIndow).ToList())
+                form.Dispose();
+            main.Dispose();
+            company.Dispose();
+        }
+
+        private static void Sql(string sql)
+        {
+            Assert.NotEqual("Error", Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, sql, TELRIBEX.ConnStrLOC));
+        }
+
+        private static DataTable Query(string sql)
+        {
+            return Datas.GetDataTable(TELRIBEX.SERVERTYPE, sql, TELRIBEX.ConnStrLOC);
+        }
+
+        private static object Value(string sql)
+        {
+            return Query(sql).Rows[0][0];
+        }
+
+        /// <summary>TotalDebit - TotalCredit of an account.</summary>
+        private static decimal Balance(int acctID)
+        {
+            DataRow row = Query("Select TotalDebit, TotalCredit from tblAccounts where AcctID = " + acctID).Rows[0];
+            return (decimal)row[0] - (decimal)row[1];
+        }
+
+        private frmInvoiceGST Open(string voucher)
+        {
+            UI.Get<ToolStripMenuItem>(main, "mnuVouchers").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == voucher).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<frmInvoiceGST>().Last();
+        }
+
+        private static void Key(Form form, Keys key)
+        {
+            UI.Call(form, "ProcessCmdKey", Message.Create(form.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero), key);
+        }
+
+        /// <summary>Chooses the party in the list and leaves the box.</summary>
+        private static void Party(frmInvoiceGST form, string name)
+        {
+            ComboBox box = UI.Get<ComboBox>(form, "cboPartyName");
+            box.SelectedIndex = box.FindStringExact(name);
+            UI.Call(form, "Controlers_LostFocus", box, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Picks an item on a grid row through the item search F3 opens (the row of that name
+        /// chosen in it), types the quantity and moves on to the amount.
+        /// </summary>
+        private static void Item(frmInvoiceGST form, int row, string name, decimal qty = 1)
+        {
+            DataGridView grid = Grid(form);
+            grid.CurrentCell = grid["ItemDesc", row];
+            System.Windows.Forms.Timer pick = new System.Windows.Forms.Timer { Interval = 50 };
+            int seen = 0;
+            pick.Tick += (s, e) =>
+            {
+                clSearch search = Application.OpenForms.OfType<clSearch>().FirstOrDefault(f => f.Visible);
+                DataGridView list = search == null ? null : UI.Get<DataGridView>(search, "dgvSearchDB");
+                if (list == null || list.Rows.Count == 0 || ++seen < 3)      // the dialog's own loop has started
+                    return;
+                pick.Stop();
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ItemName"].Value.ToString() == name).Cells["ItemName"];
+                UI.Call(search, "SendValueBackToCaller");
+            };
+            pick.Start();
+            UI.Call(form, "SSWindows");
+            pick.Dispose();
+            grid["Qty", row].Value = qty;
+            grid.CurrentCell = grid["Amount", row];
+        }
+
+        private static DataGridView Grid(frmInvoiceGST form)
+        {
+            return UI.Get<DataGridView>(form, "dgvInvoice");
+        }
+
+        private static string Label(frmInvoiceGST form, string name)
+        {
+            return UI.Text(form, name);
+        }
+
+        /// <summary>
+        /// F10 out of the grid (a first F10 only ends a cell edit), answering the save and print
+        /// questions with Yes.
+        /// </summary>
+        private static void Save(frmInvoiceGST form)
+        {
+            Dialogs.Reset();
+            Grid(form).EndEdit();
+            Key(form, Keys.F10);
+        }
+
+        /// <summary>A sale of 3 T-shirts and a phone to Ram Stores (local), net 11980 + 1680.</summary>
+        private frmInvoiceGST SaveLocalSale()
+        {
+            frmInvoiceGST form = Open("Sales GST");
+            Party(form, "Ram Stores");
+            Item(form, 0, "Cotton T-shirt", 3);
+            Item(form, 1, "Smart Phone");
+            Save(form);
+            return form;
+        }
+
+        [Fact]
+        public void ANewInvoiceTakesItsLinesDiscountCartageAndRoundOff()
+        {
+            Dialogs.Reset();
+            frmInvoiceGST form = Open("Sales GST");
+            Assert.Equal("Sales GST ( Addition )", form.Text);
+            Assert.Equal("1", UI.Text(form, "tbxInvoiceNo"));
+            Party(form, "Ram Stores");
+            Assert.Equal("07AABCR1111A1Z1", Label(form, "lblGSTIN"));
+            Item(form, 0, "Cotton T-shirt", 3);
+            Item(form, 1, "Smart Phone");
+            DataGridView grid = Grid(form);
+            Assert.Equal(new object[] { "6109", 1500m, 90m, 90m, 0m, 0m, 1680m }, new[] { "HSNCode", "Amount", "CGSTAmount", "SGSTAmount", "IGSTAmount", "CessAmount", "NetAmount" }.Select(c => grid[c, 0].Value));
+            Assert.Equal(new object[] { 10000m, 900m, 900m, 180m, 11980m }, new[] { "Amount", "CGSTAmount", "SGSTAmount", "CessAmount", "NetAmount" }.Select(c => grid[c, 1].Value));
+
+            UI.Call(form, "tsbVDiscount_Click");
+            UI.Get<NumericUpDown>(form, "nudInvTotalDiscountPer").Value = 2;
+            UI.Call(form, "Controlers_LostFocus", UI.Get<NumericUpDown>(form, "nudInvTotalDiscountPer"), EventArgs.Empty);
+            UI.Call(form, "btnAdddiscountOK_Click");
+            UI.Call(form, "tsbPackaging_Click");
+            UI.Get<NumericUpDown>(form, "nudCartage").Value = 100.4m;
+            UI.Call(form, "btnPackagingOK_Click");
+            UI.Call(form, "CalculateTotal");
+            Assert.Equal(new[] { "Cotton T-shirt", "Smart Phone", "Discount", "Cartage Charges" }, grid.Rows.Cast<DataGridViewRow>().Take(4).Select(r => r.Cells["ItemDesc"].Value));
+            Assert.Equal(-230m, grid["Amount", 2].Value);
+            Assert.Equal("13,531.00", Label(form, "lblfROGrandTotal"));
+            Assert.Equal("0.60", Label(form, "lblfInvShortnExcess"));
+            Assert.StartsWith("Thirteen Thousand Five Hundred And Thirty Rupee(s) and Forty Paisa", UI.Get<GroupBox>(form, "grpbxInvFoot").Text);
+        }
+
+        [Fact]
+        public void F10SavesTheInvoiceItsLinesStockAndAccountTotals()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            Assert.Equal("Want To Save Bill...? | Want to Print...?", Dialogs.All);
+            DataRow m = Query("Select * from tblVouchM").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "SAL", "GS", 1, 1, "L", 11500m, 990m, 990m, 180m, 13660m, "D", "NO", "07" }, new[] { "InvoiceType", "InvoiceCode", "InvoiceNo", "PartyID", "LocCen", "ItemsTotal", "CGSTAmount", "SGSTAmount", "CessAmount", "NetAmount", "DebitCredit", "ReverseCharges", "StateCode" }.Select(c => m[c]));
+            Assert.Equal(new[] { "0 1 D 13660.00", "1 4 C 1680.00", "-1 11 C 0.00", "2 4 C 11980.00" }, Query("Select SNo, PartyID, DrCr, NetAmount from tblVouchT where ItemType is null or not ItemType = 'Taxes' order by ID").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal(new[] { "6 990.00", "7 990.00", "9 180.00" }, Query("Select PartyID, Amount from tblVouchT where ItemType = 'Taxes' order by PartyID").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal(new[] { 13660m, -990m, -990m, -180m }, new[] { 1, 6, 7, 9 }.Select(Balance));
+            Assert.Equal(new[] { "3.000", "1.000" }, Query("Select TotalSale from tblItems order by ItemID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal("2", UI.Text(form, "tbxInvoiceNo"));
+            Assert.Equal("", Grid(form)["ItemDesc", 0].Value);
+        }
+
+        [Fact]
+        public void AnInvoiceWithNoPartyOrNoLineIsRefused()
+        {
+            Dialogs.Reset();
+            frmInvoiceGST form = Open("Sales GST");
+            Item(form, 0, "Cotton T-shirt");
+            Save(form);
+            Assert.Equal("Please select the Party Name", Dialogs.All);
+            UI.Call(form, "btnTSVNew_Click");
+            Party(form, "Ram Stores");
+            Save(form);
+            Assert.Equal("Please Enter Some Details for Ram Stores", Dialogs.All);
+            Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblVouchM")));
+        }
+    }
+}
