@@ -479,7 +479,7 @@ namespace CASE.invoice
                         for (int i = 0; i <= 7; i++)
                         {
                             dtc.Columns[i].ReadOnly = false;
-                            dtc.Rows[0][i] = Security.Decrypt(dtc.Rows[0][i].ToString(), "YOUR_ENC_KEY");
+                            dtc.Rows[0][i] = Security.Decrypt(dtc.Rows[0][i].ToString(), i == 1 || i == 2 || i == 7 ? "YOUR_ENC_KEY" : "<COMPANY_KEY>");
                             dtc.Columns[i].ReadOnly = true;
                         }
                     }
@@ -559,7 +559,7 @@ namespace CASE.invoice
                         for (int i = 0; i <= 7; i++)
                         {
                             dtc.Columns[i].ReadOnly = false;
-                            dtc.Rows[0][i] = Security.Decrypt(dtc.Rows[0][i].ToString(), "YOUR_ENC_KEY");
+                            dtc.Rows[0][i] = Security.Decrypt(dtc.Rows[0][i].ToString(), i == 1 || i == 2 || i == 7 ? "YOUR_ENC_KEY" : "<COMPANY_KEY>");
                             dtc.Columns[i].ReadOnly = true;
                         }
                     }
@@ -651,7 +651,7 @@ namespace CASE.invoice
                     for (int i = 0; i <= 7; i++)
                     {
                         dtc.Columns[i].ReadOnly = false;
-                        dtc.Rows[0][i] = Security.Decrypt(dtc.Rows[0][i].ToString(), "YOUR_ENC_KEY");
+                        dtc.Rows[0][i] = Security.Decrypt(dtc.Rows[0][i].ToString(), i == 1 || i == 2 || i == 7 ? "YOUR_ENC_KEY" : "<COMPANY_KEY>");
                         dtc.Columns[i].ReadOnly = true;
                     }
                 }
