@@ -215,5 +215,209 @@ namespace CASE.Tests
             Assert.Equal("Please Enter Some Details for Ram Stores", Dialogs.All);
             Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblVouchM")));
         }
+
+        /// <summary>Types an invoice number and leaves the box, which loads that invoice.</summary>
+        private static void TypeNumber(frmInvoiceGST form, string number)
+        {
+            UI.Type(form, "tbxInvoiceNo", number);
+            UI.Call(form, "Controlers_LostFocus", UI.Get<TextBox>(form, "tbxInvoiceNo"), EventArgs.Empty);
+        }
+
+        [Fact]
+        public void AnOpenedInvoiceIsEditedAndSavedWithItsPostingsRedone()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            TypeNumber(form, "1");
+            Assert.Equal("Sales GST ( Updation )", form.Text);
+            Assert.Equal("Ram Stores", UI.Text(form, "cboPartyName"));
+            DataGridView grid = Grid(form);
+            Assert.Equal(new object[] { "Cotton T-shirt", 3m, 500m, "Smart Phone", "" }, new object[] { grid["ItemDesc", 0].Value, grid["Qty", 0].Value, grid["Rate", 0].Value, grid["ItemDesc", 1].Value, grid["ItemDesc", 2].Value });
+            grid["Qty", 0].Value = 2m;
+            grid.CurrentCell = grid["Amount", 0];
+            Save(form);
+            Assert.Equal(1L, Convert.ToInt64(Value("Select count(*) from tblVouchM")));
+            Assert.Equal(13100m, Value("Select NetAmount from tblVouchM"));
+            Assert.Equal(new[] { 13100m, -960m, -960m, -180m }, new[] { 1, 6, 7, 9 }.Select(Balance));
+            Assert.Equal("2.000", Value("Select TotalSale from tblItems where ItemID = 1").ToString());
+        }
+
+        [Fact]
+        public void F9DeletesTheOpenedInvoiceExceptForTheUserGroup()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            Dialogs.Reset();
+            Key(form, Keys.F9);
+            Assert.Equal("Please Select the Invoice First", Dialogs.All);
+            TypeNumber(form, "1");
+            TELRIBEX.LOCAL_USER_GROUP = "USER";
+            Dialogs.Reset();
+            Key(form, Keys.F9);
+            Assert.Equal("Un-Suffcient Rights", Dialogs.All);
+            TELRIBEX.LOCAL_USER_GROUP = "MAN";
+            Dialogs.Reset();
+            Key(form, Keys.F9);
+            Assert.Equal("Are You Sure Want To Delete The COMPLETE INVOICE ", Dialogs.All);
+            Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblVouchM")));
+            Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblVouchT")));
+            Assert.Equal(new[] { "0.000", "0.000" }, Query("Select TotalSale from tblItems order by ItemID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal("Sales GST ( Addition )", form.Text);
+        }
+
+        [Fact]
+        public void InvoicesAreReachedByNavigationSearchAndTypedNumber()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            foreach (string party in new[] { "Patel Agencies", "Ram Stores" })
+            {
+                Party(form, party);
+                Item(form, 0, "Cotton T-shirt");
+                Save(form);
+            }
+            Dialogs.Reset();
+            Key(form, Keys.ControlKey);
+            Key(form, Keys.F6);                                   // Ctrl+F6: first
+            Assert.Equal("1", UI.Text(form, "tbxInvoiceNo"));
+            Key(form, Keys.F7);                                   // F7: next
+            Assert.Equal(new[] { "2", "Patel Agencies" }, new[] { UI.Text(form, "tbxInvoiceNo"), UI.Text(form, "cboPartyName") });
+            Key(form, Keys.ControlKey);
+            Key(form, Keys.F7);                                   // Ctrl+F7: last
+            Assert.Equal("3", UI.Text(form, "tbxInvoiceNo"));
+            Key(form, Keys.F6);                                   // F6: previous
+            Assert.Equal("2", UI.Text(form, "tbxInvoiceNo"));
+            Assert.False(Application.OpenForms.OfType<frmLoadingImage>().Any(f => f.Visible));
+            Assert.Equal(new[] { "Change Made in the current Invoice Will not be saved , Continuew Anyway" }, Dialogs.All.Split(new[] { " | " }, StringSplitOptions.None).Distinct());
+
+            Key(form, Keys.F5);
+            Assert.True(UI.Get<Panel>(form, "pnlSearchBill").Visible);
+            UI.Type(form, "tbxSrchAcctName", "ram");
+            UI.Call(form, "btnSearchBill_Click");
+            DataGridView found = UI.Get<DataGridView>(form, "dgvSearchBill");
+            Assert.Equal(new[] { "1 Ram Stores 13660", "3 Ram Stores 560" }, found.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["InvoiceNo"].Value + " " + r.Cells["Party Name"].Value + " " + Convert.ToDecimal(r.Cells["NetAmount"].Value).ToString("0")));
+            found.CurrentCell = found["Party Name", 1];
+            UI.Call(form, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(0, 1));
+            Assert.Equal("3", UI.Text(form, "tbxInvoiceNo"));
+            Assert.False(UI.Get<Panel>(form, "pnlSearchBill").Visible);
+            Assert.Equal(560m, UI.Get<decimal>(form, "mdInvGrandTotal"));
+
+            TypeNumber(form, "1");
+            Assert.Equal(new[] { "Ram Stores", "Smart Phone" }, new[] { UI.Text(form, "cboPartyName"), Grid(form)["ItemDesc", 1].Value.ToString() });
+        }
+
+        /// <summary>Opens the search panel's list of invoices and double-clicks the one of that number.</summary>
+        private static void ChooseFromSearch(frmInvoiceGST form, string number)
+        {
+            UI.Call(form, "btnSearchBill_Click");
+            DataGridView found = UI.Get<DataGridView>(form, "dgvSearchBill");
+            DataGridViewRow row = found.Rows.Cast<DataGridViewRow>().First(r => r.Cells["InvoiceNo"].Value.ToString() == number);
+            found.CurrentCell = row.Cells["Party Name"];
+            UI.Call(form, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row.Index));
+        }
+
+        [Fact]
+        public void LinesAreCopiedFromAnotherInvoiceAndAnInvoiceIsSavedAsANewOne()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            Party(form, "Patel Agencies");
+            Dialogs.Reset();
+            UI.Call(form, "tsbCopyFrom_Click");
+            ComboBox code = UI.Get<ComboBox>(form, "cboSearchInvCode");
+            Assert.True(code.Visible);
+            code.SelectedIndex = code.FindStringExact("GS");
+            ChooseFromSearch(form, "1");
+            Assert.Equal(new object[] { "Cotton T-shirt", 3m, "Smart Phone", 1m, "" }, new[] { 0, 1, 2 }.SelectMany(i => i < 2 ? new[] { Grid(form)["ItemDesc", i].Value, Grid(form)["Qty", i].Value } : new[] { Grid(form)["ItemDesc", i].Value }));
+            Assert.Equal(new object[] { 180m, 1800m }, new[] { 0, 1 }.Select(i => Grid(form)["IGSTAmount", i].Value));
+            Assert.Equal("", Dialogs.All);
+            Assert.Equal("2", UI.Text(form, "tbxInvoiceNo"));
+            Save(form);
+            Assert.Equal(13660m, Value("Select NetAmount from tblVouchM where InvoiceNo = 2"));
+
+            TypeNumber(form, "1");
+            UI.Call(form, "tsbSaveAs_Click");
+            Assert.Equal(new[] { "Sales GST ( Addition )", "3" }, new[] { form.Text, UI.Text(form, "tbxInvoiceNo") });
+            Save(form);
+            Assert.Equal(new[] { "1 1 13660.00", "2 3 13660.00", "3 1 13660.00" }, Query("Select InvoiceNo, PartyID, NetAmount from tblVouchM order by InvoiceNo").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal("9.000", Value("Select TotalSale from tblItems where ItemID = 1").ToString());
+        }
+
+        [Fact]
+        public void AReturnIsLinkedToItsSaleInvoice()
+        {
+            SaveLocalSale();
+            frmInvoiceGST form = Open("Sales Return GST");
+            Assert.True(UI.Get<Button>(form, "btnAgnstInv").Visible);
+            UI.Call(form, "btnAgnstInv_Click");
+            ComboBox code = UI.Get<ComboBox>(form, "cboSearchInvCode");
+            code.SelectedIndex = code.FindStringExact("GS");
+            ChooseFromSearch(form, "1");
+            Assert.Equal(new[] { "Ram Stores", "1", "1" }, new[] { UI.Text(form, "cboPartyName"), UI.Text(form, "tbxAgainstInvNo"), UI.Text(form, "lblHdnAgainstID") });
+            Party(form, "Ram Stores");
+            Item(form, 0, "Cotton T-shirt");
+            Save(form);
+            Assert.Equal(1, Value("Select AgainstInvID from tblVouchM where InvoiceType = 'SRE'"));
+            Assert.Equal("2.000", Value("Select TotalSale from tblItems where ItemID = 1").ToString());
+            TypeNumber(form, "1");
+            Assert.Equal("1", UI.Text(form, "tbxAgainstInvNo"));
+        }
+
+        /// <summary>Opens the references window of the invoice and runs the steps in it, then closes it.</summary>
+        private static void References(frmInvoiceGST form, Action<frmAgainstVoucher> steps)
+        {
+            System.Windows.Forms.Timer run = new System.Windows.Forms.Timer { Interval = 50 };
+            int seen = 0;
+            run.Tick += (s, e) =>
+            {
+                frmAgainstVoucher window = Application.OpenForms.OfType<frmAgainstVoucher>().FirstOrDefault(f => f.Visible);
+                if (window == null || ++seen < 3)
+                    return;
+                run.Stop();
+                steps(window);
+                window.Close();
+            };
+            run.Start();
+            UI.Call(form, "tsbVAgainst_Click");
+            run.Dispose();
+        }
+
+        private static string[] Listed(frmAgainstVoucher window)
+        {
+            return UI.Get<DataGridView>(window, "dgvAgainst").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Voucher No"].Value.ToString()).ToArray();
+        }
+
+        private static void Link(frmAgainstVoucher window, string number)
+        {
+            UI.Call(window, "btnAddAgainst_Click");
+            ComboBox code = UI.Get<ComboBox>(window, "cboSearchInvCode");
+            code.SelectedIndex = code.FindStringExact("GS");
+            UI.Call(window, "btnSearchBill_Click");
+            DataGridView found = UI.Get<DataGridView>(window, "dgvSearchBill");
+            found.CurrentCell = found.Rows.Cast<DataGridViewRow>().First(r => r.Cells["InvoiceNo"].Value.ToString() == number).Cells["Party Name"];
+            Dialogs.Reset();
+            UI.Call(window, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(0, found.CurrentCell.RowIndex));
+        }
+
+        [Fact]
+        public void ReferencesAreListedAddedAndRemoved()
+        {
+            SaveLocalSale();
+            frmInvoiceGST form = Open("Sales Return GST");
+            Party(form, "Ram Stores");
+            Item(form, 0, "Cotton T-shirt");
+            Assert.True(UI.Get<ToolStripButton>(form, "tsbVAgainst").Visible);
+            string[] listed = null;
+            References(form, w => { Link(w, "1"); listed = Listed(w); });
+            Assert.Equal(new[] { "GS-1" }, listed);
+            Save(form);
+            Assert.Equal(new[] { "2 SRE 1 SAL 1" }, Query("Select InvoiceID, InvoiceType, AgnstInvoiceID, AgnstInvoiceType, AgnstInvoiceNo from tblAgainstVoucherDet").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+
+            TypeNumber(form, "1");
+            References(form, w =>
+            {
+                listed = Listed(w);
+                UI.Get<DataGridView>(w, "dgvAgainst").CurrentCell = UI.Get<DataGridView>(w, "dgvAgainst")["Voucher No", 0];
+                UI.Call(w, "btnRemoveAgainst_Click");
+            });
+            Assert.Equal(new[] { "GS-1" }, listed);
+            Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblAgainstVoucherDet")));
+        }
     }
 }

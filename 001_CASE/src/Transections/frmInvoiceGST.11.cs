@@ -700,10 +700,10 @@ namespace CASE.Transections
             if (mbIsReferenceAdded)
             {                
                 // Removes against-voucher rows of this invoice type that still carry
-                // AgnstInvoiceID 0.
+                // InvoiceID 0.
                 string SQry = "Delete from tblAgainstVoucherDet ";
-                SQry += " WHERE AgnstInvoiceID = 0 ";
-                SQry += " AND AgnstInvoiceType = '" + ToSqlLiteral(InvoiceType) + "' ";
+                SQry += " WHERE InvoiceID = 0 ";
+                SQry += " AND InvoiceType = '" + ToSqlLiteral(InvoiceType) + "' ";
                 string Retvl = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, SQry, TELRIBEX.ConnStrLOC);
             }
         }

@@ -26,7 +26,7 @@ namespace CASE.Transections
                         // The lines are summed per party and side before DeleteVoucher runs,
                         // because the reversal below needs them after the rows are gone. For
                         // example, two "D" lines of 100 and 50 for one party give one row: D, 150.
-                        string comm = "Select  t.DrCr,Sum(t.Amount)as [Amount],t.PartyID ,A.AcctName from tblVoucht as t ";
+                        string comm = "Select  t.DrCr,Sum(t.NetAmount)as [Amount],t.PartyID ,A.AcctName from tblVoucht as t ";
                         comm += " Left outer join tblAccounts as A on A.AcctID = t.PartyID   where InvID =" + mInvID + "   group by PartyID,A.AcctName,t.DrCr";
                         dtbl = Datas.GetDataTable(TELRIBEX.SERVERTYPE, comm, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
                         // Stock is reduced while the old voucher lines still exist; DeleteVoucher
@@ -575,14 +575,14 @@ namespace CASE.Transections
                 }
 
                 // Only on add, rows in tblAgainstVoucherDet that still hold InvoiceID 0 for this
-                // invoice type get the new mInvID as AgnstInvoiceID. This must run after mInvID
+                // invoice type get the new mInvID as InvoiceID. This must run after mInvID
                 // has been looked up.
                 if (mEntOpt == "A" && mbIsReferenceAdded)
                 {
                     string updsql;
-                    updsql = "Update tblAgainstVoucherDet set AgnstInvoiceID = " + mInvID;
+                    updsql = "Update tblAgainstVoucherDet set InvoiceID = " + mInvID;
                     updsql += " WHERE InvoiceID = 0 ";
-                    updsql += " AND AgnstInvoiceType = '" + InvoiceType + "' ";
+                    updsql += " AND InvoiceType = '" + InvoiceType + "' ";
                     retval = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, updsql, TELRIBEX.ConnStrLOC);
                 }
 

@@ -119,14 +119,14 @@ namespace CASE.tools
 
 		private void LoadAgainstVouchers()
 		{
-			// Rows store the current voucher in the Agnst* columns and the linked voucher in
-			// InvoiceID/InvoiceType, the reverse of what the names suggest. See AddAgainstVoucher.
+			// Rows store the current voucher in InvoiceID/InvoiceType and the linked voucher in
+			// the Agnst* columns. See AddAgainstVoucher.
 			// The left join keeps links whose master row is missing; their Voucher No is then
 			// NULL.
 			string sQry = "Select VD.AID,VD.InvoiceID, VD.InvoiceType,(M.InvoiceCode + '-'+  CONVERT(Nvarchar, M.InvoiceNo)) as [Voucher No] from tblAgainstVoucherDet as VD ";
-			sQry += " Left Outer Join tblVouchM as M on M.InvID = VD.InvoiceID   ";
-			sQry += " where VD.AgnstInvoiceID = @InvID";
-			sQry += " and VD.AgnstInvoiceType = @InvType";
+			sQry += " Left Outer Join tblVouchM as M on M.InvID = VD.AgnstInvoiceID   ";
+			sQry += " where VD.InvoiceID = @InvID";
+			sQry += " and VD.InvoiceType = @InvType";
 			DataTable dtbl = GetTable(sQry, new Dictionary<string, object> { { "@InvID", mSInvoiceID }, { "@InvType", msInvoiceType ?? "" } });
 			if(dtbl != null || dtbl.Rows.Count > 0)
 			{
@@ -334,15 +334,15 @@ namespace CASE.tools
 		{
 			try
 			{
-				// The chosen voucher goes into InvoiceID/InvoiceType and the current voucher into
+				// The current voucher goes into InvoiceID/InvoiceType and the chosen voucher into
 				// the Agnst* columns. Nothing here prevents inserting the same pair twice.
 				string sQry = "Insert into tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstInvoiceType, AgnstInvoiceNo) values ";
 				sQry += " (@InvID, @InvType, @AgnstInvID, @AgnstInvType, @AgnstInvNo)";
 				ExecuteCommand(sQry, new Dictionary<string, object> {
-					{ "@InvID", _AgnstInvID },
-					{ "@InvType", _AgnstInvType ?? "" },
-					{ "@AgnstInvID", mSInvoiceID },
-					{ "@AgnstInvType", msInvoiceType ?? "" },
+					{ "@InvID", mSInvoiceID },
+					{ "@InvType", msInvoiceType ?? "" },
+					{ "@AgnstInvID", _AgnstInvID },
+					{ "@AgnstInvType", _AgnstInvType ?? "" },
 					{ "@AgnstInvNo", _AgainstInvNo }
 				});
 				// Set only after the insert returns without throwing.
