@@ -286,6 +286,16 @@ namespace System.Data.SqlServerCe
 
         #region Rewrites
 
+        /// <summary>
+        /// A literal compared with CONVERT's text, as in CONVERT(nvarchar, date, 112) = 'yyyyMMdd',
+        /// is text, not a date to put in stored form.
+        /// </summary>
+        private static bool ComparedWithConvert(List<Node> nodes, int i)
+        {
+            return (i >= 3 && Comparisons.Any(nodes[i - 1].IsOp) && nodes[i - 2].Kind == K.Group && nodes[i - 3].Is("CONVERT"))
+                || (i + 3 < nodes.Count && Comparisons.Any(nodes[i + 1].IsOp) && nodes[i + 2].Is("CONVERT") && nodes[i + 3].Kind == K.Group);
+        }
+
         /// <summary>Function names and arguments SQLite reads otherwise, at every depth.</summary>
         private static void Functions(List<Node> nodes, ref bool infoSchema)
         {
@@ -294,7 +304,7 @@ namespace System.Data.SqlServerCe
                 Node n = nodes[i];
                 if (n.Kind == K.Group)
                     Functions(n.Items, ref infoSchema);
-                else if (n.Kind == K.Str)
+                else if (n.Kind == K.Str && !ComparedWithConvert(nodes, i))
                     n.Text = SqlCeValues.StoredLiteral(n.Text) ?? n.Text;
                 else if (n.Is("INFORMATION_SCHEMA") && i + 2 < nodes.Count && nodes[i + 1].IsOp("."))
                 {

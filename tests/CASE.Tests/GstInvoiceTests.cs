@@ -419,5 +419,389 @@ namespace CASE.Tests
             Assert.Equal(new[] { "GS-1" }, listed);
             Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblAgainstVoucherDet")));
         }
+
+        [Fact]
+        public void LockingFollowsTheManagerRuleAsWritten()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            TypeNumber(form, "1");
+            TELRIBEX.LOCAL_USER_GROUP = "USER";
+            UI.Call(form, "tsbLockUnlockInv_Click");                   // a user's click always locks
+            Assert.Equal(new object[] { true, true }, new[] { Value("Select IsLocked from tblVouchM"), Value("Select min(IsLocked) from tblVouchT") });
+            Assert.Equal("UnLock", UI.Get<ToolStripButton>(form, "tsbLockUnlockInv").Text);
+            UI.Call(form, "tsbLockUnlockInv_Click");
+            Assert.Equal(true, Value("Select IsLocked from tblVouchM"));
+            Assert.False(UI.Get<ToolStripButton>(form, "btnTSVSave").Enabled);
+
+            TELRIBEX.LOCAL_USER_GROUP = "MAN";
+            UI.Call(form, "btnTSVNew_Click");
+            TypeNumber(form, "1");
+            Assert.False(UI.Get<ToolStripButton>(form, "tsbLockUnlockInv").Enabled);   // a locked invoice's button is off for MAN and DEV
+            Dialogs.Reset();
+            Key(form, Keys.F10);
+            Assert.Equal("", Dialogs.All);                             // a locked invoice is not saved
+            Sql("Update tblVouchM set IsLocked = 0");
+            TELRIBEX.LOCAL_USER_GROUP = "DEV";
+            UI.Call(form, "btnTSVNew_Click");
+            TypeNumber(form, "1");
+            UI.Call(form, "tsbLockUnlockInv_Click");
+            Assert.Equal(true, Value("Select IsLocked from tblVouchM"));
+            TELRIBEX.LOCAL_USER_GROUP = "MAN";
+        }
+
+        [Fact]
+        public void AnEWayBillNumberIsTakenAboveTheLimitWithTheCompanysEWayDetails()
+        {
+            frmInvoiceGST form = Open("Sales GST");
+            Party(form, "Ram Stores");
+            Item(form, 0, "Smart Phone", 4);
+            Assert.False(UI.Get<TextBox>(form, "tbxEwayBillNo").Visible);
+            Item(form, 1, "Smart Phone");
+            Assert.True(UI.Get<TextBox>(form, "tbxEwayBillNo").Visible);      // 59900 is above the 50000 limit
+            Dialogs.Reset();
+            UI.Call(form, "btnGetEWay_Click");
+            Assert.Equal("Some EWay details are missing in the Company Master. Please fill them first to get your EWay bill number.", Dialogs.All);
+            Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, "Update tblCompany set EWayClientID = 'cid', EWayClientSecret = 'secret', EWayUserName = 'delta', EWayPassword = 'pw'", TELRIBEX.MasterConnStrLOC);
+            UI.Call(form, "btnGetEWay_Click");
+            string number = UI.Text(form, "tbxEwayBillNo");
+            Assert.Matches("^[0-9]{8}$", number);
+            Save(form);
+            Assert.Equal(number, Value("Select EWayBillNo from tblVouchM"));
+        }
+
+        /// <summary>F4 on the opened invoice 1, the print style chosen in the box it shows, OK.</summary>
+        private static void Print(frmInvoiceGST form, string style)
+        {
+            Key(form, Keys.F4);
+            Assert.True(UI.Get<GroupBox>(form, "grpbxPrintInvoice").Visible);
+            Assert.Equal("GST Invoice A4", UI.Text(form, "cboPrintStyle"));
+            UI.Get<ComboBox>(form, "cboPrintStyle").Text = style;
+            UI.Call(form, "btnPrintOK_Click");
+        }
+
+        private static DataSet ReportData(crvInvoiceGST window)
+        {
+            return UI.Get<DataSet>(UI.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(window, "crystalReportViewer1").ReportSource, "DataSource");
+        }
+
+        [Fact]
+        public void PrintShowsTheInvoiceInTheReportWindow()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            TypeNumber(form, "1");
+            Dialogs.Reset();
+            Print(form, "GST Invoice A4");
+            Assert.Equal("", Dialogs.All);
+            crvInvoiceGST window = Application.OpenForms.OfType<crvInvoiceGST>().Single();
+            Assert.Equal("Sales GST - Invoice No. :1", window.Text);
+            DataSet data = ReportData(window);
+            DataRow head = data.Tables["dtblISM"].Rows[0];
+            Assert.Equal(new object[] { "Ram Stores", "15/03/2027", "07AABCR1111A1Z1", "07", 13660m }, new[] { "PartyName", "InvoiceDate", "PartyGSTIN", "OurStateCode", "GrandTotal" }.Select(c => head[c]));
+            Assert.Equal(new[] { "Cotton T-shirt 3.000 1680.00", "Smart Phone 1.000 11980.00" }, data.Tables["dtblIST"].Rows.Cast<DataRow>().Select(r => r["ItemDesc"] + " " + r["ItemQty"] + " " + r["ItemNetAmount"]));
+            Assert.Equal(new[] { "6109 1500 180", "8517 10000 1800" }, data.Tables["dtblTaxes"].Rows.Cast<DataRow>().Select(r => r["HSNSAC"] + " " + ((decimal)r["TaxableAmount"]).ToString("0") + " " + ((decimal)r["TotalTaxAmount"]).ToString("0")));
+            Assert.Equal(new object[] { "Test Traders", "Delhi" }, new[] { "CompName", "CompState" }.Select(c => data.Tables["tblCompany"].Rows[0][c]));
+            Assert.Equal("Goods once sold will not be taken back.", data.Tables["dtblTnC"].Rows[0]["TnC"]);
+            Assert.False(UI.Get<GroupBox>(window, "grpbxEmail").Visible);          // e-mail only in the Advance edition
+        }
+
+        [Fact]
+        public void TheDmpSlipIsDrawnThroughThePrintDocument()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            TypeNumber(form, "1");
+            Dialogs.Reset();
+            Print(form, "DMP 40 Slip");
+            Assert.Equal("No printers are installed.", Dialogs.All);          // Mono prints nothing without a printer
+            PrintDocument slip = UI.Get<PrintDocument>(form, "m_PrintDocument");
+            using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(300, 700))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(page))
+            {
+                g.Clear(System.Drawing.Color.White);
+                PrintPageEventArgs args = new PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 300, 700), new System.Drawing.Rectangle(0, 0, 300, 700), null);
+                UI.Call(slip, "OnPrintPage", args);
+                Assert.False(args.HasMorePages);
+                Func<int, int, int, int, bool> inked = (x, y, w, h) => Enumerable.Range(x, w).Any(i => Enumerable.Range(y, h).Any(j => page.GetPixel(i, j).GetBrightness() < 0.5));
+                Assert.True(inked(60, 0, 150, 15));                             // TAX INVOICE
+                Assert.True(inked(0, 225, 100, 35));                            // the two item lines
+                Assert.False(inked(0, 261, 300, 8));                            // and nothing more before the rule
+            }
+            Assert.Equal(11500m, UI.Get<decimal>(form, "mdTotalTaxableAmt"));
+            Assert.Equal(new[] { "6 90", "9 900" }, UI.Get<DataTable>(form, "dtTaxRates").Rows.Cast<DataRow>().Select(r => ((decimal)r["CGSTTax"]).ToString("0") + " " + ((decimal)r["CGSTTaxAmount"]).ToString("0")));
+        }
+
+        /// <summary>
+        /// A local SMTP sink on 127.0.0.1: takes one message and keeps what the client sent.
+        /// </summary>
+        private sealed class SmtpSink : IDisposable
+        {
+            private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            private readonly Thread thread;
+            public readonly StringBuilder Received = new StringBuilder();
+
+            public SmtpSink()
+            {
+                listener.Start();
+                thread = new Thread(Serve) { IsBackground = true };
+                thread.Start();
+            }
+
+            public int Port
+            {
+                get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
+            }
+
+            private void Serve()
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (NetworkStream stream = client.GetStream())
+                using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
+                using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    writer.WriteLine("220 sink");
+                    bool data = false;
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
+                    {
+                        lock (Received)
+                            Received.AppendLine(line);
+                        if (data)
+                        {
+                            if (line == ".")
+                            {
+                                data = false;
+                                writer.WriteLine("250 queued");
+                            }
+                        }
+                        else if (line.StartsWith("DATA"))
+                        {
+                            data = true;
+                            writer.WriteLine("354 go on");
+                        }
+                        else if (line.StartsWith("QUIT"))
+                        {
+                            writer.WriteLine("221 bye");
+                            break;
+                        }
+                        else
+                            writer.WriteLine("250 ok");
+                    }
+                }
+            }
+
+            public string Text
+            {
+                get
+                {
+                    thread.Join(5000);
+                    lock (Received)
+                        return Received.ToString();
+                }
+            }
+
+            public void Dispose()
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void TheAdvanceEditionEMailsTheInvoicePdfAndKeepsTheSentMails()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            TypeNumber(form, "1");
+            Sql("INSERT INTO tblMailData (VchID, Subject, Body, IsHTML) VALUES (1, 'Invoice {{{InvoiceNo}}} from {{{CompanyName}}}', 'Dear {{{ClientCompanyName}}}, {{{PDFFileName}}} is attached.', 'No')");
+            using (SmtpSink sink = new SmtpSink())
+            {
+                string set = string.Join(", ", new[] { "CommSenderMailID billing@delta.example", "CommSMTP 127.0.0.1", "CommMailUN billing", "CommMailPassword secret", "CommBCCMailID ", "CommMailSSL False", "CommMailPort " + sink.Port }
+                    .Select(f => f.Split(' ')).Select(f => f[0] + " = '" + Delved.security.Encrypt(f[1], "YOUR_ENC_KEY") + "'"));
+                Assert.NotEqual("Error", Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, "Update tblCompany set " + set, TELRIBEX.MasterConnStrLOC));
+                TELRIBEX.ApplicationType edition = TELRIBEX.RegAppType;
+                TELRIBEX.RegAppType = TELRIBEX.ApplicationType.Advance;
+                try
+                {
+                    Print(form, "GST Invoice A4");
+                    crvInvoiceGST window = Application.OpenForms.OfType<crvInvoiceGST>().Single();
+                    Assert.True(UI.Get<GroupBox>(window, "grpbxEmail").Visible);
+                    Assert.Equal("ram@stores.example", UI.Text(window, "tbxEmailList"));
+                    Dialogs.Reset();
+                    UI.Call(window, "btnEmail_Click");
+                    Assert.Equal("", Dialogs.All);
+                    Assert.Equal(new[] { "Sent", "Email (1)" }, new[] { UI.Text(window, "llblStatus"), UI.Text(window, "btnEmail") });
+                    string mail = sink.Text;
+                    Assert.Contains("RCPT TO:<ram@stores.example>", mail);
+                    Assert.Contains("Subject: Invoice 1 from Test Traders", mail);
+                    Assert.Contains("Dear Ram Stores, Sales GST-1.PDF is attached.", mail);
+                    Assert.Contains("content-disposition: attachment; filename=\"Sales GST-1.PDF\"", mail);
+                    Assert.Contains("Table dtblIST:", File.ReadAllText(Path.Combine(company.Folder, "Export", "Sales GST-1.PDF")));
+                    Assert.Equal(1, Value("Select EmailCount from tblVouchM"));
+                    UI.Call(window, "btnSentMailDet_Click");
+                    Assert.Equal("ram@stores.example 15 Mar 2027", string.Join(" ", UI.Get<DataGridView>(window, "dgvSentMailDet").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+                }
+                finally
+                {
+                    TELRIBEX.RegAppType = edition;
+                }
+            }
+        }
+
+        [Fact]
+        public void F2LinksALinesPostingAccountsAndCtrlF9DeletesALine()
+        {
+            frmInvoiceGST form = Open("Sales GST");
+            Party(form, "Ram Stores");
+            Item(form, 0, "Cotton T-shirt");
+            Item(form, 1, "Smart Phone");
+            DataGridView grid = Grid(form);
+            grid.CurrentCell = grid["ItemDesc", 1];
+            grid.Focus();
+            Key(form, Keys.F2);
+            Assert.True(UI.Get<GroupBox>(form, "grpbxSelAccouunts").Visible);
+            Assert.Equal(new[] { "Sales Account", "CGST Payable", "SGST Payable", "IGST Payable", "Cess Payable" }, new[] { "cboAcctSelSalPur", "cboAcctSelCGST", "cboAcctSelSGST", "cboAcctSelIGST", "cboAcctSelCess" }.Select(c => UI.Text(form, c)));
+            ComboBox sales = UI.Get<ComboBox>(form, "cboAcctSelSalPur");
+            sales.SelectedIndex = sales.FindStringExact("Cartage Received");
+            UI.Call(form, "btnSelAcctOK_Click");
+            Assert.False(UI.Get<GroupBox>(form, "grpbxSelAccouunts").Visible);
+            Assert.Equal(new object[] { "12", "6" }, new[] { grid["SalPurAcct", 1].Value, grid["CGSTAcct", 1].Value });
+
+            grid.CurrentCell = grid["ItemDesc", 0];
+            Dialogs.Reset();
+            Key(form, Keys.ControlKey);
+            Key(form, Keys.F9);
+            Assert.Equal("Are You Sure Want To Delete The Current Line", Dialogs.All);
+            Assert.Equal(new[] { "Smart Phone", "" }, new[] { grid["ItemDesc", 0].Value, grid["ItemDesc", 1].Value });
+            Assert.Equal("11,980.00", Label(form, "lblfInvGrandTotal"));
+            Save(form);
+            Assert.Equal(new[] { "2 12 11980.00" }, Query("Select ItemID, PartyID, NetAmount from tblVouchT where ItemType = 'Product'").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+        }
+
+        [Fact]
+        public void F1OpensTheHelpPageOfTheInvoiceType()
+        {
+            frmInvoiceGST form = Open("Sales GST");
+            Key(form, Keys.F1);
+            frmHelpWIndow help = main.MdiChildren.OfType<frmHelpWIndow>().Single();
+            Assert.Equal(new[] { "Invoices", TELRIBEX.mvpHelpURL + "Sale" }, new[] { help.Heading, help.URL });
+        }
+
+        [Fact]
+        public void TaxIsSplitIntoCgstAndSgstInTheCompanysStateAndIsIgstElsewhere()
+        {
+            frmInvoiceGST form = Open("Sales GST");
+            Party(form, "Patel Agencies");
+            Item(form, 0, "Smart Phone");
+            DataGridView grid = Grid(form);
+            Assert.Equal(new object[] { 0m, 0m, 1800m, 180m }, new[] { "CGSTAmount", "SGSTAmount", "IGSTAmount", "CessAmount" }.Select(c => grid[c, 0].Value));
+            Party(form, "Ram Stores");
+            UI.Call(form, "CalculateTotal");
+            Assert.Equal(new object[] { 900m, 900m, 0m, 180m }, new[] { "CGSTAmount", "SGSTAmount", "IGSTAmount", "CessAmount" }.Select(c => grid[c, 0].Value));
+
+            UI.Get<CheckBox>(form, "cbxIsShippedToSame").Checked = false;   // shipped to Maharashtra
+            ComboBox shipped = UI.Get<ComboBox>(form, "cboShippedToPartyName");
+            shipped.SelectedIndex = shipped.FindStringExact("Kumar Traders");
+            UI.Call(form, "Controlers_LostFocus", shipped, EventArgs.Empty);
+            UI.Call(form, "CalculateTotal");
+            Assert.Equal(1800m, grid["IGSTAmount", 0].Value);
+
+            UI.Get<ComboBox>(form, "cboRevCharges").Text = "Yes";           // reverse charge: no tax on the invoice
+            Assert.Equal(new object[] { 0m, 0m, 10000m }, new[] { "IGSTAmount", "CessAmount", "NetAmount" }.Select(c => grid[c, 0].Value));
+            Save(form);
+            Assert.Equal(new object[] { "YES", 1, 2, "Kumar Traders", "C", 10000m }, new[] { "ReverseCharges", "PartyID", "ShippedToPartyID", "ShippedToPartyName", "LocCen", "NetAmount" }.Select(c => Value("Select " + c + " from tblVouchM")));
+            Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblVouchT where ItemType = 'Taxes'")));
+        }
+
+        [Fact]
+        public void CommonRatesApplyToAllLinesAndTaxInclusiveRatesCarryTheirTax()
+        {
+            frmInvoiceGST form = Open("Retail GST");
+            Assert.True(UI.Get<GroupBox>(form, "grpbxTaxes").Visible);
+            Party(form, "Ram Stores");
+            Item(form, 0, "Cotton T-shirt", 2);
+            Item(form, 1, "Smart Phone");
+            DataGridView grid = Grid(form);
+            Assert.Equal(new object[] { 25m, 25m, 250m, 250m }, new[] { 0, 1 }.SelectMany(i => new[] { grid["CGSTAmount", i].Value, grid["SGSTAmount", i].Value }));
+
+            UI.Call(form, "tsbVTaxInclusive_Click");                       // the rates entered include the tax
+            Assert.True(grid.Columns["RateIncTax"].Visible && !grid.Columns["Rate"].Visible);
+            Assert.Equal(new object[] { 476.19m, 952.38m, 23.81m, 23.81m, 1000m }, new[] { "RateIncTax", "Amount", "CGSTAmount", "SGSTAmount", "NetAmount" }.Select(c => grid[c, 0].Value));
+
+            NumericUpDown cgst = UI.Get<NumericUpDown>(form, "nudCGSTRateForAll");
+            cgst.Value = 6;
+            UI.Call(form, "Controlers_LostFocus", cgst, EventArgs.Empty);
+            Assert.Equal(new object[] { 6m, 57.14m, 6m, 571.43m }, new[] { 0, 1 }.SelectMany(i => new[] { grid["CGSTRate", i].Value, grid["CGSTAmount", i].Value }));
+            Save(form);
+            Assert.Equal(new object[] { "Y", 0m, 6m, 2.5m }, new[] { "IsSalTaxInc", "CessAmount", "CGSTRate", "SGSTRate" }.Select(c => Value("Select " + c + " from tblVouchM")));
+            Assert.Equal(476.19m, Value("Select Rate from tblVouchT where ItemID = 1"));
+        }
+
+        [Fact]
+        public void TaxesArePrintedPerHsnCode()
+        {
+            frmInvoiceGST form = Open("Sales GST");
+            Party(form, "Ram Stores");
+            Item(form, 0, "Cotton T-shirt", 2);
+            Item(form, 1, "Smart Phone");
+            Item(form, 2, "Cotton T-shirt");
+            UI.Call(form, "CalculateTaxBracketsHSNwise");
+            Assert.Equal(new[] { "6109 1500 90 90 180", "8517 10000 900 900 1800" }, UI.Get<DataTable>(form, "dtTaxRates").Rows.Cast<DataRow>()
+                .Select(r => string.Join(" ", new[] { "TaxableAmount", "CGSTTaxAmount", "SGSTTaxAmount", "TotalTaxAmount" }.Select(c => ((decimal)r[c]).ToString("0")).Prepend(r["HSNSAC"].ToString()))));
+        }
+
+        [Fact]
+        public void RoundOffAndDiscountFollowTheChosenRule()
+        {
+            frmInvoiceGST form = Open("Purchase GST");
+            Assert.True(UI.Get<GroupBox>(form, "grpbxSAE").Visible);
+            Party(form, "Kumar Traders");
+            Item(form, 0, "Cotton T-shirt");
+            DataGridView grid = Grid(form);
+            grid["Rate", 0].Value = 333.33m;
+            grid.CurrentCell = grid["ItemDesc", 0];
+            grid.CurrentCell = grid["Amount", 0];
+            Assert.Equal(new object[] { 333.33m, 40m, 373.33m }, new[] { "Amount", "IGSTAmount", "NetAmount" }.Select(c => grid[c, 0].Value));
+            foreach (string[] rule in new[] { new[] { "rbtnSAEhigher", "374.00", "0.67" }, new[] { "rbtnSAElower", "373.00", "-0.33" }, new[] { "rbtnSAEAuto", "373.00", "-0.33" }, new[] { "rbtnSAENone", "373.33", "0.00" } })
+            {
+                UI.Get<RadioButton>(form, rule[0]).Checked = true;
+                Assert.Equal(rule.Skip(1), new[] { "lblfInvGrandTotal", "lblfInvShortnExcess" }.Select(l => Label(form, l)));
+            }
+
+            NumericUpDown amount = UI.Get<NumericUpDown>(form, "nudInvTotalDiscount");
+            amount.Value = 33.33m;
+            UI.Call(form, "Controlers_LostFocus", amount, EventArgs.Empty);
+            Assert.Equal(10m, Math.Round(UI.Get<NumericUpDown>(form, "nudInvTotalDiscountPer").Value, 2));
+
+            UI.Get<RadioButton>(form, "rbtnSAEhigher").Checked = true;
+            Save(form);
+            Assert.Equal(new object[] { 374m, "C" }, new[] { "NetAmount", "DebitCredit" }.Select(c => Value("Select " + c + " from tblVouchM")));
+            Assert.Equal(0.67m, Value("Select NetAmount from tblVouchT where ItemType = 'SAE' and PartyID = 11"));
+            Assert.Equal(new[] { -374m, 40m }, new[] { 2, 8 }.Select(Balance));
+            Assert.Equal("1.000", Value("Select TotalPurchase from tblItems where ItemID = 1").ToString());
+        }
+
+        [Fact]
+        public void NumbersFollowOnPerVoucherCodeAndATakenNumberIsRefused()
+        {
+            frmInvoiceGST form = SaveLocalSale();
+            Assert.Equal("2", UI.Text(form, "tbxInvoiceNo"));
+            frmInvoiceGST retail = Open("Retail GST");
+            Assert.Equal("1", UI.Text(retail, "tbxInvoiceNo"));
+            Party(form, "Patel Agencies");
+            Item(form, 0, "Cotton T-shirt");
+            UI.Type(form, "tbxInvoiceNo", "1");
+            Save(form);
+            Assert.Equal("Sale Invoice no. 1 already exists .", Dialogs.All);
+            UI.Type(form, "tbxInvoiceNo", "7");
+            Save(form);
+            Assert.Equal("8", UI.Text(form, "tbxInvoiceNo"));
+
+            frmInvoiceGST purchase = Open("Purchase GST");
+            foreach (string expected in new[] { "Want To Save Bill...?", "Purchase Invoice no. 1 already exists for the same date and same party." })
+            {
+                Party(purchase, "Kumar Traders");
+                Item(purchase, 0, "Cotton T-shirt");
+                UI.Type(purchase, "tbxInvoiceNo", "1");
+                Save(purchase);
+                Assert.Equal(expected, Dialogs.All);
+            }
+        }
     }
 }

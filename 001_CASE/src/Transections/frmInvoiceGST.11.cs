@@ -109,13 +109,13 @@ namespace CASE.Transections
             // "InvGST" from here on.
             TELRIBEX.CALLEDFROM = "InvGST";
             ssItemCaller.ConnString = TELRIBEX.ConnStrLOC;
-            // Mono writes an open cell editor's text back over the values set below, even unchanged.
-            dgvInvoice.EndEdit();
             // The grid is filled only when the dialog returns OK. Cancelling leaves the row
             // unchanged.
             if (ssItemCaller.ShowDialog() == DialogResult.OK)
             {
                 string msKeyValue = ssItemCaller.ReturnValue;
+                // Mono writes an open cell editor's text back over the values set below, even unchanged.
+                dgvInvoice.EndEdit();
                 SetItemInTheGrid(msKeyValue);
             }
         }
