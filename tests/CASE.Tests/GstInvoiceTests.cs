@@ -226,18 +226,25 @@ namespace CASE.Tests
         [Fact]
         public void AnOpenedInvoiceIsEditedAndSavedWithItsPostingsRedone()
         {
-            frmInvoiceGST form = SaveLocalSale();
+            frmInvoiceGST form = Open("Sales GST");
+            Party(form, "Ram Stores");
+            Item(form, 0, "Cotton T-shirt", 3);
+            Item(form, 1, "Smart Phone");
+            UI.Get<NumericUpDown>(form, "nudInvTotalDiscount").Value = 60;
+            UI.Call(form, "btnAdddiscountOK_Click");
+            Save(form);
             TypeNumber(form, "1");
             Assert.Equal("Sales GST ( Updation )", form.Text);
             Assert.Equal("Ram Stores", UI.Text(form, "cboPartyName"));
             DataGridView grid = Grid(form);
-            Assert.Equal(new object[] { "Cotton T-shirt", 3m, 500m, "Smart Phone", "" }, new object[] { grid["ItemDesc", 0].Value, grid["Qty", 0].Value, grid["Rate", 0].Value, grid["ItemDesc", 1].Value, grid["ItemDesc", 2].Value });
+            Assert.Equal(new object[] { "Cotton T-shirt", 3m, 500m, "Smart Phone", "Discount", -60m, "" }, new object[] { grid["ItemDesc", 0].Value, grid["Qty", 0].Value, grid["Rate", 0].Value, grid["ItemDesc", 1].Value, grid["ItemDesc", 2].Value, grid["Amount", 2].Value, grid["ItemDesc", 3].Value });
+            Assert.Equal("13,600.00", Label(form, "lblfInvGrandTotal"));
             grid["Qty", 0].Value = 2m;
             grid.CurrentCell = grid["Amount", 0];
             Save(form);
             Assert.Equal(1L, Convert.ToInt64(Value("Select count(*) from tblVouchM")));
-            Assert.Equal(13100m, Value("Select NetAmount from tblVouchM"));
-            Assert.Equal(new[] { 13100m, -960m, -960m, -180m }, new[] { 1, 6, 7, 9 }.Select(Balance));
+            Assert.Equal(13040m, Value("Select NetAmount from tblVouchM"));
+            Assert.Equal(new[] { 13040m, -960m, -960m, -180m }, new[] { 1, 6, 7, 9 }.Select(Balance));
             Assert.Equal("2.000", Value("Select TotalSale from tblItems where ItemID = 1").ToString());
         }
 

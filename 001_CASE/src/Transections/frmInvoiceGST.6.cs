@@ -474,6 +474,8 @@ namespace CASE.Transections
                                         {
                                             dr["Qty"] = 0;
                                         }
+                                        // The discount line and lines without quantity or rate are totalled from their amount.
+                                        dr["Amount"] = string.IsNullOrEmpty(dr1["Amount"].ToString()) ? 0 : decimal.Parse(dr1["Amount"].ToString());
                                         #endregion "DetailLoad"
                                         decimal mSaleTaxRate1 = 0;
                                         decimal mCGSTRate = 0, mSGSTRate = 0, mIGSTRate = 0, mCessRate = 0;
