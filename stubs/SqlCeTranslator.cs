@@ -1,8 +1,8 @@
 // Part of the SQL Server Compact stand-in (see SqlServerCe.cs): turns the SQL Server Compact forms
 // of the project's SQL into SQLite (TOP, INSERT/DELETE without INTO/FROM, identity reseeds,
-// CONVERT/CAST/DATEADD/DATEPART/ISNULL/LEN, string '+', INFORMATION_SCHEMA, T-SQL column types in
-// DDL, dropping or adding an identity column) and puts parameter values and date or bit literals
-// into the form their column stores.
+// CONVERT/CAST/DATEADD/DATEPART/ISNULL/LEN, string '+', date + days, INFORMATION_SCHEMA, T-SQL
+// column types in DDL, dropping or adding an identity column) and puts parameter values and date or
+// bit literals into the form their column stores.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -84,6 +84,7 @@ namespace System.Data.SqlServerCe
                 {
                     Tops(s, true);
                     Concat(s);
+                    DatePlusDays(s, Tables(s), connection);
                     Values(s, s, connection, kinds);
                     if (!ddl)
                         NoCase(s);
@@ -544,6 +545,37 @@ namespace System.Data.SqlServerCe
             for (int i = 1; i + 1 < nodes.Count; i++)
                 if (nodes[i].IsOp("+") && (IsText(nodes, i - 1, true) || IsText(nodes, i + 1, false)))
                     nodes[i].Text = "||";
+        }
+
+        private static List<string> Tables(List<Node> statement)
+        {
+            var tables = new List<string>();
+            for (int i = 0; i + 1 < statement.Count; i++)
+                if (statement[i].Is("FROM") || statement[i].Is("JOIN") || statement[i].Is("UPDATE") || statement[i].Is("INTO"))
+                    tables.Add(statement[i + 1].Name);
+            return tables;
+        }
+
+        /// <summary>A date column plus a number adds days, as T-SQL does: DATEADD('day', number, date).</summary>
+        private static void DatePlusDays(List<Node> nodes, List<string> tables, SqlCeConnection connection)
+        {
+            foreach (Node n in nodes.Where(n => n.Kind == K.Group))
+                DatePlusDays(n.Items, tables, connection);
+            for (int i = 1; i + 1 < nodes.Count; i++)
+            {
+                if (!nodes[i].IsOp("+") || Column(nodes, i - 1) == null || Kind(connection, tables, nodes[i - 1].Name) != ValueKind.Date)
+                    continue;
+                int start = i >= 3 && nodes[i - 2].IsOp(".") ? i - 3 : i - 1;
+                int end = i + 3 < nodes.Count && nodes[i + 2].IsOp(".") ? i + 3 : i + 1;
+                var args = new List<Node> { new Node(K.Str, "day"), new Node(K.Op, ",") };
+                args.AddRange(nodes.GetRange(i + 1, end - i));
+                args.Add(new Node(K.Op, ","));
+                args.AddRange(nodes.GetRange(start, i - start));
+                nodes.RemoveRange(start, end - start + 1);
+                nodes.Insert(start, new Node(K.Word, "DATEADD"));
+                nodes.Insert(start + 1, new Node(K.Group, "", args));
+                i = start + 1;
+            }
         }
 
         private static bool IsText(List<Node> nodes, int i, bool left)

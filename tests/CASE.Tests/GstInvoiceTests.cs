@@ -494,6 +494,7 @@ namespace CASE.Tests
         [Fact]
         public void PrintShowsTheInvoiceInTheReportWindow()
         {
+            Sql("Update tblAccountDet set CreditDays = 20 where AcctID = 1");
             frmInvoiceGST form = SaveLocalSale();
             TypeNumber(form, "1");
             Dialogs.Reset();
@@ -503,7 +504,7 @@ namespace CASE.Tests
             Assert.Equal("Sales GST - Invoice No. :1", window.Text);
             DataSet data = ReportData(window);
             DataRow head = data.Tables["dtblISM"].Rows[0];
-            Assert.Equal(new object[] { "Ram Stores", "15/03/2027", "07AABCR1111A1Z1", "07", 13660m }, new[] { "PartyName", "InvoiceDate", "PartyGSTIN", "OurStateCode", "GrandTotal" }.Select(c => head[c]));
+            Assert.Equal(new object[] { "Ram Stores", "15/03/2027", "04/04/2027", "07AABCR1111A1Z1", "07", 13660m }, new[] { "PartyName", "InvoiceDate", "Duedate", "PartyGSTIN", "OurStateCode", "GrandTotal" }.Select(c => head[c]));
             Assert.Equal(new[] { "Cotton T-shirt 3.000 1680.00", "Smart Phone 1.000 11980.00" }, data.Tables["dtblIST"].Rows.Cast<DataRow>().Select(r => r["ItemDesc"] + " " + r["ItemQty"] + " " + r["ItemNetAmount"]));
             Assert.Equal(new[] { "6109 1500 180", "8517 10000 1800" }, data.Tables["dtblTaxes"].Rows.Cast<DataRow>().Select(r => r["HSNSAC"] + " " + ((decimal)r["TaxableAmount"]).ToString("0") + " " + ((decimal)r["TotalTaxAmount"]).ToString("0")));
             Assert.Equal(new object[] { "Test Traders", "Delhi" }, new[] { "CompName", "CompState" }.Select(c => data.Tables["tblCompany"].Rows[0][c]));
