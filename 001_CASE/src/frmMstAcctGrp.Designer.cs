@@ -191,6 +191,7 @@ namespace CASE
             this.ToolStripRClose.Size = new System.Drawing.Size(104, 19);
             this.ToolStripRClose.Text = "&Close";
             this.ToolStripRClose.ToolTipText = " ";
+            this.ToolStripRClose.Click += new System.EventHandler(this.ToolStripRClose_Click);
             // 
             // StBar
             // 
@@ -297,6 +298,7 @@ namespace CASE
             this.btnSTNew.Text = "&New (F8)";
             this.btnSTNew.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSTNew.ToolTipText = " ";
+            this.btnSTNew.Click += new System.EventHandler(this.btnSTNew_Click);
             // 
             // ToolStripSeparator7
             // 
@@ -312,6 +314,7 @@ namespace CASE
             this.btnTSDelete.Text = "&Delete (F9)";
             this.btnTSDelete.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnTSDelete.ToolTipText = " ";
+            this.btnTSDelete.Click += new System.EventHandler(this.btnTSDelete_Click);
             // 
             // ToolStripSeparator11
             // 

@@ -98,6 +98,8 @@ namespace CASE
             else
             {
                 tbxCatagoryName.Text = "";
+                tbxCatagoryName.Enabled = true;
+                cboParent.Visible = Label1.Visible = true;
                 grpbxCatarogy.Text = "";
                 // Setting index 0 throws if the combo has no items.
                 cboGroupNature.SelectedIndex = 0;
@@ -143,7 +145,7 @@ namespace CASE
             bool flg = false;
             // The parent combo is used while it is visible; otherwise the chosen nature is used as
             // the parent row.
-            string sqlstr = "Select GrLevel,DrCr from tblGroups where GrCode = " + (cboParent.Visible ? cboParent.SelectedValue : cboGroupNature.SelectedValue);
+            string sqlstr = "Select GrLevel,DrCr,GrType from tblGroups where GrCode = " + (cboParent.Visible ? cboParent.SelectedValue : cboGroupNature.SelectedValue);
 
             DataTable uRecs = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblGroups", "", TELRIBEX.ConnStrLOC, "", "", "");
             if (uRecs != null)
@@ -152,6 +154,7 @@ namespace CASE
                 {
                     RetGroup = uRecs.Rows[0]["GrLevel"].ToString();
                     RetDrCr = uRecs.Rows[0]["DrCr"].ToString();
+                    cboGroupNature.Text = uRecs.Rows[0]["GrType"].ToString();
                     flg = true;
                 }
                 else
@@ -167,7 +170,7 @@ namespace CASE
             string RetGrLevel = "";
             string RetDrCr = "";
             string Result = "";
-            // Level and DrCr are copied from the parent row. If that lookup fails, nothing is
+            // Level, DrCr and the nature are copied from the parent row. If that lookup fails, nothing is
             // written and the mode and status text stay as they were.
             if (GetGroupLevel(ref RetGrLevel, ref RetDrCr))
             {
@@ -210,7 +213,7 @@ namespace CASE
 
                         if (mEntOpt == "A")
                         {
-                            string strsql = "Update tblDATAMasters set LastID = " + mpCurID + " where tblName = 'tblGroups'";
+                            string strsql = "Update tblDATAMasters set LastID = " + MyLocal.GetMyTablesLastAID("tblGroups", "GrCode") + " where tblName = 'tblGroups'";
                             string Res = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, strsql, TELRIBEX.MasterConnStrLOC);
                         }
                     }
@@ -295,7 +298,7 @@ namespace CASE
         {
             CASE.classes.clSearch cls = new CASE.classes.clSearch();
             cls.TableName = "tblgroups";
-            cls.RetIDFLD = "grCode";
+            cls.RetIDFLD = "GrCode";
             cls.RetFLDCode = "grName";
             cls.RetFLDName = "grName";
             cls.FieldsToShow = "grName";
@@ -360,7 +363,7 @@ namespace CASE
                             cboParent.Visible = true;
                             Label1.Visible = true;
                             cboGroupNature.Visible = false;
-                            cboParent.SelectedValue = uRecs.Rows[0]["GrParent"].ToString();
+                            cboParent.SelectedValue = uRecs.Rows[0]["GrParent"];
                             cboGroupNature.Text = uRecs.Rows[0]["GrType"].ToString();
                             label2.Visible = false;
                         }
