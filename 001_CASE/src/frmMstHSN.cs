@@ -328,7 +328,7 @@ namespace CASE
                     if (mEntOpt == "A")
                     {
                         
-                        qrystr = "Update tblDATAMasters set LastID = " + mpCurID + " where tblName = 'tblHSNSACRates'";
+                        qrystr = "Update tblDATAMasters set LastID = " + MyLocal.GetMyTablesLastAID("tblHSNSACRates", "HSNSACAID") + " where tblName = 'tblHSNSACRates'";
                         retval = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, qrystr, TELRIBEX.MasterConnStrLOC);
                     }
                 }
@@ -542,10 +542,10 @@ namespace CASE
                         nudItemCess.Value = decimal.TryParse(datarw.Rows[0]["Cess"].ToString(), out res) == true ? decimal.Parse(datarw.Rows[0]["Cess"].ToString()) : 0;
                         dtpEfftDate.Value = DateTime.Parse(datarw.Rows[0]["Efftdt"].ToString());
                         // A missing or non-numeric account id sets the selection to 0.
-                        cboCessAcct.SelectedValue = decimal.TryParse(datarw.Rows[0]["CessAcct"].ToString(), out res) == true ? decimal.Parse(datarw.Rows[0]["CessAcct"].ToString()) : 0;
-                        cboCGSTAcct.SelectedValue = decimal.TryParse(datarw.Rows[0]["CGSTAcct"].ToString(), out res) == true ? decimal.Parse(datarw.Rows[0]["CGSTAcct"].ToString()) : 0;
-                        cboSGSTAcct.SelectedValue = decimal.TryParse(datarw.Rows[0]["SGSTAcct"].ToString(), out res) == true ? decimal.Parse(datarw.Rows[0]["SGSTAcct"].ToString()) : 0;
-                        cboIGSTAcct.SelectedValue = decimal.TryParse(datarw.Rows[0]["IGSTAcct"].ToString(), out res) == true ? decimal.Parse(datarw.Rows[0]["IGSTAcct"].ToString()) : 0;
+                        cboCessAcct.SelectedValue = decimal.TryParse(datarw.Rows[0]["CessAcct"].ToString(), out res) == true ? int.Parse(datarw.Rows[0]["CessAcct"].ToString()) : 0;
+                        cboCGSTAcct.SelectedValue = decimal.TryParse(datarw.Rows[0]["CGSTAcct"].ToString(), out res) == true ? int.Parse(datarw.Rows[0]["CGSTAcct"].ToString()) : 0;
+                        cboSGSTAcct.SelectedValue = decimal.TryParse(datarw.Rows[0]["SGSTAcct"].ToString(), out res) == true ? int.Parse(datarw.Rows[0]["SGSTAcct"].ToString()) : 0;
+                        cboIGSTAcct.SelectedValue = decimal.TryParse(datarw.Rows[0]["IGSTAcct"].ToString(), out res) == true ? int.Parse(datarw.Rows[0]["IGSTAcct"].ToString()) : 0;
                         StBar.Panels["StBarMode"].Text = "Retrived";
                         SetEntOpt("M");
                     }

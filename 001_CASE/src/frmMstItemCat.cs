@@ -243,7 +243,7 @@ namespace CASE
 
 					if (mEntOpt == "A")
 					{
-						strSQL = "UPDATE tblDATAMasters SET LastID = " + mpCurID + " WHERE  tblName = 'tblItemCat'";
+						strSQL = "UPDATE tblDATAMasters SET LastID = " + MyLocal.GetMyTablesLastAID("tblItemCat", "ItemCatID") + " WHERE  tblName = 'tblItemCat'";
 
 						string s2 = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, strSQL, TELRIBEX.MasterConnStrLOC);
 

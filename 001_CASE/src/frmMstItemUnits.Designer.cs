@@ -694,7 +694,7 @@ namespace CASE
 
 					SReturn = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, mSTblName, ref MyDataTable, TELRIBEX.ConnStrLOC, mEntOpt, mEntOpt == "A" ? "" : "ItemUnitID=" + mpCurID.Trim() + "");
 					if (mEntOpt == "A") {
-						STmTxt = "Update tblDATAMasters set LastID = " + mpCurID + " where tblName = 'tblItemUnits'";
+						STmTxt = "Update tblDATAMasters set LastID = " + MyLocal.GetMyTablesLastAID("tblItemUnits", "ItemUnitID") + " where tblName = 'tblItemUnits'";
 						SReturn = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, STmTxt, TELRIBEX.MasterConnStrLOC);
 					}
 

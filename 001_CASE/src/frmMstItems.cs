@@ -314,7 +314,7 @@ namespace CASE
                     rslt = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, mSTblName, ref tbl, TELRIBEX.ConnStrLOC, mEntOpt, (mEntOpt =="A" ? "" :" ItemID=" + mpCurID.Trim() )) ;
                     if (mEntOpt == "A")
                     {
-                        qstr = "Update tblDATAMasters set LastID = " + mpCurID + " where tblName = '" + mSTblName  + "'" ;
+                        qstr = "Update tblDATAMasters set LastID = " + MyLocal.GetMyTablesLastAID(mSTblName, "ItemID") + " where tblName = '" + mSTblName  + "'" ;
                         string ress = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, qstr, TELRIBEX.MasterConnStrLOC) ;
                     }
                     
@@ -550,7 +550,7 @@ namespace CASE
 
                         if (!string.IsNullOrEmpty(tbl.Rows[0]["CGSTAcct"].ToString()))
                         {
-                            cboCGSTAcct.SelectedValue = tbl.Rows[0]["CGSTAcct"].ToString() ;
+                            cboCGSTAcct.SelectedValue = tbl.Rows[0]["CGSTAcct"] ;
                         }
                         else
                         {
@@ -559,7 +559,7 @@ namespace CASE
 
                         if (!string.IsNullOrEmpty(tbl.Rows[0]["SGSTAcct"].ToString()))
                         {
-                            cboSGSTAcct.SelectedValue = tbl.Rows[0]["SGSTAcct"].ToString();
+                            cboSGSTAcct.SelectedValue = tbl.Rows[0]["SGSTAcct"];
                         }
                         else
                         {
@@ -567,7 +567,7 @@ namespace CASE
                         }
                         if (!string.IsNullOrEmpty(tbl.Rows[0]["IGSTAcct"].ToString()))
                         {
-                            cboIGSTAcct.SelectedValue = tbl.Rows[0]["IGSTAcct"].ToString() ;
+                            cboIGSTAcct.SelectedValue = tbl.Rows[0]["IGSTAcct"] ;
                         }
                         else
                         {
@@ -575,7 +575,7 @@ namespace CASE
                         }
                         if(!string.IsNullOrEmpty(tbl.Rows[0]["CSTAcct"].ToString()))
                         {
-                            cboCSTAcct.SelectedValue = tbl.Rows[0]["CSTAcct"].ToString();
+                            cboCSTAcct.SelectedValue = tbl.Rows[0]["CSTAcct"];
                         }
                         else
                         {
@@ -583,7 +583,7 @@ namespace CASE
                         }
                         if(!string.IsNullOrEmpty(tbl.Rows[0]["VATAcct"].ToString()))
                         {
-                            cboVATAcc.SelectedValue = tbl.Rows[0]["VATAcct"].ToString() ;
+                            cboVATAcc.SelectedValue = tbl.Rows[0]["VATAcct"] ;
                         }
                         else
                         {
@@ -591,7 +591,7 @@ namespace CASE
                         }
                         if(!string.IsNullOrEmpty(tbl.Rows[0]["SaleAcct"].ToString()))
                         {
-                            cboSaleAcc.SelectedValue = tbl.Rows[0]["SaleAcct"].ToString();
+                            cboSaleAcc.SelectedValue = tbl.Rows[0]["SaleAcct"];
                         }
                         else
                         {
@@ -599,7 +599,7 @@ namespace CASE
                         }
                         if(!string.IsNullOrEmpty(tbl.Rows[0]["PurcAcct"].ToString()))
                         {
-                            cboPurcAcc.SelectedValue = tbl.Rows[0]["PurcAcct"].ToString();
+                            cboPurcAcc.SelectedValue = tbl.Rows[0]["PurcAcct"];
                         }
                         else
                         {
@@ -607,7 +607,7 @@ namespace CASE
                         }
                         if(!string.IsNullOrEmpty(tbl.Rows[0]["CessAcct"].ToString()))
                         {
-                            cboCessAcct.SelectedValue = tbl.Rows[0]["CessAcct"].ToString();
+                            cboCessAcct.SelectedValue = tbl.Rows[0]["CessAcct"];
                         }
                         else
                         {
@@ -823,10 +823,10 @@ namespace CASE
                             nudItemIGST.Value = decimal.Parse(hsnTable.Rows[0]["IGST"].ToString()) ;
                             nudItemSGST.Value = decimal.Parse(hsnTable.Rows[0]["SGST"].ToString() );
                             // A blank account column in the HSN row selects value 0.
-                            cboSGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["SGSTAcct"].ToString()) ? 0 : decimal.Parse(hsnTable.Rows[0]["SGSTAcct"].ToString() ) ;
-                            cboCGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["CGSTAcct"].ToString()) ? 0 : decimal.Parse(hsnTable.Rows[0]["CGSTAcct"].ToString() ) ;
-                            cboIGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["IGSTAcct"].ToString()) ? 0 : decimal.Parse(hsnTable.Rows[0]["IGSTAcct"].ToString() ) ;
-                            cboCessAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["CessAcct"].ToString()) ? 0 : decimal.Parse(hsnTable.Rows[0]["CessAcct"].ToString() ) ;
+                            cboSGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["SGSTAcct"].ToString()) ? 0 : int.Parse(hsnTable.Rows[0]["SGSTAcct"].ToString() ) ;
+                            cboCGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["CGSTAcct"].ToString()) ? 0 : int.Parse(hsnTable.Rows[0]["CGSTAcct"].ToString() ) ;
+                            cboIGSTAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["IGSTAcct"].ToString()) ? 0 : int.Parse(hsnTable.Rows[0]["IGSTAcct"].ToString() ) ;
+                            cboCessAcct.SelectedValue= string.IsNullOrEmpty(hsnTable.Rows[0]["CessAcct"].ToString()) ? 0 : int.Parse(hsnTable.Rows[0]["CessAcct"].ToString() ) ;
                         }
                         functionReturnValue = true;
                     }
