@@ -492,7 +492,6 @@ namespace CASE
             this.tsbVImpExp.Size = new System.Drawing.Size(119, 20);
             this.tsbVImpExp.Text = "Import/Export";
             this.tsbVImpExp.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.tsbVImpExp.Visible = false;
             this.tsbVImpExp.Click += new System.EventHandler(this.tsbVImpExp_Click);
             // 
             // toolStripSeparator17

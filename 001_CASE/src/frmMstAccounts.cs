@@ -147,7 +147,7 @@ namespace CASE
                             decimal.TryParse(spareParts.Rows[0]["AcctType"].ToString(), out val1);
                             if (val1 > 0)
                             {
-                                this.cboGroupType.SelectedValue = spareParts.Rows[0]["AcctType"].ToString();
+                                this.cboGroupType.SelectedValue = spareParts.Rows[0]["AcctType"];
                                 mpCurrentAcctType = spareParts.Rows[0]["AcctType"].ToString();
                             }
                             else
@@ -857,6 +857,7 @@ namespace CASE
             else
             {
                 grpbxImportExport.Visible = true;
+                grpbxImportExport.BringToFront();
             }
             
         }
@@ -986,6 +987,8 @@ namespace CASE
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            clsTExport TExport = new clsTExport { ImportFor = "Accounts" };
+            TExport.AccountsMasterXML(TELRIBEX.mvpCompName);
         }
 
         private void tsbVBankImport_Click(object sender, EventArgs e)
