@@ -287,7 +287,7 @@ namespace CASE.Masters
                 cboCatagories.Visible = true;
                 cboCatagories.Text = m_CatName;
                 strQry = "Select AccountCatName,AccountCatID from tblAccountCat";
-                dtbl = Datas.GetDataTable(TELRIBEX.SERVERTYPE, strQry, "","tblAccountCat","", TELRIBEX.SERVERTYPE);
+                dtbl = Datas.GetDataTable(TELRIBEX.SERVERTYPE, strQry, "","tblAccountCat","", TELRIBEX.ConnStrLOC);
                 if (dtbl != null) {
                     Datas.FillComboBox(dtbl, "AccountCatName", "AccountCatID", ref cboCatagories);
                 }

@@ -554,7 +554,7 @@ namespace CASE.tools
             // The bank is preselected from BankID only when the list has more than one entry.
             if (cboAcctName.Items.Count > 1)
             {
-                cboAcctName.SelectedValue = msBankID;
+                cboAcctName.SelectedValue = int.Parse(msBankID);
             }
 
             // The column list's schema is set once here. Both readers fill it, and the mapping
@@ -636,7 +636,7 @@ namespace CASE.tools
                             }
                         }
                         // add the row
-                        if (i > 0)
+                        if (i > 0 && lines[i].Trim().Length > 0)
                         {
                             dt.Rows.Add(drRow);
                         }
@@ -772,9 +772,9 @@ namespace CASE.tools
                 // running after the read.
                 xlApp.Quit();
 
-                Marshal.ReleaseComObject(xlWorksheet);
-                Marshal.ReleaseComObject(xlWorkbook);
-                Marshal.ReleaseComObject(xlApp);
+                if (Marshal.IsComObject(xlWorksheet)) Marshal.ReleaseComObject(xlWorksheet);
+                if (Marshal.IsComObject(xlWorkbook)) Marshal.ReleaseComObject(xlWorkbook);
+                if (Marshal.IsComObject(xlApp)) Marshal.ReleaseComObject(xlApp);
 
                 dgvReport.DataSource = null;
                 dgvReport.Columns.Clear();
