@@ -43,10 +43,10 @@ namespace CASE
                         // This is ticked only when a default account name is stored.
                         cbxDefAccount.Checked = dtblMaster.Rows[0]["DefAcctName"].ToString().Length <= 0 ? false : true;
                         cboDefAcctName.Text = dtblMaster.Rows[0]["DefAcctName"].ToString();
-                        // An empty account ID becomes "0" before it is used as SelectedValue.
-                        cboCartageAcct.SelectedValue = string.IsNullOrEmpty(dtblMaster.Rows[0]["CorrespCartAcctID"].ToString()) ? "0" : dtblMaster.Rows[0]["CorrespCartAcctID"].ToString();
-                        cboSAEAcct.SelectedValue = string.IsNullOrEmpty(dtblMaster.Rows[0]["CorrespSAEAcctID"].ToString()) ? "0" : dtblMaster.Rows[0]["CorrespSAEAcctID"].ToString();
-                        cboDiscAcct.SelectedValue = string.IsNullOrEmpty(dtblMaster.Rows[0]["CorrespDiscAcctID"].ToString()) ? "0" : dtblMaster.Rows[0]["CorrespDiscAcctID"].ToString();
+                        // An empty account ID becomes 0 before it is used as SelectedValue.
+                        cboCartageAcct.SelectedValue = string.IsNullOrEmpty(dtblMaster.Rows[0]["CorrespCartAcctID"].ToString()) ? 0 : int.Parse(dtblMaster.Rows[0]["CorrespCartAcctID"].ToString());
+                        cboSAEAcct.SelectedValue = string.IsNullOrEmpty(dtblMaster.Rows[0]["CorrespSAEAcctID"].ToString()) ? 0 : int.Parse(dtblMaster.Rows[0]["CorrespSAEAcctID"].ToString());
+                        cboDiscAcct.SelectedValue = string.IsNullOrEmpty(dtblMaster.Rows[0]["CorrespDiscAcctID"].ToString()) ? 0 : int.Parse(dtblMaster.Rows[0]["CorrespDiscAcctID"].ToString());
 
                         tbxShortKey.Text = dtblMaster.Rows[0]["SearchMode"].ToString();
                         cboNumMode.Text = dtblMaster.Rows[0]["NumbringMode"].ToString();
@@ -125,7 +125,7 @@ namespace CASE
                         tbxNaration.Text = dtblMaster.Rows[0]["Naration"].ToString();
                         cboIsAutoNaration.Text = dtblMaster.Rows[0]["IsAutoNarration"].ToString();
                         //Banking
-                        cboDefChequePrint.SelectedValue = string.IsNullOrEmpty(dtblMaster.Rows[0]["DefChequeMaster"].ToString()) ? "0" : dtblMaster.Rows[0]["DefChequeMaster"].ToString();
+                        cboDefChequePrint.SelectedValue = string.IsNullOrEmpty(dtblMaster.Rows[0]["DefChequeMaster"].ToString()) ? 0 : int.Parse(dtblMaster.Rows[0]["DefChequeMaster"].ToString());
                         // A blank setting shows as "No".
                         cboRepShowRef.Text = string.IsNullOrEmpty(dtblMaster.Rows[0]["ReportShowRefVoucher"].ToString()) ? "No" : dtblMaster.Rows[0]["ReportShowRefVoucher"].ToString();
                         //EWAY Bill
