@@ -404,19 +404,24 @@ namespace CASE.Transections
             dt4Grid.Columns.Add("HSNCode", typeof(string));
             dt4Grid.Columns.Add("Qty", typeof(decimal));
             dt4Grid.Columns.Add("Rate", typeof(decimal));
-            dt4Grid.Columns.Add("rateinctax", typeof(decimal));
-            dt4Grid.Columns.Add("amount", typeof(decimal));
+            dt4Grid.Columns.Add("RateIncTax", typeof(decimal));
+            dt4Grid.Columns.Add("Amount", typeof(decimal));
             dt4Grid.Columns.Add("vatrate", typeof(decimal));
             dt4Grid.Columns.Add("vatamount", typeof(decimal));
             dt4Grid.Columns.Add("cstrate", typeof(decimal));
             dt4Grid.Columns.Add("cstamount", typeof(decimal));
-            dt4Grid.Columns.Add("netamount", typeof(decimal));
+            dt4Grid.Columns.Add("NetAmount", typeof(decimal));
             dt4Grid.Columns.Add("disrate", typeof(decimal));
-            dt4Grid.Columns.Add("disamount", typeof(decimal));
+            dt4Grid.Columns.Add("disAmount", typeof(decimal));
             dt4Grid.Columns.Add("ItemType", typeof(string));
             dt4Grid.Columns.Add("VATAcct", typeof(string));
             dt4Grid.Columns.Add("CSTAcct", typeof(string));
             dt4Grid.Columns.Add("SalPurAcct", typeof(string));
+            // The grid's columns are made here, bound by name, so that they outlast each rebind:
+            // Mono drops generated columns whenever the data source changes.
+            dgvInvoice.AutoGenerateColumns = false;
+            foreach (DataColumn col in dt4Grid.Columns)
+                dgvInvoice.Columns.Add(new DataGridViewTextBoxColumn { Name = col.ColumnName, DataPropertyName = col.ColumnName, HeaderText = col.ColumnName, ValueType = col.DataType });
             // Must come after dt4Grid gets its columns, because LoadMeFirst ends in ClearAll,
             // which fills empty rows into this table by these column names.
             LoadMeFirst();

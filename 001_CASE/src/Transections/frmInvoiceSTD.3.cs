@@ -20,7 +20,7 @@ namespace CASE.Transections
                 dgvInvoice.Columns["HSNCode"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["Qty"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["Rate"].SortMode = DataGridViewColumnSortMode.NotSortable;
-                dgvInvoice.Columns["rateinctax"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgvInvoice.Columns["RateIncTax"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["vatrate"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["vatamount"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvInvoice.Columns["cstrate"].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -45,23 +45,21 @@ namespace CASE.Transections
                 dgvInvoice.Columns["Rate"].DefaultCellStyle.Format = "0.00\\";
                 dgvInvoice.Columns["Rate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
 
-                dgvInvoice.Columns["rateinctax"].HeaderText = "Rate";
-                dgvInvoice.Columns["rateinctax"].DefaultCellStyle.Format = "0.00\\";
-                dgvInvoice.Columns["rateinctax"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                dgvInvoice.Columns["RateIncTax"].HeaderText = "Rate";
+                dgvInvoice.Columns["RateIncTax"].DefaultCellStyle.Format = "0.00\\";
+                dgvInvoice.Columns["RateIncTax"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
 
                 dgvInvoice.Columns["ItemType"].Visible = false;
                 // Only one rate column is shown at a time. Tax-inclusive mode shows rateinctax,
                 // and otherwise Rate is shown.
                 if (mbTaxInc)
                 {
-                    // Name lookup in the column collection ignores case, so "Rateinctax" finds the
-                    // same column as "rateinctax".
-                    dgvInvoice.Columns["Rateinctax"].Visible = true;
+                    dgvInvoice.Columns["RateIncTax"].Visible = true;
                     dgvInvoice.Columns["Rate"].Visible = false;
                 }
                 else
                 {
-                    dgvInvoice.Columns["Rateinctax"].Visible = false;
+                    dgvInvoice.Columns["RateIncTax"].Visible = false;
                     dgvInvoice.Columns["Rate"].Visible = true;
                 }
                 dgvInvoice.Columns["VATAcct"].Visible = false;
@@ -191,24 +189,24 @@ namespace CASE.Transections
             {
                 // Hidden discount columns keep their widths and add nothing to iGridWidth.
                 dgvInvoice.Columns["disrate"].Visible = false;
-                dgvInvoice.Columns["disamount"].Visible = false;
+                dgvInvoice.Columns["disAmount"].Visible = false;
             }
 
             if (mvShowTAXInEachLine)
             {
-                dgvInvoice.Columns["CSTRate"].Width = 40;
-                dgvInvoice.Columns["CSTAmount"].Width = 70;
-                dgvInvoice.Columns["VATRate"].Width = 40;
-                dgvInvoice.Columns["VATAmount"].Width = 70;
+                dgvInvoice.Columns["cstrate"].Width = 40;
+                dgvInvoice.Columns["cstamount"].Width = 70;
+                dgvInvoice.Columns["vatrate"].Width = 40;
+                dgvInvoice.Columns["vatamount"].Width = 70;
                 // 40+70+40+70 for the CST and VAT rate and amount columns.
                 iGridWidth += 220;
             }
             else
             {
-                dgvInvoice.Columns["CSTRate"].Visible = false;
-                dgvInvoice.Columns["CSTAmount"].Visible = false;
-                dgvInvoice.Columns["VATRate"].Visible = false;
-                dgvInvoice.Columns["VATAmount"].Visible = false;
+                dgvInvoice.Columns["cstrate"].Visible = false;
+                dgvInvoice.Columns["cstamount"].Visible = false;
+                dgvInvoice.Columns["vatrate"].Visible = false;
+                dgvInvoice.Columns["vatamount"].Visible = false;
             }
 
             dgvInvoice.Columns["SNo"].ReadOnly = true;
