@@ -170,13 +170,9 @@ namespace CASE.Transections
 
         private void setControlersforLockUnlockInvoice(bool IsLocked)
         {
-            if (TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev"))
-            {
-                if (IsLocked)
-                {
-                    tsbLockUnlockInv.Enabled = false;
-                }
-            }
+            // Only the man and dev groups may unlock, so for the others the button is off while
+            // the invoice is locked.
+            tsbLockUnlockInv.Enabled = !IsLocked || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev");
             mbisInvoiceLocked = IsLocked;
             tsbLockUnlockInv.Text = IsLocked ? "UnLock" : "Lock";
             pictureBox1.Visible = IsLocked;
@@ -376,11 +372,11 @@ namespace CASE.Transections
         {
             if(mbIsReferenceAdded)
             {
-                // References added while the invoice had no ID were stored with InvoiceID 0. They
-                // are removed for this invoice type when the form closes.
+                // References added while the invoice had no ID were stored with AgnstInvoiceID 0.
+                // They are removed for this invoice type when the form closes.
                 string Query = "Delete from tblAgainstVoucherDet ";
-                Query += " WHERE InvoiceID = 0 ";
-                Query += " AND InvoiceType = '" + SqlQuote(InvoiceType) + "' ";
+                Query += " WHERE AgnstInvoiceID = 0 ";
+                Query += " AND AgnstInvoiceType = '" + SqlQuote(InvoiceType) + "' ";
                 string res = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, Query, TELRIBEX.ConnStrLOC);
             }
         }

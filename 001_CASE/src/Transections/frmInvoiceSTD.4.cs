@@ -28,11 +28,11 @@ namespace CASE.Transections
                 {
                     if (WillAccountAndStocksAffect)
                     {
-                        // Party totals are read here, before DeleteVoucher removes the old rows,
-                        // because the reversal loop below needs the old amounts once they are
-                        // gone.
-                        string sqlText = "Select  t.DrCr,Sum(t.Amount)as [Amount],t.PartyID ,A.AcctName from tblVoucht as t ";
-                        sqlText += " Left outer join tblAccounts as A on A.AcctID = t.PartyID   where InvID =" + mInvID + "   group by PartyID,A.AcctName,t.DrCr";
+                        // The amounts the save posted (the party line's net amount, SNo 0, and
+                        // each tax line) are read here, before DeleteVoucher removes the old rows,
+                        // because the reversal loop below needs them once they are gone.
+                        string sqlText = "Select  t.DrCr,Sum(t.NetAmount)as [Amount],t.PartyID ,A.AcctName from tblVoucht as t ";
+                        sqlText += " Left outer join tblAccounts as A on A.AcctID = t.PartyID   where InvID =" + mInvID + " and (t.SNo = 0 or t.ItemType = 'Taxes')  group by PartyID,A.AcctName,t.DrCr";
                         dtAcct = Datas.GetDataTable(SERVERTYPE, sqlText, "", "tblVouchT", "", ConnStrLOC);
                         // Stock is reduced while the old line rows still exist. It is added back
                         // for the new lines only after they are all written, near the end of the
@@ -52,13 +52,9 @@ namespace CASE.Transections
                         // so it is never null here.
                         foreach (DataRow dr in dtAcct.Rows)
                         {
-                            // Only the invoice's own party gets the "Reverse" flag; the other
-                            // accounts get an empty flag. Any DrCr containing "D" becomes "DR",
-                            // everything else "CR".
-                            if (dr["PartyID"].ToString() == mpPartyID)
-                                UpdatetblAccounts(dr["PartyID"].ToString(), decimal.Parse(dr["Amount"].ToString()), dr["DrCr"].ToString().ToUpper().Contains("D") ? "DR" : "CR", "Reverse");
-                            else
-                                UpdatetblAccounts(dr["PartyID"].ToString(), decimal.Parse(dr["Amount"].ToString()), dr["DrCr"].ToString().ToUpper().Contains("D") ? "DR" : "CR", "");
+                            // Every posted amount is taken back on its own side. Any DrCr
+                            // containing "D" becomes "DR", everything else "CR".
+                            UpdatetblAccounts(dr["PartyID"].ToString(), decimal.Parse(dr["Amount"].ToString()), dr["DrCr"].ToString().ToUpper().Contains("D") ? "DR" : "CR", "Reverse");
                         }
                     }
                 }
@@ -535,13 +531,14 @@ namespace CASE.Transections
                         UpdatetblAccounts(v3.Cells["AccountID"].Value.ToString(), decimal.Parse(v3.Cells["Amount"].Value.ToString()), (InvoiceType.Equals("SAL") || InvoiceType.Equals("PRE")) ? "Cr" : "Dr", "");
                     }
                 }
-                // On add, reference rows saved earlier with InvoiceID 0 for this invoice type are
-                // linked to the new invoice.
+                // On add, reference rows saved earlier with AgnstInvoiceID 0 for this invoice type
+                // (frmAgainstVoucher keeps the current voucher in the Agnst* columns) are linked to
+                // the new invoice.
                 if (mEntOpt == "A" && mbIsReferenceAdded)
                 {
-                    string sqltext = "Update tblAgainstVoucherDet set InvoiceID = " + mInvID;
-                    sqltext += " WHERE InvoiceID = 0 ";
-                    sqltext += " AND InvoiceType = '" + InvoiceType + "' ";
+                    string sqltext = "Update tblAgainstVoucherDet set AgnstInvoiceID = " + mInvID;
+                    sqltext += " WHERE AgnstInvoiceID = 0 ";
+                    sqltext += " AND AgnstInvoiceType = '" + InvoiceType + "' ";
                     errmsg = Datas.ExecuteQuery(SERVERTYPE, sqltext, ConnStrLOC);
                 }
                 try

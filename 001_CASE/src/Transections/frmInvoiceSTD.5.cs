@@ -139,14 +139,11 @@ namespace CASE.Transections
         {
             if (MessageBox.Show("Change Made in the current Invoice Will not be saved , Continuew Anyway", "Continue", MessageBoxButtons.YesNoCancel) == System.Windows.Forms.DialogResult.Yes)
             {
-                System.Threading.Thread thLoadDialog;
-                frmLoadingImage processing = new frmLoadingImage();
-                thLoadDialog = new System.Threading.Thread(processing.LoadDialog);
-                thLoadDialog.Start();
-
                 mEntOpt = "M";
                 btnTSVDeleteInvoice.Enabled = true;
 
+                // The next invoice is looked up before the wait dialog opens: a message box shown
+                // while that dialog is up on its own thread can't be answered under Mono.
                 decimal newInvID = GetInvoiceAID(_For);
                 if (newInvID == 0)
                 {
@@ -154,16 +151,21 @@ namespace CASE.Transections
                 }
                 else
                 {
+                    System.Threading.Thread thLoadDialog;
+                    frmLoadingImage processing = new frmLoadingImage();
+                    thLoadDialog = new System.Threading.Thread(processing.LoadDialog);
+                    thLoadDialog.Start();
+
                     LoadInvoiceValues(tbxInvoiceNo.Text, newInvID);
-                }
 
-                processing.StopThread();
+                    processing.StopThread();
 
-                thLoadDialog.Join();
-                thLoadDialog.Abort();
-                if (thLoadDialog.IsAlive)
-                {
-                    MessageBox.Show("thread Is still alive. ");
+                    thLoadDialog.Join();
+                    thLoadDialog.Abort();
+                    if (thLoadDialog.IsAlive)
+                    {
+                        MessageBox.Show("thread Is still alive. ");
+                    }
                 }
             }
         }
@@ -344,7 +346,7 @@ namespace CASE.Transections
                         mEntOpt = "M";
 
                         mpPartyID = dt2.Rows[0]["PartyID"].ToString();
-                        cboPartyName.SelectedValue = dt2.Rows[0]["PartyID"].ToString();
+                        cboPartyName.SelectedValue = dt2.Rows[0]["PartyID"];
                         if (!String.IsNullOrEmpty(dt2.Rows[0]["EmailCount"].ToString()))
                         {
                             tslblEmailCount.Text = dt2.Rows[0]["EmailCount"].ToString();
@@ -376,6 +378,7 @@ namespace CASE.Transections
                         else
                         {
                             cboShippedToPartyName.Text = dt2.Rows[0]["ShippedToPartyName"].ToString();
+                            mpShiippedToPartyID = dt2.Rows[0]["ShippedToPartyID"].ToString();
                         }
 
                         nudInvTotalDiscount.Value = decimal.Parse(dt2.Rows[0]["InvDiscount"].ToString());
@@ -551,6 +554,9 @@ namespace CASE.Transections
                             string ls1;
                             ls1 = "";
 
+                            // An edit still open in the grid is ended before its rows go: under
+                            // Mono it would otherwise be committed to a row that no longer exists.
+                            dgvInvoice.EndEdit();
                             dt4Grid.Rows.Clear();
 
 
@@ -696,6 +702,7 @@ namespace CASE.Transections
                                     row["cstamount"] = (string.IsNullOrEmpty(dr["cstamt"].ToString())? 0 : decimal.Parse(dr["cstamt"].ToString()));
                                     row["vatrate"] = vatrate;
                                     row["vatamount"] = (string.IsNullOrEmpty(dr["vatamt"].ToString()) ? 0 : decimal.Parse(dr["vatamt"].ToString()));
+                                    row["Amount"] = (string.IsNullOrEmpty(dr["Amount"].ToString()) ? 0 : decimal.Parse(dr["Amount"].ToString()));
                                    
                                     dt4Grid.Rows.Add(row);
 

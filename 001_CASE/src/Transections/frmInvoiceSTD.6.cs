@@ -213,6 +213,7 @@ namespace CASE.Transections
                 dgvInvoice.Columns["NetAmount"].HeaderText = "Net Amount" +  Environment.NewLine + mdTotalAmtIncTax.ToString("N");
                 dgvInvoice.Columns["Amount"].HeaderText = "Amount" + Environment.NewLine + mdTotalTaxableAmt.ToString("N");
                 lblfInvTotalVAT.Text = mdTotalVATAmt.ToString("N");
+                lblfInvTotalCST.Text = mdTotalCSTAmt.ToString("N");
                 lblfTaxableAmount.Text = mdTotalTaxableAmt.ToString("N");
                 lblfInvTax.Text = mdTotalTAX.ToString("N2");
             }
@@ -352,7 +353,10 @@ namespace CASE.Transections
                                 }
                             }
                             lblWDofInvDate.Text = MyLocal.ShowDayofWeek(dtpInvDate.Value);
-                            cboPartyName.Focus();
+                            // Focus goes back to the party only from the number and the date; from
+                            // the party itself it would be pulled back each time it leaves.
+                            if (sender != cboPartyName)
+                                cboPartyName.Focus();
                         }
                         catch (Exception exLFE)
                         {
@@ -807,6 +811,9 @@ namespace CASE.Transections
             if (msInvSearchMode.ToLower().Equals("against"))
             {
                 cboPartyName.SelectedValue = dgvSearchBill.CurrentRow.Cells["PartyID"].Value;
+                // The party chosen here is taken up as leaving the party box takes it up.
+                GetPartyDetails();
+                GetPartyBalance();
                 tbxAgainstInvNo.Text = dgvSearchBill.CurrentRow.Cells["InvoiceNo"].Value.ToString();
                 lblHdnAgainstID.Text = dgvSearchBill.CurrentRow.Cells["InvID"].Value.ToString();
             }

@@ -384,9 +384,11 @@ namespace CASE.Transections
                TELRIBEX.CALLEDFROM = "InvGST";
             ss.ConnString = TELRIBEX.ConnStrLOC;
               // Only an OK result puts the item into the grid. Cancelling leaves the grid as it
-              // was.
+              // was. An edit still open on the line is ended first: under Mono ending it later
+              // writes the editing box's text over the item just put in.
               if (ss.ShowDialog() == DialogResult.OK)
                {
+                dgvInvoice.EndEdit();
                 string sItemName = ss.ReturnValue;
                 SetItemInTheGrid(sItemName);
                }
@@ -437,7 +439,7 @@ namespace CASE.Transections
                         }
                         else
                         {
-                            if (string.IsNullOrEmpty(r.Cells["ItemDesc"].Value.ToString()) && decimal.Parse(r.Cells["ItemDesc"].Value.ToString()) == 0)
+                            if (string.IsNullOrEmpty(r.Cells["ItemDesc"].Value.ToString()) && decimal.Parse(r.Cells["Amount"].Value.ToString()) == 0)
                             {
                                 iRowNo = r.Index;
                                 break;
@@ -547,7 +549,7 @@ namespace CASE.Transections
                         }
                         else
                         {
-                            if (string.IsNullOrEmpty(r.Cells["ItemDesc"].Value.ToString()) && decimal.Parse(r.Cells["ItemDesc"].Value.ToString()) == 0)
+                            if (string.IsNullOrEmpty(r.Cells["ItemDesc"].Value.ToString()) && decimal.Parse(r.Cells["Amount"].Value.ToString()) == 0)
                             {
                                 iRowNo = r.Index;
                                 break;
