@@ -383,7 +383,7 @@ namespace CASE.Tests
             UI.Call(form, "tsbVAgainst_Click");
             Save(form);
 
-            Assert.Equal("1 SAL 2 PUR", string.Join(" ", Query("SELECT InvoiceID, InvoiceType, AgnstInvoiceID, AgnstInvoiceType FROM tblAgainstVoucherDet").Rows[0].ItemArray));
+            Assert.Equal("2 PUR 1 SAL", string.Join(" ", Query("SELECT InvoiceID, InvoiceType, AgnstInvoiceID, AgnstInvoiceType FROM tblAgainstVoucherDet").Rows[0].ItemArray));
             Assert.Equal("1:105.00/0.00 5:0.00/5.00 6:16.00/0.00 10:0.00/816.00", Balances());
             Assert.Equal("10.000", Value("SELECT TotalPurchase FROM tblItems WHERE ItemID = 1"));
         }

@@ -372,11 +372,11 @@ namespace CASE.Transections
         {
             if(mbIsReferenceAdded)
             {
-                // References added while the invoice had no ID were stored with AgnstInvoiceID 0.
+                // References added while the invoice had no ID were stored with InvoiceID 0.
                 // They are removed for this invoice type when the form closes.
                 string Query = "Delete from tblAgainstVoucherDet ";
-                Query += " WHERE AgnstInvoiceID = 0 ";
-                Query += " AND AgnstInvoiceType = '" + SqlQuote(InvoiceType) + "' ";
+                Query += " WHERE InvoiceID = 0 ";
+                Query += " AND InvoiceType = '" + SqlQuote(InvoiceType) + "' ";
                 string res = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, Query, TELRIBEX.ConnStrLOC);
             }
         }

@@ -531,14 +531,14 @@ namespace CASE.Transections
                         UpdatetblAccounts(v3.Cells["AccountID"].Value.ToString(), decimal.Parse(v3.Cells["Amount"].Value.ToString()), (InvoiceType.Equals("SAL") || InvoiceType.Equals("PRE")) ? "Cr" : "Dr", "");
                     }
                 }
-                // On add, reference rows saved earlier with AgnstInvoiceID 0 for this invoice type
-                // (frmAgainstVoucher keeps the current voucher in the Agnst* columns) are linked to
+                // On add, reference rows saved earlier with InvoiceID 0 for this invoice type
+                // (frmAgainstVoucher keeps the current voucher in InvoiceID/InvoiceType) are linked to
                 // the new invoice.
                 if (mEntOpt == "A" && mbIsReferenceAdded)
                 {
-                    string sqltext = "Update tblAgainstVoucherDet set AgnstInvoiceID = " + mInvID;
-                    sqltext += " WHERE AgnstInvoiceID = 0 ";
-                    sqltext += " AND AgnstInvoiceType = '" + InvoiceType + "' ";
+                    string sqltext = "Update tblAgainstVoucherDet set InvoiceID = " + mInvID;
+                    sqltext += " WHERE InvoiceID = 0 ";
+                    sqltext += " AND InvoiceType = '" + InvoiceType + "' ";
                     errmsg = Datas.ExecuteQuery(SERVERTYPE, sqltext, ConnStrLOC);
                 }
                 try
