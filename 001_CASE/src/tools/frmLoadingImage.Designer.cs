@@ -51,7 +51,6 @@ namespace CASE.tools
             this.Name = "frmLoadingImage";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.TopMost = true;
             this.Shown += new System.EventHandler(this.frmLoadingImage_Shown);
             this.ResumeLayout(false);
 
