@@ -3,8 +3,6 @@ using System.Data;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,6 +12,7 @@ using CASE.invoice;
 using CASE.tools;
 using CASE.Transections;
 using Xunit;
+using static CASE.Tests.Db;
 
 namespace CASE.Tests
 {
@@ -53,16 +52,6 @@ namespace CASE.Tests
                 form.Dispose();
             main.Dispose();
             company.Dispose();
-        }
-
-        private static void Sql(string sql)
-        {
-            Assert.NotEqual("Error", Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, sql, TELRIBEX.ConnStrLOC));
-        }
-
-        private static DataTable Query(string sql)
-        {
-            return Datas.GetDataTable(TELRIBEX.SERVERTYPE, sql, TELRIBEX.ConnStrLOC);
         }
 
         private static object Value(string sql)
@@ -535,81 +524,6 @@ namespace CASE.Tests
             }
             Assert.Equal(11500m, UI.Get<decimal>(form, "mdTotalTaxableAmt"));
             Assert.Equal(new[] { "6 90", "9 900" }, UI.Get<DataTable>(form, "dtTaxRates").Rows.Cast<DataRow>().Select(r => ((decimal)r["CGSTTax"]).ToString("0") + " " + ((decimal)r["CGSTTaxAmount"]).ToString("0")));
-        }
-
-        /// <summary>
-        /// A local SMTP sink on 127.0.0.1: takes one message and keeps what the client sent.
-        /// </summary>
-        private sealed class SmtpSink : IDisposable
-        {
-            private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            private readonly Thread thread;
-            public readonly StringBuilder Received = new StringBuilder();
-
-            public SmtpSink()
-            {
-                listener.Start();
-                thread = new Thread(Serve) { IsBackground = true };
-                thread.Start();
-            }
-
-            public int Port
-            {
-                get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
-            }
-
-            private void Serve()
-            {
-                using (TcpClient client = listener.AcceptTcpClient())
-                using (NetworkStream stream = client.GetStream())
-                using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
-                using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
-                {
-                    writer.WriteLine("220 sink");
-                    bool data = false;
-                    string line;
-                    while ((line = reader.ReadLine()) != null)
-                    {
-                        lock (Received)
-                            Received.AppendLine(line);
-                        if (data)
-                        {
-                            if (line == ".")
-                            {
-                                data = false;
-                                writer.WriteLine("250 queued");
-                            }
-                        }
-                        else if (line.StartsWith("DATA"))
-                        {
-                            data = true;
-                            writer.WriteLine("354 go on");
-                        }
-                        else if (line.StartsWith("QUIT"))
-                        {
-                            writer.WriteLine("221 bye");
-                            break;
-                        }
-                        else
-                            writer.WriteLine("250 ok");
-                    }
-                }
-            }
-
-            public string Text
-            {
-                get
-                {
-                    thread.Join(5000);
-                    lock (Received)
-                        return Received.ToString();
-                }
-            }
-
-            public void Dispose()
-            {
-                listener.Stop();
-            }
         }
 
         [Fact]

@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using CASE;
 using Xunit;
@@ -66,6 +71,22 @@ namespace CASE.Tests
             {
                 throw ex.InnerException;
             }
+        }
+
+        /// <summary>Runs act on the dialog of type T once it is shown modally by the next call.</summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
         }
 
         /// <summary>Shows the form, which runs its Load handler.</summary>
@@ -188,6 +209,97 @@ namespace CASE.Tests
         {
             if (Directory.Exists(Folder))
                 Directory.Delete(Folder, true);
+        }
+    }
+
+    /// <summary>Fixture data and checks through the program's data helper, on the signed-in company's year file unless another file is named.</summary>
+    public static class Db
+    {
+        public static void Sql(string sql, string conn = null)
+        {
+            Assert.NotEqual("Error", Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, sql, conn ?? TELRIBEX.ConnStrLOC));
+        }
+
+        public static DataTable Query(string sql, string conn = null)
+        {
+            return Datas.GetDataTable(TELRIBEX.SERVERTYPE, sql, "", "t", "", conn ?? TELRIBEX.ConnStrLOC);
+        }
+    }
+
+    /// <summary>
+    /// A local SMTP sink on 127.0.0.1: takes one message and keeps what the client sent.
+    /// </summary>
+    public sealed class SmtpSink : IDisposable
+    {
+        private readonly TcpListener listener;
+        private readonly Thread thread;
+        public readonly StringBuilder Received = new StringBuilder();
+
+        /// <summary>Listens on the port given, or on a free one.</summary>
+        public SmtpSink(int port = 0)
+        {
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            thread = new Thread(Serve) { IsBackground = true };
+            thread.Start();
+        }
+
+        public int Port
+        {
+            get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
+        }
+
+        private void Serve()
+        {
+            using (TcpClient client = listener.AcceptTcpClient())
+            using (NetworkStream stream = client.GetStream())
+            using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
+            using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
+            {
+                writer.WriteLine("220 sink");
+                bool data = false;
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    lock (Received)
+                        Received.AppendLine(line);
+                    if (data)
+                    {
+                        if (line == ".")
+                        {
+                            data = false;
+                            writer.WriteLine("250 queued");
+                        }
+                    }
+                    else if (line.StartsWith("DATA"))
+                    {
+                        data = true;
+                        writer.WriteLine("354 go on");
+                    }
+                    else if (line.StartsWith("QUIT"))
+                    {
+                        writer.WriteLine("221 bye");
+                        break;
+                    }
+                    else
+                        writer.WriteLine("250 ok");
+                }
+            }
+        }
+
+        public string Text
+        {
+            get
+            {
+                thread.Join(10000);
+                lock (Received)
+                    return Received.ToString();
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
         }
     }
 }

@@ -9,25 +9,16 @@ using CASE;
 using CASE.tools;
 using CASE.Transections;
 using Xunit;
+using static CASE.Tests.Db;
 
 namespace CASE.Tests
 {
     /// <summary>The Tools menu's windows (maintenance, query analyser) and the start's Leftover.txt operations.</summary>
     public class MaintenanceTests
     {
-        private static string Sql(string sql, string conn = null)
-        {
-            return Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, sql, conn ?? TELRIBEX.ConnStrLOC);
-        }
-
-        private static DataTable Rows(string sql, string conn = null)
-        {
-            return Datas.GetDataTable(TELRIBEX.SERVERTYPE, sql, "", "t", "", conn ?? TELRIBEX.ConnStrLOC);
-        }
-
         private static object Value(string sql, string conn = null)
         {
-            return Rows(sql, conn).Rows[0][0];
+            return Query(sql, conn).Rows[0][0];
         }
 
         /// <summary>
@@ -80,10 +71,10 @@ namespace CASE.Tests
                     UI.Call(form, "btnRefAccounts_Click");
                     Assert.Equal("Done", Dialogs.All);
                 }
-                DataTable accounts = Rows("SELECT AcctName, TotalDebit, TotalCredit FROM tblAccounts ORDER BY AcctID");
+                DataTable accounts = Query("SELECT AcctName, TotalDebit, TotalCredit FROM tblAccounts ORDER BY AcctID");
                 Assert.Equal(new[] { "Cash 0 0", "Ravi Traders 472 400", "Sales 0 400", "Purchase 400 0" },
                     accounts.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0") + " " + Convert.ToDecimal(r[2]).ToString("0")));
-                DataRow soap = Rows("SELECT TotalSale, TotalPurchase FROM tblItems").Rows[0];
+                DataRow soap = Query("SELECT TotalSale, TotalPurchase FROM tblItems").Rows[0];
                 Assert.Equal(4m, Convert.ToDecimal(soap["TotalSale"]));
                 Assert.Equal(8m, Convert.ToDecimal(soap["TotalPurchase"]));
             }
@@ -116,7 +107,7 @@ namespace CASE.Tests
                     UI.Load(main);
                     Assert.EndsWith("Financial Year 01/04/2026 to 31/03/2027", main.Text);
                 }
-                DataTable accounts = Rows("SELECT AcctName, OpeningBalance, TotalDebit, TotalCredit FROM tblAccounts ORDER BY AcctID");
+                DataTable accounts = Query("SELECT AcctName, OpeningBalance, TotalDebit, TotalCredit FROM tblAccounts ORDER BY AcctID");
                 Assert.Equal(new[] { "Cash 1000 0 0", "Ravi Traders 72 0 0", "Sales -400 0 0", "Purchase 400 0 0" },
                     accounts.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0") + " " + Convert.ToDecimal(r[2]).ToString("0") + " " + Convert.ToDecimal(r[3]).ToString("0")));
                 Assert.Equal("Soap", Value("SELECT ItemName FROM tblItems WHERE ItemID = 1"));
@@ -143,7 +134,7 @@ namespace CASE.Tests
                     UI.Call(form, "btnResetAIDs_Click");
                     Assert.Equal("Done", Dialogs.All);
                 }
-                DataTable ids = Rows("SELECT tblName, LastID FROM tblDATAMasters WHERE tblName IN ('tblAccounts', 'tblItems', 'tblVoucherMaster', 'tblGroups', 'tblMailData') ORDER BY tblName", TELRIBEX.MasterConnStrLOC);
+                DataTable ids = Query("SELECT tblName, LastID FROM tblDATAMasters WHERE tblName IN ('tblAccounts', 'tblItems', 'tblVoucherMaster', 'tblGroups', 'tblMailData') ORDER BY tblName", TELRIBEX.MasterConnStrLOC);
                 Assert.Equal(new[] { "tblAccounts 4", "tblGroups 11", "tblItems 1", "tblMailData 0", "tblVoucherMaster 2" }, ids.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
             }
         }
@@ -407,8 +398,8 @@ namespace CASE.Tests
                     Dialogs.Reset();
                     UI.Call(form, "btnReseed_Click");
                     Assert.EndsWith("Reseeding/Reserialisation Done Successfully", Dialogs.All);
-                    Assert.Equal(new[] { "1 Ravi Traders", "2 Purchase" }, Rows("SELECT AcctID, AcctName FROM tblAccounts ORDER BY AcctID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
-                    Assert.Equal(new[] { "C 1", "D 2" }, Rows("SELECT DrCr, PartyID FROM tblVouchT WHERE InvID = 5 ORDER BY DrCr").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                    Assert.Equal(new[] { "1 Ravi Traders", "2 Purchase" }, Query("SELECT AcctID, AcctName FROM tblAccounts ORDER BY AcctID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                    Assert.Equal(new[] { "C 1", "D 2" }, Query("SELECT DrCr, PartyID FROM tblVouchT WHERE InvID = 5 ORDER BY DrCr").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
                     Assert.Equal(2, Convert.ToInt32(Value("SELECT LastID FROM tblDATAMasters WHERE tblName = 'tblAccounts'", TELRIBEX.MasterConnStrLOC)));
                     Assert.Equal(1, Convert.ToInt32(Value("SELECT MAX(PartyID) FROM tblVouchM")));
 
@@ -417,8 +408,8 @@ namespace CASE.Tests
                     UI.Type(form, "tbxReseedTableName", "");
                     UI.Call(form, "btnReseed_Click");
                 }
-                Assert.Equal(new[] { "1 1", "2 2", "3 4", "4 1" }, Rows("SELECT InvID, InvoiceNo FROM tblVouchM ORDER BY InvID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
-                Assert.Equal(new[] { "4 D 2", "4 C 1" }, Rows("SELECT InvID, DrCr, PartyID FROM tblVouchT WHERE InvoiceType = 'PUR' ORDER BY PartyID DESC").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+                Assert.Equal(new[] { "1 1", "2 2", "3 4", "4 1" }, Query("SELECT InvID, InvoiceNo FROM tblVouchM ORDER BY InvID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                Assert.Equal(new[] { "4 D 2", "4 C 1" }, Query("SELECT InvID, DrCr, PartyID FROM tblVouchT WHERE InvoiceType = 'PUR' ORDER BY PartyID DESC").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
                 Sql("INSERT INTO tblAccounts (AcctName) VALUES ('Bank')");
                 Assert.Equal(3, Convert.ToInt32(Value("SELECT AcctID FROM tblAccounts WHERE AcctName = 'Bank'")));
             }
@@ -443,7 +434,7 @@ namespace CASE.Tests
                     UI.Call(form, "btnCurrdateOk_Click");
                     Assert.Equal("Reset Done", Dialogs.All);
                 }
-                DataRow row = Rows("SELECT DUdt, DUBy FROM tblMyUpdates").Rows[0];
+                DataRow row = Query("SELECT DUdt, DUBy FROM tblMyUpdates").Rows[0];
                 Assert.Equal(new DateTime(2020, 5, 6, 8, 0, 0), row["DUdt"]);
                 Assert.Equal("DEV", row["DUBy"]);
             }

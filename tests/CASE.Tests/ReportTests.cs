@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -118,27 +116,12 @@ INSERT INTO tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstI
             return (bool)UI.Call(form, "ProcessCmdKey", msg, key);
         }
 
-        /// <summary>Runs act on the dialog of type T once it is shown modally by the next call.</summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                timer.Stop();
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
-        }
 
         /// <summary>Exports through frmExportxlsReport as a user does (file name, format, Export) and returns the file's lines.</summary>
         private static string[] Export(Action show, bool csv)
         {
             string file = Path.Combine(Path.GetTempPath(), "case-report-" + Guid.NewGuid().ToString("N") + (csv ? ".csv" : ".xls"));
-            WhenShown<frmExportxlsReport>(f =>
+            UI.WhenShown<frmExportxlsReport>(f =>
             {
                 UI.Get<RadioButton>(f, csv ? "rbtnCSV" : "rbtnXLS").Checked = true;
                 UI.Type(f, "tbxFileName", file);
@@ -213,7 +196,7 @@ INSERT INTO tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstI
             Assert.Equal("SNo,Invoice Date,Invoice No,InvoiceType,AcctName,GST No.,Particalars,Amount,CGSTAmount,SGSTAmount,IGSTAmount,CessAmount,Disc/SAE,NetAmount,", csv[0]);
             Assert.Equal("1,05/01/2027,1,PUR,Mehta Suppliers,07AAACM1234A1Z5,Rice purchase,1000.00,25.00,25.00,0.00,0.00,0.00,1050.00,", csv[1]);
 
-            WhenShown<frmReportEmailSettings>(f =>
+            UI.WhenShown<frmReportEmailSettings>(f =>
             {
                 UI.Type(f, "tbxMailSubject", "Purchases {FromDate}");
                 UI.Type(f, "tbxMailBody", "Please find the {RepName}.");
@@ -300,7 +283,7 @@ INSERT INTO tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstI
             Assert.Equal(",1,01 Mar 2027,CR-1,Cash received,500.00,0.00,\"2,500.00 Dr\"", xls[3]);
 
             // Settings: show the referrer of cash bills, one opening balance a day.
-            WhenShown<frmReportSettings>(f =>
+            UI.WhenShown<frmReportSettings>(f =>
             {
                 UI.Get<CheckBox>(f, "chbxSHowReferer2").Checked = true;
                 UI.Call(f, "btnOK_Click");
@@ -328,7 +311,7 @@ INSERT INTO tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstI
             grid.ClearSelection();
             grid.Rows[2].Selected = true;
             grid.Rows[4].Selected = true;
-            WhenShown<CASE.classes.clLockUnlock>(f =>
+            UI.WhenShown<CASE.classes.clLockUnlock>(f =>
             {
                 Assert.Equal("Lock the 2 selected voucher(s)?", UI.Text(f, "lblMessage"));
                 UI.Call(f, "btnOK_Click");
@@ -341,7 +324,7 @@ INSERT INTO tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstI
 
             grid.ClearSelection();
             grid.Rows[4].Selected = true;
-            WhenShown<CASE.classes.clLockUnlock>(f => UI.Call(f, "btnOK_Click"));
+            UI.WhenShown<CASE.classes.clLockUnlock>(f => UI.Call(f, "btnOK_Click"));
             UI.Call(ledger, "button1_Click");
             Assert.Equal("3", locked("Select InvID from tblVouchM where IsLocked = 1"));
         }
@@ -486,14 +469,12 @@ INSERT INTO tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstI
             Assert.True(UI.Get<GroupBox>(print, "grpbxEmail").Visible);
             UI.Type(print, "tbxEmailList", "ravi@example.com");
 
-            string mail = null;
-            TcpListener sink = new TcpListener(IPAddress.Loopback, 25);
-            sink.Start();
-            Thread server = new Thread(() => mail = Sink(sink));
-            server.Start();
-            UI.Call(print, "btnEmail_Click");
-            server.Join(10000);
-            sink.Stop();
+            string mail;
+            using (SmtpSink sink = new SmtpSink(25))
+            {
+                UI.Call(print, "btnEmail_Click");
+                mail = sink.Text;
+            }
 
             Assert.Equal("Sent", UI.Text(print, "llblStatus"));
             Assert.Contains("RCPT TO:<ravi@example.com>", mail);
@@ -507,47 +488,6 @@ INSERT INTO tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstI
             DataGridView sent = UI.Get<DataGridView>(print, "dgvSentMailDet");
             Assert.Equal("ravi@example.com", sent.Rows[0].Cells["SentEmailID"].Value);
             Assert.Equal("15 Mar 2027", sent.Rows[0].Cells["Sent Date"].Value);
-        }
-
-        /// <summary>A local SMTP sink for one message: answers as a server does and returns what it was sent.</summary>
-        private static string Sink(TcpListener listener)
-        {
-            StringBuilder got = new StringBuilder();
-            using (TcpClient client = listener.AcceptTcpClient())
-            using (NetworkStream stream = client.GetStream())
-            using (StreamReader reader = new StreamReader(stream))
-            using (StreamWriter writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" })
-            {
-                client.ReceiveTimeout = 10000;
-                writer.WriteLine("220 sink ready");
-                bool data = false;
-                string line;
-                while ((line = reader.ReadLine()) != null)
-                {
-                    got.AppendLine(line);
-                    if (data)
-                    {
-                        if (line == ".")
-                        {
-                            data = false;
-                            writer.WriteLine("250 queued");
-                        }
-                    }
-                    else if (line.StartsWith("DATA"))
-                    {
-                        data = true;
-                        writer.WriteLine("354 go ahead");
-                    }
-                    else if (line.StartsWith("QUIT"))
-                    {
-                        writer.WriteLine("221 bye");
-                        break;
-                    }
-                    else
-                        writer.WriteLine("250 ok");
-                }
-            }
-            return got.ToString();
         }
 
         [Fact]

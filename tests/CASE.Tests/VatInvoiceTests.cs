@@ -10,6 +10,7 @@ using CASE.invoice;
 using CASE.tools;
 using CASE.Transections;
 using Xunit;
+using static CASE.Tests.Db;
 
 namespace CASE.Tests
 {
@@ -46,16 +47,6 @@ namespace CASE.Tests
             company.Dispose();
         }
 
-        private static void Sql(string sql)
-        {
-            Assert.DoesNotContain("rror", Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, sql, TELRIBEX.ConnStrLOC));
-        }
-
-        private static DataTable Query(string sql)
-        {
-            return Datas.GetDataTable(TELRIBEX.SERVERTYPE, sql, "", "t", "", TELRIBEX.ConnStrLOC);
-        }
-
         private static string Value(string sql)
         {
             DataTable t = Query(sql);
@@ -77,20 +68,6 @@ namespace CASE.Tests
         }
 
         /// <summary>Runs answer on the first shown form of type T once a modal loop is up.</summary>
-        private static void WhenShown<T>(Action<T> answer) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                timer.Stop();
-                timer.Dispose();
-                answer(form);
-            };
-            timer.Start();
-        }
 
         private static void Key(Form form, Keys key)
         {
@@ -110,7 +87,7 @@ namespace CASE.Tests
         {
             DataGridView grid = UI.Get<DataGridView>(form, "dgvInvoice");
             grid.CurrentCell = grid.Rows[row].Cells["ItemDesc"];
-            WhenShown<clSearch>(search =>
+            UI.WhenShown<clSearch>(search =>
             {
                 DataGridView list = UI.Get<DataGridView>(search, "dgvSearchDB");
                 list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ItemName"].Value.ToString() == item).Cells["ItemName"];
@@ -370,7 +347,7 @@ namespace CASE.Tests
             frmInvoiceSTD form = Open("Purchase VAT");
             Party(form, "Supplier");
             Line(form, 0, "Widget", 10);
-            WhenShown<frmAgainstVoucher>(dialog =>
+            UI.WhenShown<frmAgainstVoucher>(dialog =>
             {
                 UI.Call(dialog, "btnAddAgainst_Click");
                 UI.Get<ComboBox>(dialog, "cboSearchInvCode").Text = "SV";

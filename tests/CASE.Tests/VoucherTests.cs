@@ -9,6 +9,7 @@ using CASE.classes;
 using CASE.tools;
 using CASE.Transections;
 using Xunit;
+using static CASE.Tests.Db;
 
 namespace CASE.Tests
 {
@@ -38,16 +39,6 @@ namespace CASE.Tests
         {
             main.Dispose();
             company.Dispose();
-        }
-
-        private static void Sql(string sql, string conn = null)
-        {
-            Assert.NotEqual("Error", Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, sql, conn ?? TELRIBEX.ConnStrLOC));
-        }
-
-        private static DataTable Query(string sql, string conn = null)
-        {
-            return Datas.GetDataTable(TELRIBEX.SERVERTYPE, sql, conn ?? TELRIBEX.ConnStrLOC);
         }
 
         /// <summary>TotalDebit and TotalCredit of an account.</summary>
