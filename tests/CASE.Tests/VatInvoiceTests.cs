@@ -47,6 +47,15 @@ namespace CASE.Tests
             company.Dispose();
         }
 
+        /// <summary>Runs the window's bill search and opens its first row, as a double-click does.</summary>
+        private static void OpenFirstBill(Form form)
+        {
+            UI.Call(form, "btnSearchBill_Click");
+            DataGridView bills = UI.Get<DataGridView>(form, "dgvSearchBill");
+            bills.CurrentCell = bills.Rows[0].Cells["InvoiceNo"];
+            UI.Call(form, "dgvSearchBill_CellDoubleClick", bills, new DataGridViewCellEventArgs(2, 0));
+        }
+
         private static string Value(string sql)
         {
             DataTable t = Query(sql);
@@ -109,10 +118,7 @@ namespace CASE.Tests
         {
             Key(form, Keys.F5);
             UI.Type(form, "tbxSearchVouchNo", no);
-            UI.Call(form, "btnSearchBill_Click");
-            DataGridView bills = UI.Get<DataGridView>(form, "dgvSearchBill");
-            bills.CurrentCell = bills.Rows[0].Cells["InvoiceNo"];
-            UI.Call(form, "dgvSearchBill_CellDoubleClick", bills, new DataGridViewCellEventArgs(2, 0));
+            OpenFirstBill(form);
         }
 
         [Fact]
@@ -284,10 +290,7 @@ namespace CASE.Tests
             Dialogs.Reset();
             UI.Call(form, "tsbCopyFrom_Click");
             UI.Get<ComboBox>(form, "cboSearchInvCode").Text = "SV";
-            UI.Call(form, "btnSearchBill_Click");
-            DataGridView bills = UI.Get<DataGridView>(form, "dgvSearchBill");
-            bills.CurrentCell = bills.Rows[0].Cells["InvoiceNo"];
-            UI.Call(form, "dgvSearchBill_CellDoubleClick", bills, new DataGridViewCellEventArgs(2, 0));
+            OpenFirstBill(form);
             Assert.Equal("", Dialogs.All);
             UI.Call(form, "CalculateTotal");
             Save(form);
@@ -323,10 +326,7 @@ namespace CASE.Tests
             frmInvoiceSTD form = Open("Sales Return VAT");
             UI.Call(form, "btnAgnstInv_Click");
             UI.Get<ComboBox>(form, "cboSearchInvCode").Text = "SV";
-            UI.Call(form, "btnSearchBill_Click");
-            DataGridView bills = UI.Get<DataGridView>(form, "dgvSearchBill");
-            bills.CurrentCell = bills.Rows[0].Cells["InvoiceNo"];
-            UI.Call(form, "dgvSearchBill_CellDoubleClick", bills, new DataGridViewCellEventArgs(2, 0));
+            OpenFirstBill(form);
             Assert.Equal("1", UI.Text(form, "tbxAgainstInvNo"));
             Line(form, 0, "Widget", 1);
             Save(form);
@@ -351,10 +351,7 @@ namespace CASE.Tests
             {
                 UI.Call(dialog, "btnAddAgainst_Click");
                 UI.Get<ComboBox>(dialog, "cboSearchInvCode").Text = "SV";
-                UI.Call(dialog, "btnSearchBill_Click");
-                DataGridView bills = UI.Get<DataGridView>(dialog, "dgvSearchBill");
-                bills.CurrentCell = bills.Rows[0].Cells["InvoiceNo"];
-                UI.Call(dialog, "dgvSearchBill_CellDoubleClick", bills, new DataGridViewCellEventArgs(2, 0));
+                OpenFirstBill(dialog);
                 dialog.Close();
             });
             UI.Call(form, "tsbVAgainst_Click");
