@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stand-in for the program's update server (the host the Maintenance window asks, not to be had
-# here), for tests and tries only. It answers GET /apies/cdu.aspx?<version>*<yyyyMMdd;hh:mm:ss>
+# here), for tests and tries only. It answers GET /apies/cdu.aspx?<version>*<yyyyMMdd;HH:mm:ss>
 # from a file of updates it is given, read anew at each request: one update a line,
 #     <yyyyMMdd HH:mm:ss> TAB <data|master|resources> TAB <SQL>
 # (blank lines and lines starting with "--" are skipped). The answer lists the updates dated after

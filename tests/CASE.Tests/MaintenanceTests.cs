@@ -259,6 +259,14 @@ namespace CASE.Tests
                         UI.Call(form, "btnDUNV_Click");
                         Assert.Contains("No Updates found...", results.Items.Cast<string>());
 
+                        // A check at 15:30 stored its afternoon time: an update of 12:00 is not asked for again.
+                        string today = DateTime.Now.ToString("yyyyMMdd");
+                        Sql("UPDATE tblMyUpdates SET DUdt = '" + today + " 15:30:00'");
+                        File.AppendAllText(updates, today + " 12:00:00\tdata\tUPDATE tblAccounts SET AcctName = 'Cash' WHERE AcctID = 1\n");
+                        UI.Call(form, "btnDUNV_Click");
+                        Assert.Contains("No Updates found...", results.Items.Cast<string>());
+                        Assert.Equal("Cash in Hand", Value("SELECT AcctName FROM tblAccounts WHERE AcctID = 1"));
+
                         File.AppendAllText(updates, "20991231 10:00:00\tresources\tUPDATE States SET Name = 'Delhi NCR' WHERE Name = 'Delhi'\n");
                         frmMaintanance automatic = new frmMaintanance { UpdateMode = "automatic" };
                         UI.Load(automatic);

@@ -390,7 +390,7 @@ namespace CASE.tools
     private void UpdateQryNewVersion(DateTime lastUpdatedeDate)
     {
       // Pass local version and last update date
-      string URLArray = "http://updates.example/apies/cdu.aspx?" + Application.ProductVersion + "*" + lastUpdatedeDate.ToString("yyyyMMdd hh:mm:ss").Replace(" ", ";");
+      string URLArray = "http://updates.example/apies/cdu.aspx?" + Application.ProductVersion + "*" + lastUpdatedeDate.ToString("yyyyMMdd HH:mm:ss").Replace(" ", ";");
       string ReturnString = "";
       using (WebClient client = new WebClient())
       {
@@ -449,7 +449,7 @@ namespace CASE.tools
             Application.DoEvents();
           }
 
-          string CmdTxt = "Update tblMyUpdates set DUDt = '" + DateTime.Now.ToString("yyyyMMdd hh:mm:ss") + "',DUby = '" + SqlText(TELRIBEX.LOCAL_USER_GROUP) + "',DUVersion = '" + Application.ProductVersion + "'";
+          string CmdTxt = "Update tblMyUpdates set DUDt = '" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + "',DUby = '" + SqlText(TELRIBEX.LOCAL_USER_GROUP) + "',DUVersion = '" + Application.ProductVersion + "'";
           string strResult = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, CmdTxt, TELRIBEX.ConnStrLOC);
           prbar.Value = 100;
         }
@@ -491,13 +491,13 @@ namespace CASE.tools
             string VersionInDataBase = string.IsNullOrEmpty(dtMyupdates.Rows[0]["DUVersion"].ToString().Trim()) ? Application.ProductVersion : dtMyupdates.Rows[0]["DUVersion"].ToString().TrimEnd();
             if (VersionInDataBase == Application.ProductVersion.ToString())
             {
-              LastUpdatedDate = DateTime.ParseExact(dtMyupdates.Rows[0]["Date"].ToString() + " " + dtMyupdates.Rows[0]["Time"].ToString(), "yyyyMMdd hh:mm:ss", CultureInfo.InvariantCulture);
+              LastUpdatedDate = DateTime.ParseExact(dtMyupdates.Rows[0]["Date"].ToString() + " " + dtMyupdates.Rows[0]["Time"].ToString(), "yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             }
             UpdateQryNewVersion(LastUpdatedDate);
           }
           else
           {
-            string strNewData = "Insert into tblMyUpdates (duby,DUdt,DUVersion) values('','" + TELRIBEX.mvpCurrDate.AddYears(-10).ToString("yyyyMMdd hh:mm:ss") + "','" + Application.ProductVersion + "')";
+            string strNewData = "Insert into tblMyUpdates (duby,DUdt,DUVersion) values('','" + TELRIBEX.mvpCurrDate.AddYears(-10).ToString("yyyyMMdd HH:mm:ss") + "','" + Application.ProductVersion + "')";
             string strNewResult = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, strNewData, TELRIBEX.ConnStrLOC);
             UpdateQryNewVersion(TELRIBEX.mvpCurrDate.AddYears(-10));
           }
@@ -513,7 +513,7 @@ namespace CASE.tools
             lsbxResults.Items.Add("Data Table Created Successfully");
             Application.DoEvents();
           }
-          CmdTxt = "Insert into tblMyUpdates (duby,DUdt) values('','" + TELRIBEX.mvpCurrDate.AddYears(-10).ToString("yyyyMMdd hh:mm:ss") + "')";
+          CmdTxt = "Insert into tblMyUpdates (duby,DUdt) values('','" + TELRIBEX.mvpCurrDate.AddYears(-10).ToString("yyyyMMdd HH:mm:ss") + "')";
           strAccess = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, CmdTxt, TELRIBEX.ConnStrLOC);
           if (strAccess == "1")
           {
@@ -707,7 +707,7 @@ namespace CASE.tools
       {
         if (dtMyupdates.Rows.Count > 0)
         {
-          DateTime LastUpdatedDate = DateTime.ParseExact(dtMyupdates.Rows[0]["Date"].ToString() + " " + dtMyupdates.Rows[0]["Time"].ToString(), "yyyyMMdd hh:mm:ss", CultureInfo.InvariantCulture);
+          DateTime LastUpdatedDate = DateTime.ParseExact(dtMyupdates.Rows[0]["Date"].ToString() + " " + dtMyupdates.Rows[0]["Time"].ToString(), "yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
           this.lblLastUpdateDate.Text = LastUpdatedDate.ToString("dd/MM/yyyy HH:mm:ss");
           this.btnCurrdateOk.Enabled = true;
         }
@@ -726,7 +726,7 @@ namespace CASE.tools
 
     private void btnCurrdateOk_Click(object sender, EventArgs e)
     {
-      string CmdTxt = "Update tblMyUpdates set DUDt = '" + this.dtpCurrDate.Value.ToString("yyyyMMdd hh:mm:ss") + "',DUby = '" + SqlText(TELRIBEX.LOCAL_USER_GROUP) + "'";
+      string CmdTxt = "Update tblMyUpdates set DUDt = '" + this.dtpCurrDate.Value.ToString("yyyyMMdd HH:mm:ss") + "',DUby = '" + SqlText(TELRIBEX.LOCAL_USER_GROUP) + "'";
       string strAccess = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, CmdTxt, TELRIBEX.ConnStrLOC);
       if (strAccess == "1")
         MessageBox.Show("Reset Done");
