@@ -419,10 +419,10 @@ namespace CASE.classes
                     // The Pin column is written to PINCODE.
                     ITax = dr["Pin"].ToString();
                     AcctType = dr["AcctType"].ToString();
-                    // A "D" or "d" in DebitCredit puts a minus sign before the balance, and any
-                    // other value leaves it unsigned. For example, D with 1500.00 gives
-                    // "-1500.00", while C with 1500.00 gives "1500.00".
-                    OpBal = (dr["DebitCredit"].ToString().ToLower().Equals("d") ? "-" : "") + dr["OpeningBalance"].ToString();
+                    // The balance is taken without its sign; a "D" or "d" in DebitCredit puts a
+                    // minus sign before it, and any other value leaves it unsigned. For example,
+                    // D with 1500.00 gives "-1500.00", while C with -1500.00 gives "1500.00".
+                    OpBal = (dr["DebitCredit"].ToString().ToLower().Equals("d") ? "-" : "") + dr["OpeningBalance"].ToString().Replace("-", "");
 
                     // Matching ignores case. A group type that no case lists passes through
                     // unchanged as the PARENT name, and an empty type from an unmatched group join
