@@ -426,7 +426,7 @@ namespace CASE
                 }
                 if (c is NumericUpDown)
                 {
-                    ((NumericUpDown)c).Text = "0";
+                    ((NumericUpDown)c).Value = 0;
                 }
                 if (c is ComboBox)
                 {

@@ -175,7 +175,7 @@ namespace CASE
                         if (!string.IsNullOrEmpty(spareParts.Rows[0]["OpeningBalance"].ToString().Trim()))
                         {
                             
-                            this.nudOpenBalance.Text = (spareParts.Rows[0]["OpeningBalance"].ToString()).Replace("-","");
+                            this.nudOpenBalance.Value = decimal.Parse((spareParts.Rows[0]["OpeningBalance"].ToString()).Replace("-",""));
                         }
                         else
                         {
@@ -184,7 +184,7 @@ namespace CASE
                         }
                         if (!string.IsNullOrEmpty(spareParts.Rows[0]["TotalCredit"].ToString().Trim()))
                         {
-                            this.nudTotalCr.Text = (spareParts.Rows[0]["TotalCredit"].ToString());
+                            this.nudTotalCr.Value = decimal.Parse(spareParts.Rows[0]["TotalCredit"].ToString());
                         }
                         else
                         {
@@ -192,7 +192,7 @@ namespace CASE
                         }
                         if (!string.IsNullOrEmpty(spareParts.Rows[0]["TotalDebit"].ToString().Trim()))
                         {
-                            nudTotalDr.Text = (spareParts.Rows[0]["TotalDebit"].ToString());
+                            nudTotalDr.Value = decimal.Parse(spareParts.Rows[0]["TotalDebit"].ToString());
                         }
                         else
                         {

@@ -389,8 +389,8 @@ namespace CASE
 
 						grpbxCatarogy.Text = dt.Rows[0]["ItemCatName"].ToString();
 						tbxCatagoryName.Text = dt.Rows[0]["ItemCatName"].ToString();
-						nudDiscRate.Text = dt.Rows[0]["ItemCatDiscRate"].ToString();
-						nudVATRate.Text = dt.Rows[0]["ItemCatVATRate"].ToString();
+						nudDiscRate.Value = decimal.Parse(dt.Rows[0]["ItemCatDiscRate"].ToString());
+						nudVATRate.Value = decimal.Parse(dt.Rows[0]["ItemCatVATRate"].ToString());
 
 
 						StBar.Panels["StBarMode"].Text = "Retrived";

@@ -79,7 +79,7 @@ namespace CASE
                         cboSerTaxInc.Text = dtblMaster.Rows[0]["SerTaxInc"].ToString();
                         cboSerTaxROType.Text = dtblMaster.Rows[0]["SerTaxROType"].ToString();
                         nudSerTaxROTo.Value = Convert.ToDecimal(dtblMaster.Rows[0]["SerTaxROTo"].ToString());
-                        nudSequenceNo.Text = dtblMaster.Rows[0]["SNo"].ToString();
+                        nudSequenceNo.Value = Convert.ToDecimal(dtblMaster.Rows[0]["SNo"].ToString());
                         cboSTrDInInv.Text = dtblMaster.Rows[0]["ShowTranDetail"].ToString();
                         cboSRDInInv.Text = dtblMaster.Rows[0]["ShowRefDetail"].ToString();
                         cboSITDInInv.Text = dtblMaster.Rows[0]["ShowInvTypeDetail"].ToString();
