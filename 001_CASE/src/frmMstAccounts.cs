@@ -137,8 +137,6 @@ namespace CASE
                         mEntOpt = "M";
 
                         mpCurAcct = spareParts.Rows[0]["AcctName"].ToString();
-                        string debitCredit = spareParts.Rows[0]["DebitCredit"].ToString();
-                        cboOBdrcr.Text = (debitCredit.Length > 0 ? debitCredit.Substring(0, 1) : "D") + "r";
                         mpCurID = spareParts.Rows[0]["AcctId"].ToString();
                         this.grpbxAcctounts.Text = spareParts.Rows[0]["AcctName"].ToString();
                         if (spareParts.Rows[0]["AcctType"].ToString().Trim().Length > 0)
@@ -161,7 +159,8 @@ namespace CASE
                             this.cboGroupType.Text = "Sundry Debtors";
                             mpCurrentAcctType = "0";
                         }
-                        
+                        string debitCredit = spareParts.Rows[0]["DebitCredit"].ToString();
+                        cboOBdrcr.Text = (debitCredit.Length > 0 ? debitCredit.Substring(0, 1) : "D") + "r";
 
                         if (cboGroupType.Text.ToLower().Contains("bank"))
                         {
@@ -440,7 +439,7 @@ namespace CASE
             string Rslt = "";
             try
             {
-                decimal iOpBal = cboOBdrcr.Text.ToLower() == "dr" ? nudOpenBalance.Value : nudOpenBalance.Value * -1;
+                decimal iOpBal = cboOBdrcr.Text.ToLower().Substring(0, 1) == "d" ? nudOpenBalance.Value : nudOpenBalance.Value * -1;
                 
                 //Fill the Hash Table
                 DataTable dsHashTable;
