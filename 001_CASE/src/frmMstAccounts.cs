@@ -204,7 +204,6 @@ namespace CASE
                         this.StBar.Panels["StBarMode"].Text = "Retrived";
                         tbxAcctName.Focus();
                         Application.DoEvents();
-                        IsLoading = false;
                     }
                     else
                     {
@@ -213,7 +212,6 @@ namespace CASE
                         {
                             mEntOpt = "A";
                             this.grpbxAcctounts.Text = "New";
-                            IsLoading = false;
                         }
                     }
                 }
@@ -222,6 +220,7 @@ namespace CASE
             {
                 MessageBox.Show(ex.Message);
             }
+            IsLoading = false;
         }
 
         private void LoodAccountDetails()
