@@ -137,8 +137,6 @@ namespace CASE
                         mEntOpt = "M";
 
                         mpCurAcct = spareParts.Rows[0]["AcctName"].ToString();
-                        string debitCredit = spareParts.Rows[0]["DebitCredit"].ToString();
-                        cboOBdrcr.Text = (debitCredit.Length > 0 ? debitCredit.Substring(0, 1) : "D") + "r";
                         mpCurID = spareParts.Rows[0]["AcctId"].ToString();
                         this.grpbxAcctounts.Text = spareParts.Rows[0]["AcctName"].ToString();
                         if (spareParts.Rows[0]["AcctType"].ToString().Trim().Length > 0)
@@ -161,7 +159,8 @@ namespace CASE
                             this.cboGroupType.Text = "Sundry Debtors";
                             mpCurrentAcctType = "0";
                         }
-                        
+                        string debitCredit = spareParts.Rows[0]["DebitCredit"].ToString();
+                        cboOBdrcr.Text = (debitCredit.Length > 0 ? debitCredit.Substring(0, 1) : "D") + "r";
 
                         if (cboGroupType.Text.ToLower().Contains("bank"))
                         {
@@ -175,7 +174,7 @@ namespace CASE
                         if (!string.IsNullOrEmpty(spareParts.Rows[0]["OpeningBalance"].ToString().Trim()))
                         {
                             
-                            this.nudOpenBalance.Text = (spareParts.Rows[0]["OpeningBalance"].ToString()).Replace("-","");
+                            this.nudOpenBalance.Value = decimal.Parse((spareParts.Rows[0]["OpeningBalance"].ToString()).Replace("-",""));
                         }
                         else
                         {
@@ -184,7 +183,7 @@ namespace CASE
                         }
                         if (!string.IsNullOrEmpty(spareParts.Rows[0]["TotalCredit"].ToString().Trim()))
                         {
-                            this.nudTotalCr.Text = (spareParts.Rows[0]["TotalCredit"].ToString());
+                            this.nudTotalCr.Value = decimal.Parse(spareParts.Rows[0]["TotalCredit"].ToString());
                         }
                         else
                         {
@@ -192,7 +191,7 @@ namespace CASE
                         }
                         if (!string.IsNullOrEmpty(spareParts.Rows[0]["TotalDebit"].ToString().Trim()))
                         {
-                            nudTotalDr.Text = (spareParts.Rows[0]["TotalDebit"].ToString());
+                            nudTotalDr.Value = decimal.Parse(spareParts.Rows[0]["TotalDebit"].ToString());
                         }
                         else
                         {
@@ -205,7 +204,6 @@ namespace CASE
                         this.StBar.Panels["StBarMode"].Text = "Retrived";
                         tbxAcctName.Focus();
                         Application.DoEvents();
-                        IsLoading = false;
                     }
                     else
                     {
@@ -214,7 +212,6 @@ namespace CASE
                         {
                             mEntOpt = "A";
                             this.grpbxAcctounts.Text = "New";
-                            IsLoading = false;
                         }
                     }
                 }
@@ -223,6 +220,7 @@ namespace CASE
             {
                 MessageBox.Show(ex.Message);
             }
+            IsLoading = false;
         }
 
         private void LoodAccountDetails()
@@ -440,7 +438,7 @@ namespace CASE
             string Rslt = "";
             try
             {
-                decimal iOpBal = cboOBdrcr.Text.ToLower() == "dr" ? nudOpenBalance.Value : nudOpenBalance.Value * -1;
+                decimal iOpBal = cboOBdrcr.Text.ToLower().Substring(0, 1) == "d" ? nudOpenBalance.Value : nudOpenBalance.Value * -1;
                 
                 //Fill the Hash Table
                 DataTable dsHashTable;
