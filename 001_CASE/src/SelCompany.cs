@@ -93,6 +93,7 @@ namespace CASE
                     dgvComp.Columns[2].Visible = false;
                 }
                 grpbxSelComp.Visible = true;
+                dgvComp.Focus();
                 // This lets the group box repaint before the handler returns.
                 Application.DoEvents();
 
