@@ -132,6 +132,32 @@ namespace CASE.Tests
         }
 
         [Fact]
+        public void AccountSearchTakesTheRowDoubleClicked()
+        {
+            frmJRVMulti form = Open<frmJRVMulti>("Journal");
+            DataGridView grid = UI.Get<DataGridView>(form, "dgvInvoice");
+            grid.CurrentCell = grid["Credit Account", 0];
+            Exception thrown = null;
+            UI.WhenShown<clSearch>(search =>
+            {
+                DataGridView list = UI.Get<DataGridView>(search, "dgvSearchDB");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["AcctName"].Value.ToString() == "State Bank").Cells["AcctName"];
+                try
+                {
+                    UI.Call(list, "OnDoubleClick", EventArgs.Empty);
+                }
+                catch (Exception ex)
+                {
+                    thrown = ex;
+                }
+            });
+            UI.Call(form, "SSWindows");
+            Assert.Null(thrown);
+            Assert.Equal("State Bank", grid["Credit Account", 0].Value);
+            Assert.Equal(2m, grid["CrAcctID", 0].Value);
+        }
+
+        [Fact]
         public void JournalOpenedFromTheSearchIsEditedAndDeletedWithTotalsReversed()
         {
             Dialogs.Reset();

@@ -376,7 +376,9 @@ namespace CASE.classes
 		
 		private void dataGridView1_DoubleClick(object sender, EventArgs e)
 		{
-			SendValueBackToCaller();
+			// The dialog is closed once the grid's own DoubleClick has returned: Mono's grid
+			// reads its handle after the handlers and throws on a disposed grid.
+			BeginInvoke(new MethodInvoker(SendValueBackToCaller));
 		}
 		
 		private void tbxForSearch_TextChanged(object sender, EventArgs e)
