@@ -161,8 +161,9 @@ namespace CASE.Tests
         public void JournalOpenedFromTheSearchIsEditedAndDeletedWithTotalsReversed()
         {
             Dialogs.Reset();
-            SaveJournal(1500);
             frmJRVMulti form = Open<frmJRVMulti>("Journal");
+            Line(form, 0, new DateTime(2027, 3, 10), "Office Rent", 4, "Cash in Hand", 1, 1500);
+            UI.Call(form, "btnSave_Click");                 // the grid stays scrolled to Particulars
             UI.Get<ToolStripButton>(form, "btnTSVSearch").PerformClick();
             Assert.True(UI.Get<GroupBox>(form, "grpbxSearchBill").Visible);
             UI.Call(form, "btnSearchBill_Click");
@@ -254,6 +255,8 @@ namespace CASE.Tests
             Assert.Equal(new[] { 0m, 1200m }, Totals(1));
             Assert.Equal(1200m, Query("Select NetAmount from tblVouchM where InvID = " + invID).Rows[0][0]);
 
+            grid.Columns["Particulars"].Width = 600;       // widened, the grid scrolls right to it
+            grid.CurrentCell = grid["Particulars", 1];
             UI.Get<ToolStripButton>(form, "btnTSVSearch").PerformClick();
             Assert.True(UI.Get<GroupBox>(form, "grpbxSearchBill").Visible);
             UI.Call(form, "btnSearchBill_Click");

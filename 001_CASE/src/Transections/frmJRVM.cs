@@ -950,12 +950,12 @@ namespace CASE.Transections
                             }
                             if (IsInvoiceExsist)
                             {
-                                dgvInvoice.DataSource = null;
                                 // The grid is padded to ROWSININVOICE lines in total. For example,
                                 // 7 stored lines get 13 blanks. When more than ROWSININVOICE lines
                                 // are stored, a further ROWSININVOICE blanks are added, so 25
                                 // lines get 20 more.
                                 AddEmptyLines(ROWSININVOICE - dt4Grid.Rows.Count < 0 ? ROWSININVOICE : ROWSININVOICE - dt4Grid.Rows.Count);
+                                dgvInvoice.DataSource = null;
                                 dgvInvoice.DataSource = dt4Grid;
                                 SetGrid();
                                 dgvInvoice.Refresh();
@@ -1219,8 +1219,8 @@ namespace CASE.Transections
                             }
                             dt4Grid.Rows.Add(dr1);
                         }
-                        dgvInvoice.DataSource = null;
                         AddEmptyLines(ROWSININVOICE - dt4Grid.Rows.Count < 0 ? ROWSININVOICE : ROWSININVOICE - dt4Grid.Rows.Count);
+                        dgvInvoice.DataSource = null;
                         dgvInvoice.DataSource = dt4Grid;
                         SetGrid();
                         dgvInvoice.Refresh();

@@ -1984,8 +1984,8 @@ namespace CASE.Transections
                             if (MasterLoadSts)
                             {
                                 //Something Read to Be loaded into grid
-                                dgvInvoice.DataSource = null;
                                 AddEmptyLines(ROWSININVOICE - dt4Grid.Rows.Count < 0 ? ROWSININVOICE : ROWSININVOICE - dt4Grid.Rows.Count);
+                                dgvInvoice.DataSource = null;
                                 dgvInvoice.DataSource = dt4Grid;
                                 SetGrid();
                                 dgvInvoice.Refresh();
@@ -2326,8 +2326,8 @@ namespace CASE.Transections
                         }
                         {
                             //Something Read to Be loaded into grid
-                            dgvInvoice.DataSource = null;
                             AddEmptyLines(ROWSININVOICE - dt4Grid.Rows.Count < 0 ? ROWSININVOICE : ROWSININVOICE - dt4Grid.Rows.Count);
+                            dgvInvoice.DataSource = null;
                             dgvInvoice.DataSource = dt4Grid;
                             SetGrid();
                             dgvInvoice.Refresh();
