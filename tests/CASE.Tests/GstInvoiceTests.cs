@@ -107,7 +107,7 @@ namespace CASE.Tests
                 UI.Call(search, "SendValueBackToCaller");
             };
             pick.Start();
-            UI.Call(form, "SSWindows");
+            Key(form, Keys.F3);
             pick.Dispose();
             grid["Qty", row].Value = qty;
             grid.CurrentCell = grid["Amount", row];

@@ -318,7 +318,11 @@ namespace CASE.Transections {
                                 }
                             }
                             lblWDofInvDate.Text = MyLocal.ShowDayofWeek(dtpInvDate.Value);
-                            cboPartyName.Focus();
+                            // Focus goes back to the party only from the number and the date; from
+                            // the party itself it would be pulled back each time it leaves.
+                            if (sender != cboPartyName) {
+                                cboPartyName.Focus();
+                            }
                         } catch (Exception ex) {
                             System.Windows.Forms.MessageBox.Show(ex.Message);
                         }
