@@ -184,7 +184,7 @@ namespace CASE.Tests
             Assert.Equal(new object[] { "SAL", "GS", 1, 1, "L", 11500m, 990m, 990m, 180m, 13660m, "D", "NO", "07" }, new[] { "InvoiceType", "InvoiceCode", "InvoiceNo", "PartyID", "LocCen", "ItemsTotal", "CGSTAmount", "SGSTAmount", "CessAmount", "NetAmount", "DebitCredit", "ReverseCharges", "StateCode" }.Select(c => m[c]));
             Assert.Equal(new[] { "0 1 D 13660.00", "1 4 C 1680.00", "-1 11 C 0.00", "2 4 C 11980.00" }, Query("Select SNo, PartyID, DrCr, NetAmount from tblVouchT where ItemType is null or not ItemType = 'Taxes' order by ID").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
             Assert.Equal(new[] { "6 990.00", "7 990.00", "9 180.00" }, Query("Select PartyID, Amount from tblVouchT where ItemType = 'Taxes' order by PartyID").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
-            Assert.Equal(new[] { 13660m, -990m, -990m, -180m }, new[] { 1, 6, 7, 9 }.Select(Balance));
+            Assert.Equal(new[] { 13660m, 0m, -990m, -990m, -180m }, new[] { 1, 4, 6, 7, 9 }.Select(Balance));
             Assert.Equal(new[] { "3.000", "1.000" }, Query("Select TotalSale from tblItems order by ItemID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal("2", UI.Text(form, "tbxInvoiceNo"));
             Assert.Equal("", Grid(form)["ItemDesc", 0].Value);
@@ -222,6 +222,7 @@ namespace CASE.Tests
             UI.Get<NumericUpDown>(form, "nudInvTotalDiscount").Value = 60;
             UI.Call(form, "btnAdddiscountOK_Click");
             Save(form);
+            Assert.Equal(new[] { 13600m, 0m, -990m, -990m, -180m }, new[] { 1, 4, 6, 7, 9 }.Select(Balance));
             TypeNumber(form, "1");
             Assert.Equal("Sales GST ( Updation )", form.Text);
             Assert.Equal("Ram Stores", UI.Text(form, "cboPartyName"));
@@ -233,7 +234,7 @@ namespace CASE.Tests
             Save(form);
             Assert.Equal(1L, Convert.ToInt64(Value("Select count(*) from tblVouchM")));
             Assert.Equal(13040m, Value("Select NetAmount from tblVouchM"));
-            Assert.Equal(new[] { 13040m, -960m, -960m, -180m }, new[] { 1, 6, 7, 9 }.Select(Balance));
+            Assert.Equal(new[] { 13040m, 0m, -960m, -960m, -180m }, new[] { 1, 4, 6, 7, 9 }.Select(Balance));
             Assert.Equal("2.000", Value("Select TotalSale from tblItems where ItemID = 1").ToString());
         }
 
@@ -255,6 +256,7 @@ namespace CASE.Tests
             Assert.Equal("Are You Sure Want To Delete The COMPLETE INVOICE ", Dialogs.All);
             Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblVouchM")));
             Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblVouchT")));
+            Assert.Equal(new[] { 0m, 0m, 0m, 0m, 0m }, new[] { 1, 4, 6, 7, 9 }.Select(Balance));
             Assert.Equal(new[] { "0.000", "0.000" }, Query("Select TotalSale from tblItems order by ItemID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal("Sales GST ( Addition )", form.Text);
         }

@@ -23,11 +23,11 @@ namespace CASE.Transections
                 {
                     if (WillAccountAndStocksAffect)
                     {
-                        // The lines are summed per party and side before DeleteVoucher runs,
-                        // because the reversal below needs them after the rows are gone. For
-                        // example, two "D" lines of 100 and 50 for one party give one row: D, 150.
+                        // The amounts the save posted (the party line's net amount, SNo 0, and
+                        // each tax line) are read here, before DeleteVoucher removes the old rows,
+                        // because the reversal loop below needs them once they are gone.
                         string comm = "Select  t.DrCr,Sum(t.NetAmount)as [Amount],t.PartyID ,A.AcctName from tblVoucht as t ";
-                        comm += " Left outer join tblAccounts as A on A.AcctID = t.PartyID   where InvID =" + mInvID + "   group by PartyID,A.AcctName,t.DrCr";
+                        comm += " Left outer join tblAccounts as A on A.AcctID = t.PartyID   where InvID =" + mInvID + " and (t.SNo = 0 or t.ItemType = 'Taxes')  group by PartyID,A.AcctName,t.DrCr";
                         dtbl = Datas.GetDataTable(TELRIBEX.SERVERTYPE, comm, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
                         // Stock is reduced while the old voucher lines still exist; DeleteVoucher
                         // comes only after this call.

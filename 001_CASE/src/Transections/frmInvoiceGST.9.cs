@@ -713,10 +713,15 @@ namespace CASE.Transections
             }
             if (MessageBox.Show("Are You Sure Want To Delete The COMPLETE INVOICE " , "DELETE", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
+                // Stock is reversed only when WillAccountAndStocksAffect is set, and before the
+                // voucher is deleted; the save's "D" pass then takes back its account postings.
+                // ClearAll runs last.
                 if (WillAccountAndStocksAffect)
                 {
                     UpdateStocks("REDUCE");
                 }
+                mEntOpt = "D";
+                UpdateDBaseDT();
                 DeleteVoucher("All");
 
                 ClearAll();
