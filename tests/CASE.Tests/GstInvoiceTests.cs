@@ -348,7 +348,6 @@ namespace CASE.Tests
             code.SelectedIndex = code.FindStringExact("GS");
             ChooseFromSearch(form, "1");
             Assert.Equal(new[] { "Ram Stores", "1", "1" }, new[] { UI.Text(form, "cboPartyName"), UI.Text(form, "tbxAgainstInvNo"), UI.Text(form, "lblHdnAgainstID") });
-            Party(form, "Ram Stores");
             Item(form, 0, "Cotton T-shirt");
             Save(form);
             Assert.Equal(1, Value("Select AgainstInvID from tblVouchM where InvoiceType = 'SRE'"));

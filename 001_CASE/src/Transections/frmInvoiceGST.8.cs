@@ -106,6 +106,9 @@ namespace CASE.Transections
             if (msInvSearchMode.ToLower().Equals("against"))
             {
                 cboPartyName.SelectedValue = dgvSearchBill.CurrentRow.Cells["PartyID"].Value;
+                // The party chosen here is taken up as leaving the party box takes it up.
+                GetPartyDetails();
+                GetPartyBalance();
                 tbxAgainstInvNo.Text = dgvSearchBill.CurrentRow.Cells["InvoiceNo"].Value.ToString();
                 lblHdnAgainstID.Text = dgvSearchBill.CurrentRow.Cells["InvID"].Value.ToString();
             }
