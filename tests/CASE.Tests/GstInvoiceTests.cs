@@ -167,7 +167,6 @@ namespace CASE.Tests
             UI.Call(form, "tsbPackaging_Click");
             UI.Get<NumericUpDown>(form, "nudCartage").Value = 100.4m;
             UI.Call(form, "btnPackagingOK_Click");
-            UI.Call(form, "CalculateTotal");
             Assert.Equal(new[] { "Cotton T-shirt", "Smart Phone", "Discount", "Cartage Charges" }, grid.Rows.Cast<DataGridViewRow>().Take(4).Select(r => r.Cells["ItemDesc"].Value));
             Assert.Equal(-230m, grid["Amount", 2].Value);
             Assert.Equal("13,531.00", Label(form, "lblfROGrandTotal"));

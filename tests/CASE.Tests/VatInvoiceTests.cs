@@ -151,11 +151,11 @@ namespace CASE.Tests
             UI.Call(form, "btnAdddiscountOK_Click");
             UI.Get<NumericUpDown>(form, "nudCartage").Value = 30;
             UI.Call(form, "btnPackagingOK_Click");
+            Assert.Equal("823.75", UI.Text(form, "lblfInvGrandTotal"));
             UI.Get<CheckBox>(form, "cbxIsShippedToSame").Checked = false;
             ComboBox shipTo = UI.Get<ComboBox>(form, "cboShippedToPartyName");
             shipTo.Text = "Local Depot";
             UI.Call(form, "Controlers_LostFocus", shipTo, EventArgs.Empty);
-            UI.Call(form, "CalculateTotal");
             Save(form);
             form.Close();
             form = Open("Sales VAT");
@@ -203,7 +203,6 @@ namespace CASE.Tests
             Line(form, 0, "Widget", 2);
             UI.Get<NumericUpDown>(form, "nudInvTotalDiscount").Value = 10;
             UI.Call(form, "btnAdddiscountOK_Click");
-            UI.Call(form, "CalculateTotal");
             Save(form);
 
             Find(form, "1");

@@ -194,6 +194,9 @@ namespace CASE.Transections
                 dgvInvoice.Rows[ind].Cells["SalPurAcct"].Value = msCorespDiscAcct;
             }
             grpbxDiscount.Visible = false;
+            // The totals are worked out again here: otherwise the new line counts only once a
+            // grid cell is entered.
+            CalculateTotal();
         }
 
         private string GenerateAutoNarration()
@@ -283,6 +286,9 @@ namespace CASE.Transections
                 dgvInvoice.Rows[ind].Cells["SalPurAcct"].Value = msCorespCartAcct;
             }
             grpbxPackCart.Visible = false;
+            // The totals are worked out again here: otherwise the new line counts only once a
+            // grid cell is entered.
+            CalculateTotal();
         }
 
         #region ToolBar events

@@ -467,6 +467,9 @@ namespace CASE.Transections
             }
 
             grpbxDiscount.Visible = false;
+            // The totals are worked out again here: otherwise the new line counts only once a
+            // grid cell is entered.
+            CalculateTotal();
             
         }
 
@@ -577,6 +580,9 @@ namespace CASE.Transections
             }
             
             grpbxPackCart.Visible = false;
+            // The totals are worked out again here: otherwise the new line counts only once a
+            // grid cell is entered.
+            CalculateTotal();
         }
 
         private void btnTSVSave_Click(object sender, EventArgs e)
