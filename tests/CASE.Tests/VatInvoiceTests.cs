@@ -362,7 +362,7 @@ namespace CASE.Tests
         }
 
         [Fact]
-        public void ALockedInvoiceCannotBeSavedAndOnlyAManagerCanUnlockIt()
+        public void ALockedInvoiceCannotBeSavedAndItsLockButtonIsOffForAManager()
         {
             frmInvoiceSTD form = Open("Sales VAT");
             Party(form, "Local Party");
@@ -372,19 +372,16 @@ namespace CASE.Tests
             ToolStripButton lockButton = UI.Get<ToolStripButton>(form, "tsbLockUnlockInv");
             UI.Call(form, "tsbLockUnlockInv_Click");
             Assert.Equal("True True", Value("SELECT IsLocked FROM tblVouchM") + " " + Value("SELECT IsLocked FROM tblVouchT WHERE SNo = 1"));
-            Assert.False(lockButton.Enabled);
+            UI.Call(form, "tsbLockUnlockInv_Click");                 // a user's click always locks
+            Assert.Equal("True", Value("SELECT IsLocked FROM tblVouchM"));
+            Assert.True(lockButton.Enabled);
             Dialogs.Reset();
             Key(form, Keys.F10);
             Assert.Equal("", Dialogs.All);
 
             company.SignIn(TestCompany.ManagerPassword);
             Find(form, "1");
-            Assert.True(lockButton.Enabled);
-            UI.Call(form, "tsbLockUnlockInv_Click");
-
-            Assert.Equal("False", Value("SELECT IsLocked FROM tblVouchM"));
-            Assert.Equal("Lock", lockButton.Text);
-            Assert.True(UI.Get<ToolStripButton>(form, "btnTSVSave").Enabled);
+            Assert.False(lockButton.Enabled);                        // unlocking is the account ledger's Lock/Unlock
         }
 
         [Fact]

@@ -170,9 +170,13 @@ namespace CASE.Transections
 
         private void setControlersforLockUnlockInvoice(bool IsLocked)
         {
-            // Only the man and dev groups may unlock, so for the others the button is off while
-            // the invoice is locked.
-            tsbLockUnlockInv.Enabled = !IsLocked || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev");
+            if (TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev"))
+            {
+                if (IsLocked)
+                {
+                    tsbLockUnlockInv.Enabled = false;
+                }
+            }
             mbisInvoiceLocked = IsLocked;
             tsbLockUnlockInv.Text = IsLocked ? "UnLock" : "Lock";
             pictureBox1.Visible = IsLocked;
