@@ -204,6 +204,7 @@ namespace CASE.Tests
             UI.Get<NumericUpDown>(form, "nudInvTotalDiscount").Value = 10;
             UI.Call(form, "btnAdddiscountOK_Click");
             Save(form);
+            Assert.Equal("2:194.00/0.00 6:0.00/4.00", Balances());
 
             Find(form, "1");
             Assert.Equal("Outer Party", UI.Text(form, "cboPartyName"));
@@ -225,6 +226,7 @@ namespace CASE.Tests
             Party(form, "Local Party");
             Line(form, 0, "Widget", 2);
             Save(form);
+            Assert.Equal("1:210.00/0.00 5:0.00/10.00", Balances());
             Find(form, "1");
             Dialogs.Reset("Yes");
             Key(form, Keys.F9);
