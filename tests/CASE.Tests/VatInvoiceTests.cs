@@ -151,11 +151,11 @@ namespace CASE.Tests
             UI.Call(form, "btnAdddiscountOK_Click");
             UI.Get<NumericUpDown>(form, "nudCartage").Value = 30;
             UI.Call(form, "btnPackagingOK_Click");
+            Assert.Equal("823.75", UI.Text(form, "lblfInvGrandTotal"));
             UI.Get<CheckBox>(form, "cbxIsShippedToSame").Checked = false;
             ComboBox shipTo = UI.Get<ComboBox>(form, "cboShippedToPartyName");
             shipTo.Text = "Local Depot";
             UI.Call(form, "Controlers_LostFocus", shipTo, EventArgs.Empty);
-            UI.Call(form, "CalculateTotal");
             Save(form);
             form.Close();
             form = Open("Sales VAT");
@@ -203,8 +203,8 @@ namespace CASE.Tests
             Line(form, 0, "Widget", 2);
             UI.Get<NumericUpDown>(form, "nudInvTotalDiscount").Value = 10;
             UI.Call(form, "btnAdddiscountOK_Click");
-            UI.Call(form, "CalculateTotal");
             Save(form);
+            Assert.Equal("2:194.00/0.00 6:0.00/4.00", Balances());
 
             Find(form, "1");
             Assert.Equal("Outer Party", UI.Text(form, "cboPartyName"));
@@ -226,6 +226,7 @@ namespace CASE.Tests
             Party(form, "Local Party");
             Line(form, 0, "Widget", 2);
             Save(form);
+            Assert.Equal("1:210.00/0.00 5:0.00/10.00", Balances());
             Find(form, "1");
             Dialogs.Reset("Yes");
             Key(form, Keys.F9);
@@ -363,7 +364,7 @@ namespace CASE.Tests
         }
 
         [Fact]
-        public void ALockedInvoiceCannotBeSavedAndOnlyAManagerCanUnlockIt()
+        public void ALockedInvoiceCannotBeSavedAndItsLockButtonIsOffForAManager()
         {
             frmInvoiceSTD form = Open("Sales VAT");
             Party(form, "Local Party");
@@ -373,19 +374,16 @@ namespace CASE.Tests
             ToolStripButton lockButton = UI.Get<ToolStripButton>(form, "tsbLockUnlockInv");
             UI.Call(form, "tsbLockUnlockInv_Click");
             Assert.Equal("True True", Value("SELECT IsLocked FROM tblVouchM") + " " + Value("SELECT IsLocked FROM tblVouchT WHERE SNo = 1"));
-            Assert.False(lockButton.Enabled);
+            UI.Call(form, "tsbLockUnlockInv_Click");                 // a user's click always locks
+            Assert.Equal("True", Value("SELECT IsLocked FROM tblVouchM"));
+            Assert.True(lockButton.Enabled);
             Dialogs.Reset();
             Key(form, Keys.F10);
             Assert.Equal("", Dialogs.All);
 
             company.SignIn(TestCompany.ManagerPassword);
             Find(form, "1");
-            Assert.True(lockButton.Enabled);
-            UI.Call(form, "tsbLockUnlockInv_Click");
-
-            Assert.Equal("False", Value("SELECT IsLocked FROM tblVouchM"));
-            Assert.Equal("Lock", lockButton.Text);
-            Assert.True(UI.Get<ToolStripButton>(form, "btnTSVSave").Enabled);
+            Assert.False(lockButton.Enabled);                        // unlocking is the account ledger's Lock/Unlock
         }
 
         [Fact]
