@@ -376,8 +376,8 @@ namespace CASE.Transections
         {
             if(mbIsReferenceAdded)
             {
-                // References added while the invoice had no ID were stored with InvoiceID 0.
-                // They are removed for this invoice type when the form closes.
+                // References added while the invoice had no ID were stored with InvoiceID 0. They
+                // are removed for this invoice type when the form closes.
                 string Query = "Delete from tblAgainstVoucherDet ";
                 Query += " WHERE InvoiceID = 0 ";
                 Query += " AND InvoiceType = '" + SqlQuote(InvoiceType) + "' ";
