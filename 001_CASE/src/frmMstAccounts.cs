@@ -72,13 +72,13 @@ namespace CASE
                 DeleteInProc();
                 functionReturnValue = true;
             }
-            else if (msg.Msg == 260 & keyPressed == Keys.F6 & Control.ModifierKeys == Keys.ControlKey)
+            else if (msg.WParam.ToInt32() == Convert.ToInt32(Keys.F6) & Control.ModifierKeys == Keys.Control)
             {
                 // ctrl + F6
                 NavigateRecord("First");
                 functionReturnValue = true;
             }
-            else if (msg.Msg == 260 & keyPressed == Keys.F7 & Control.ModifierKeys == Keys.ControlKey)
+            else if (msg.WParam.ToInt32() == Convert.ToInt32(Keys.F7) & Control.ModifierKeys == Keys.Control)
             {
                 // ctrl + F7
                 NavigateRecord("Last");
