@@ -169,6 +169,10 @@ namespace CASE.Tests
             UI.Call(form, "btnSearchBill_Click");
             DataGridView found = UI.Get<DataGridView>(form, "dgvSearchBill");
             Assert.Equal(1, found.Rows.Count);
+            found.Columns["PartyName"].Width = 600;         // widened, the list scrolls right to it
+            found.CurrentCell = found["PartyName", 0];
+            UI.Call(form, "btnCancelSearch_Click");
+            UI.Get<ToolStripButton>(form, "btnTSVSearch").PerformClick();
             found.CurrentCell = found["InvoiceNo", 0];
             UI.Call(form, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(1, 0));
             DataGridView grid = UI.Get<DataGridView>(form, "dgvInvoice");
@@ -261,6 +265,10 @@ namespace CASE.Tests
             Assert.True(UI.Get<GroupBox>(form, "grpbxSearchBill").Visible);
             UI.Call(form, "btnSearchBill_Click");
             DataGridView found = UI.Get<DataGridView>(form, "dgvSearchBill");
+            found.Columns["PartyName"].Width = 600;
+            found.CurrentCell = found["PartyName", 0];
+            UI.Call(form, "btnCancelSearch_Click");
+            UI.Get<ToolStripButton>(form, "btnTSVSearch").PerformClick();
             found.CurrentCell = found["InvoiceNo", 0];
             UI.Call(form, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal(1200m, grid["Amount", 1].Value);

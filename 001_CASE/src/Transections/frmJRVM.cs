@@ -1311,7 +1311,6 @@ namespace CASE.Transections
         private void btnCancelSearch_Click(object sender, EventArgs e)
         {
             grpbxSearchBill.Visible = false;
-            dgvSearchBill.DataSource = null;
         }
 
         #endregion

@@ -2421,7 +2421,6 @@ namespace CASE.Transections
         private void btnCancelSearch_Click(object sender, EventArgs e)
         {
             grpbxSearchBill.Visible = false;
-            dgvSearchBill.DataSource = null;
         }
 
         private void btnTSVDeleteRow_Click(object sender, EventArgs e)
