@@ -32,8 +32,6 @@ namespace CASE
         {
             bool functionReturnValue = false;
 
-            Keys keyPressed = (Keys)(msg.WParam.ToInt32() & Convert.ToInt32(Keys.KeyCode));
-
             if (msg.WParam.ToInt32() == Convert.ToInt32(Keys.Return))
             {
                 SendKeys.Send("{Tab}");
