@@ -288,6 +288,7 @@ namespace CASE
                     UpdateValFunction(((i * 100) / RowCount));
                     Application.DoEvents();
                 }
+                state = true;
             }
             catch (Exception ex)
             {
@@ -383,6 +384,10 @@ namespace CASE
             string InvNo = "0";
             string SQL = "";
             if (TELRIBEX.mvpNumbringMode.ToUpper().Contains("YEARLY"))
+            {
+                SQL = "Select  Top(1) InvoiceNo From tblVouchM WHERE InvoiceCode='" + EscapeSql(_InvCode) + "' And InvoiceType = '" + EscapeSql(_InvoiceType) + "' ORDER By InvoiceNo DESC";
+            }
+            else
             {
                 SQL = "Select  Top(1) InvoiceNo From tblVouchM WHERE InvoiceCode='" + EscapeSql(_InvCode) + "' And InvoiceType = '" + EscapeSql(_InvoiceType) + "' ORDER By InvoiceNo DESC";
             }
