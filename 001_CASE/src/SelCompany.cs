@@ -27,6 +27,8 @@ namespace CASE
 
         // altering short cut keys/pressed keys even after key release while the dgvComp is on focus
         bool IsProcessKeyPress = false;
+        // set when a company scan has shown an error, so the next activation does not scan again
+        bool IsRefreshFailed = false;
         #endregion
 
         #region INIT
@@ -100,6 +102,7 @@ namespace CASE
             }
             catch (Exception ex)
             {
+                IsRefreshFailed = true;
                 MessageBox.Show(ex.Message);
             }
         }
@@ -148,22 +151,22 @@ namespace CASE
         {
             if (IsProcessKeyPress)
             {
-                if (e.KeyChar >= '0' | e.KeyChar <= '9')
+                if (e.KeyChar >= '0' & e.KeyChar <= '9')
                 {
                     lblSrch.Text = lblSrch.Text + e.KeyChar.ToString();
                 }
                 else
-                    if (e.KeyChar >= 'A' | e.KeyChar <= 'Z')
+                    if (e.KeyChar >= 'A' & e.KeyChar <= 'Z')
                 {
                     lblSrch.Text = lblSrch.Text + e.KeyChar.ToString();
                 }
                 else
-                        if (e.KeyChar >= 'a' | e.KeyChar <= 'z')
+                        if (e.KeyChar >= 'a' & e.KeyChar <= 'z')
                 {
                     lblSrch.Text = lblSrch.Text + e.KeyChar.ToString();
                 }
                 else
-                            if (e.KeyChar == ' ' | e.KeyChar <= '-' | e.KeyChar <= ',')
+                            if (e.KeyChar == ' ' | e.KeyChar == '-' | e.KeyChar == ',')
                 {
                     lblSrch.Text = lblSrch.Text + e.KeyChar.ToString();
                 }
@@ -181,6 +184,8 @@ namespace CASE
             {
                 if (dgvComp.Focused)
                 {
+                    if (dgvComp.CurrentRow == null)
+                        return true;
                     grpbxLogin.Text = dgvComp.CurrentRow.Cells["CompanyName"].Value.ToString();
                     grpbxLogin.Visible = true;
                     tbxUN.Focus();
@@ -203,7 +208,7 @@ namespace CASE
             {
                 // Delete on the grid opens the same login box in Delete mode. The alias is not set
                 // here.
-                if (dgvComp.Focused)
+                if (dgvComp.Focused && dgvComp.CurrentRow != null)
                 {
                     grpbxLogin.Text = dgvComp.CurrentRow.Cells["CompanyName"].Value.ToString();
                     grpbxLogin.Visible = true;
@@ -316,6 +321,8 @@ namespace CASE
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
+                    return;
                 }
 
             }
@@ -541,6 +548,11 @@ namespace CASE
         /// </summary>
         private void SelCompany_Activated(object sender, EventArgs e)
         {
+            if (IsRefreshFailed)
+            {
+                IsRefreshFailed = false;
+                return;
+            }
             grpbxSelComp.Visible = false;
             RefreshCompanies();
         }

@@ -28,6 +28,13 @@ namespace CASE.Tests
                     UI.Load(list);
                     DataGridView grid = UI.Get<DataGridView>(list, "dgvComp");
                     Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["CompanyName"].Value.ToString() == "Alpha Traders" && r.Cells["Directory"].Value.ToString() == company.Alias);
+
+                    // Enter on a list that a search has left empty opens no login box.
+                    UI.Get<Label>(list, "lblSrch").Text = "qqq";
+                    Assert.True(grid.Focused);
+                    Assert.Equal(0, grid.Rows.Count);
+                    UI.Call(list, "ProcessCmdKey", Message.Create(list.Handle, 0x100, (IntPtr)(int)Keys.Return, IntPtr.Zero), Keys.Return);
+                    Assert.False(UI.Get<GroupBox>(list, "grpbxLogin").Visible);
                 }
             }
         }
