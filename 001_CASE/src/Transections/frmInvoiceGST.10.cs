@@ -149,11 +149,13 @@ namespace CASE.Transections
             _ycord += 18;
             if (File.Exists(TELRIBEX.DATAPATH + "\\Logo.jpg"))
             {
-                Image img = Image.FromFile(TELRIBEX.DATAPATH + "\\Logo.jpg");
+                using (Image img = Image.FromFile(TELRIBEX.DATAPATH + "\\Logo.jpg"))
                 // The logo is scaled to 150 by 70 and placed at x 60, so it sits centred in the
                 // 270-wide slip (60 + 150 + 60).
-                Bitmap bmImage = new Bitmap(img, 150, 70);
-                _e.Graphics.DrawImage(bmImage, new Point(_xcord + 60, _ycord));
+                using (Bitmap bmImage = new Bitmap(img, 150, 70))
+                {
+                    _e.Graphics.DrawImage(bmImage, new Point(_xcord + 60, _ycord));
+                }
             }
             // The advance happens whether or not the logo file exists, so the text below keeps the
             // same position.
@@ -271,8 +273,8 @@ namespace CASE.Transections
                 {
                     // Only rows whose type contains "service" or "product" are drawn. Other rows
                     // get no serial number and add nothing to the totals or the tax table.
-                    if (dgvInvoice.Rows[i].Cells["ItemType"].Value.ToString().ToLower().Contains("service") ||
-                        dgvInvoice.Rows[i].Cells["ItemType"].Value.ToString().ToLower().Contains("product"))
+                    if (Convert.ToString(dgvInvoice.Rows[i].Cells["ItemType"].Value).ToLower().Contains("service") ||
+                        Convert.ToString(dgvInvoice.Rows[i].Cells["ItemType"].Value).ToLower().Contains("product"))
                     { 
                         _e.Graphics.DrawString(iSNo.ToString().Trim() + ".", new Font("Arial", 9, FontStyle.Regular),
                                       _color, _xcord, _ycord);
@@ -290,7 +292,7 @@ namespace CASE.Transections
                             _e.Graphics.DrawString(sData, new Font("Arial", 8), _color, _xcord + 20, _ycord);
                         }
 
-                        if (dgvInvoice.Rows[i].Cells["Qty"].Value.ToString() != null)
+                        if (dgvInvoice.Rows[i].Cells["Qty"].Value != null)
                         {
                             // Right-aligned boxes end at x 133 for Qty, 203 for Rate and 280 for
                             // Amount.
@@ -311,7 +313,7 @@ namespace CASE.Transections
                             }
                         }
 
-                        if (dgvInvoice.Rows[i].Cells["Amount"].Value.ToString() != null)
+                        if (dgvInvoice.Rows[i].Cells["Amount"].Value != null)
                         {
                             _e.Graphics.DrawString(String.Format("{0:n2}", dgvInvoice.Rows[i].Cells["Amount"].Value),
                                           new Font("Arial", 9, FontStyle.Regular), _color, new RectangleF(_xcord + 180, _ycord, 100, 20), strForRightAligned);

@@ -98,7 +98,7 @@ namespace CASE.Transections
                                 // Only product and service lines are printed and totalled. Disc,
                                 // Cart and other line types stay out of the taxable amount and the
                                 // rate groups.
-                                if (dgvInvoice.Rows[iSNo].Cells["ItemType"].Value.ToString().ToLower().Contains("service") ||  dgvInvoice.Rows[iSNo].Cells["ItemType"].Value.ToString().ToLower().Contains("product"))
+                                if (Convert.ToString(dgvInvoice.Rows[iSNo].Cells["ItemType"].Value).ToLower().Contains("service") ||  Convert.ToString(dgvInvoice.Rows[iSNo].Cells["ItemType"].Value).ToLower().Contains("product"))
                                 {
                                         _e.Graphics.DrawString(iCnt.ToString().Trim() + ".", new Font("Arial", 9, FontStyle.Regular), _color, _xcord, _ycord);
 
@@ -116,7 +116,7 @@ namespace CASE.Transections
                                             _e.Graphics.DrawString(sVar, new Font("Arial", 8, FontStyle.Regular), _color, _xcord + 20, _ycord);
                                             #endregion
                                         }
-                                        if (dgvInvoice.Rows[iSNo].Cells["Qty"].Value.ToString() != null)
+                                        if (dgvInvoice.Rows[iSNo].Cells["Qty"].Value != null)
                                         {
                                             _e.Graphics.DrawString(dgvInvoice.Rows[iSNo].Cells["Qty"].Value.ToString(), new Font("Arial", 9, FontStyle.Regular), _color, new RectangleF(_xcord + 83, _ycord, 50, 20), strForRightAligned);
 
@@ -129,7 +129,7 @@ namespace CASE.Transections
                                                 _e.Graphics.DrawString(string.Format("{0:n2}",dgvInvoice.Rows[iSNo].Cells["Rate"].Value), new Font("Arial", 9, FontStyle.Regular), _color, new RectangleF(_xcord + 83, _ycord, 120, 20), strForRightAligned);
                                          }
 
-                                        if (dgvInvoice.Rows[iSNo].Cells["Amount"].Value.ToString() != null)
+                                        if (dgvInvoice.Rows[iSNo].Cells["Amount"].Value != null)
                                         {
                                             _e.Graphics.DrawString(string.Format("{0:n2}",dgvInvoice.Rows[iSNo].Cells["Amount"].Value), new Font("Arial", 9, FontStyle.Regular), _color, new RectangleF(_xcord + 180, _ycord, 100, 20), strForRightAligned);
                                             // Amount is parsed here as well as printed. An empty
