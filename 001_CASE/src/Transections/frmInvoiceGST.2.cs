@@ -14,6 +14,8 @@ namespace CASE.Transections
 {
     public partial class frmInvoiceGST : Form
     {
+        private Font mTaxIncFont;
+
         private void LoadMeFirst()
         {
             // Held on for the whole load and cleared on the last line.
@@ -247,9 +249,9 @@ namespace CASE.Transections
                     mEWayApplicableDate = DateTime.Parse(DT.Rows[0]["EWayApplicableDate"].ToString());
                 }
             }
-            catch (Exception)
+            catch (Exception _err)
             {
-
+                MessageBox.Show(_err.Message);
             }
         }
         private void ShowHideGroupBoxes()
@@ -393,8 +395,8 @@ namespace CASE.Transections
             }
             else
             {
-                // This throws when the party list is empty.
-                cboPartyName.SelectedIndex = 0;
+                // -1 when the party list is empty, since index 0 on an empty list throws.
+                cboPartyName.SelectedIndex = (cboPartyName.Items.Count > 0 ? 0 : -1);
             }
             lblAddress.Text = "";
             lblPartyBal.Text = "0.00";
@@ -440,6 +442,11 @@ namespace CASE.Transections
             // The label turns bold when prices include tax.
             Font myFont = new Font(Control.DefaultFont, (mbTaxInc ? FontStyle.Bold : FontStyle.Regular));
             tsbVTaxInclusive.Font = myFont;
+            if (mTaxIncFont != null)
+            {
+                mTaxIncFont.Dispose();
+            }
+            mTaxIncFont = myFont;
 
             cboRevCharges.Text = "No";
 
