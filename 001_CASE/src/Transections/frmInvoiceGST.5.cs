@@ -142,23 +142,29 @@ namespace CASE.Transections
                 f.processing = new tools.frmLoadingImage();
                 newThread = new Thread(f.cb);
                 newThread.Start();
-                mEntOpt = "M";
-                btnTSVDeleteInvoice.Enabled = true;
-                InvID = GetInvoiceAID(_For);
-                if (InvID == 0)
+                try
                 {
-                    MessageBox.Show("Reached at the limit... Can't navigate further");
+                    mEntOpt = "M";
+                    btnTSVDeleteInvoice.Enabled = true;
+                    InvID = GetInvoiceAID(_For);
+                    if (InvID == 0)
+                    {
+                        MessageBox.Show("Reached at the limit... Can't navigate further");
+                    }
+                    else
+                    {
+                        LoadInvoiceValues(tbxInvoiceNo.Text, InvID);
+                    }
                 }
-                else
+                finally
                 {
-                    LoadInvoiceValues(tbxInvoiceNo.Text, InvID);
-                }
-                f.processing.StopThread();
-                newThread.Join();
-                newThread.Abort();
-                if (newThread.IsAlive)
-                {
-                    MessageBox.Show("thread Is still alive. ");
+                    f.processing.StopThread();
+                    newThread.Join();
+                    newThread.Abort();
+                    if (newThread.IsAlive)
+                    {
+                        MessageBox.Show("thread Is still alive. ");
+                    }
                 }
             }
         }

@@ -155,16 +155,20 @@ namespace CASE.Transections
                     frmLoadingImage processing = new frmLoadingImage();
                     thLoadDialog = new System.Threading.Thread(processing.LoadDialog);
                     thLoadDialog.Start();
-
-                    LoadInvoiceValues(tbxInvoiceNo.Text, newInvID);
-
-                    processing.StopThread();
-
-                    thLoadDialog.Join();
-                    thLoadDialog.Abort();
-                    if (thLoadDialog.IsAlive)
+                    try
                     {
-                        MessageBox.Show("thread Is still alive. ");
+                        LoadInvoiceValues(tbxInvoiceNo.Text, newInvID);
+                    }
+                    finally
+                    {
+                        processing.StopThread();
+
+                        thLoadDialog.Join();
+                        thLoadDialog.Abort();
+                        if (thLoadDialog.IsAlive)
+                        {
+                            MessageBox.Show("thread Is still alive. ");
+                        }
                     }
                 }
             }
