@@ -837,8 +837,8 @@ namespace CASE.Transections
                                 {
                                     if (mbTaxInc)
                                     {
-                                        dr1.Cells["RateIncTax"].Value = decimal.Parse(dr1.Cells["Rate"].Value.ToString());
-                                        dr1.Cells["Rate"].Value = decimal.Parse(dr1.Cells["Rate"].Value.ToString()) * (100 + mSaleTaxRate) / 100;
+                                        dr1.Cells["RateIncTax"].Value = decimal.Parse(dr1.Cells["RateIncTax"].Value.ToString());
+                                        dr1.Cells["Rate"].Value = decimal.Parse(dr1.Cells["RateIncTax"].Value.ToString()) * (100 + mSaleTaxRate) / 100;
                                     }
                                     else
                                     {
