@@ -339,8 +339,8 @@ namespace CASE.Transections
             if (nudSearchTo.Value > 0)
                 mStrSQL += " (M.NetAmount BETWEEN " + nudSearchFrom.Value + " AND " + nudSearchTo.Value + ") AND ";
             // The upper bound is one day less one second after @Todt. With @Todt at midnight this
-            // covers the whole To day up to 23:59:59. @Todt keeps the picker's time part, while
-            // @Fromdt is cut to midnight.
+            // covers the whole To day up to 23:59:59. Both @Todt and @Fromdt are cut to
+            // midnight.
             mStrSQL += " M.InvoiceDate between @Fromdt AND DATEADD(second , -1, DateAdd(Day,1, @Todt))  order by ";
             if (cboSearchOrderBy.Text.ToLower().Contains("invoice date"))
             {
@@ -363,7 +363,7 @@ namespace CASE.Transections
                     using (SqlCommand cmd = new SqlCommand(mStrSQL, cnn))
                     {
                         cmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                        cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value;
+                        cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value.Date;
                         cmd.Parameters.Add("@InvCode", SqlDbType.NVarChar).Value = mSrchInvCode;
                         // @InvType is added only when the SQL above refers to it, which happens
                         // only in the non-copy, non-against branch.
@@ -381,7 +381,7 @@ namespace CASE.Transections
                     using (SqlCeCommand cmd = new SqlCeCommand(mStrSQL, cnn))
                     {
                         cmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                        cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value;
+                        cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value.Date;
                         cmd.Parameters.Add("@InvCode", SqlDbType.NVarChar).Value = mSrchInvCode;
                         if (mSrchInvType != null)
                             cmd.Parameters.Add("@InvType", SqlDbType.NVarChar).Value = mSrchInvType;
@@ -516,7 +516,7 @@ namespace CASE.Transections
             }
             else
             {
-                Query = "SELECT Convert(Nvarchar,H.efftdt,112) as Fromdate,Convert(Nvarchar,H.efftdt,108) as fromTime,Convert(Nvarchar,H.efftdtto,112) as todate,Convert(Nvarchar,H.efftdtto,108) as toTime,I.ItemID,I.ItemType, I.ItemName, I.ItemSaleRate, I.ItemHSNCode, I.ItemCGST,I.ItemSGST,I.ItemIGST,I.ItemVAT, I.ItemCST, I.ItemTaxCat,H.CGST,H.SGST,H.IGST,h.Cess,";
+                Query = "SELECT Convert(Nvarchar,H.efftdt,112) as Fromdate,Convert(Nvarchar,H.efftdt,108) as fromTime,Convert(Nvarchar,H.efftdtto,112) as todate,Convert(Nvarchar,H.efftdtto,108) as toTime,I.ItemID,I.ItemType, I.ItemName, I.ItemSaleRate,I.ItemPurcRate, I.ItemHSNCode, I.ItemCGST,I.ItemSGST,I.ItemIGST,I.ItemVAT, I.ItemCST, I.ItemTaxCat,H.CGST,H.SGST,H.IGST,h.Cess,";
                 // Here PWIR is simply the sale rate, so the party-wise branch below ends up with
                 // the same value.
                 Query += "I.CessAcct,I.ItemCess,I.CGSTAcct,I.SGSTAcct,I.IGSTAcct,I.SaleAcct,I.PurcAcct,I.PurcAcct,I.ItemSaleRate AS PWIR FROM tblItems as I ";

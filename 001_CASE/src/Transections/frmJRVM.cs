@@ -1090,8 +1090,8 @@ namespace CASE.Transections
             {
                 msSql += " (M.Amount BETWEEN  " + nudSearchFrom.Value + " AND " + nudSearchTo.Value + ") AND ";
             }
-            // The upper bound is one second short of a day after @Todt. dtpSrchDateTo.Value keeps
-            // its time part, so a value at midnight covers that whole day up to 23:59:59.
+            // The upper bound is one second short of a day after @Todt. dtpSrchDateTo.Value is cut
+            // to midnight, so that covers the whole To day up to 23:59:59.
             msSql += " M.InvoiceDate between @Fromdt AND DATEADD(second , -1, DateAdd(Day,1, @Todt))  order by M.InvoiceDate desc";
             try
             {
@@ -1100,7 +1100,7 @@ namespace CASE.Transections
                     new SqlParameter("@InvoiceType", SqlDbType.NVarChar) { Value = (object)InvoiceType ?? DBNull.Value },
                     new SqlParameter("@VouchNo", SqlDbType.NVarChar) { Value = tbxSearchVouchNo.Text },
                     new SqlParameter("@Fromdt", SqlDbType.DateTime) { Value = dtpSrchDateFrom.Value.Date },
-                    new SqlParameter("@Todt", SqlDbType.DateTime) { Value = dtpSrchDateTo.Value });
+                    new SqlParameter("@Todt", SqlDbType.DateTime) { Value = dtpSrchDateTo.Value.Date });
 
                 if (ds.Rows.Count > 0)
                 {

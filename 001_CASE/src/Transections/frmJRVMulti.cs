@@ -2135,7 +2135,7 @@ namespace CASE.Transections
                         {
                             cmd.Parameters.Add("@VouchNo", SqlDbType.NVarChar).Value = "%" + tbxSearchVouchNo.Text + "%";
                             cmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                            cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value;
+                            cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value.Date;
                             SqlDataAdapter adap = new SqlDataAdapter(cmd);
                             //Applying the Adapter to Datatable
                             adap.Fill(dt);
@@ -2150,7 +2150,7 @@ namespace CASE.Transections
                         {
                             cmd.Parameters.Add("@VouchNo", SqlDbType.NVarChar).Value = "%" + tbxSearchVouchNo.Text + "%";
                             cmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                            cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value;
+                            cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value.Date;
                             SqlCeDataAdapter adap = new SqlCeDataAdapter(cmd);
                             //Applying the Adapter to Datatable
                             adap.Fill(dt);
