@@ -467,7 +467,7 @@ namespace CASE.Transections
                                 dgrTax["TotalTaxAmount"] = Convert.ToDecimal(dgrTax["TotalTaxAmount"].ToString()) + _totalTaxAmount;
                                 _Found = true;
                             }
-                            else if (string.IsNullOrEmpty(dgr.Cells["HSNCode"].Value.ToString()))
+                            else if (!_Found && string.IsNullOrEmpty(dgr.Cells["HSNCode"].Value.ToString()))
                             {
                                 if (decimal.Parse(dgrTax["IGSTTax"].ToString()) == decimal.Parse(dgr.Cells["IGSTRate"].Value.ToString()))
                                 {
