@@ -109,7 +109,7 @@ namespace CASE
 				}
 				discard = true;
 			}
-			else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey))
+			else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey) && (Control.ModifierKeys & Keys.Control) == Keys.Control)
 			{
 				if (msg.WParam.ToInt32() == Convert.ToInt32(Keys.Up))
 				{

@@ -593,7 +593,7 @@ namespace CASE
 					UpdateDBase();
 				}
 				functionReturnValue = true;
-            } else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey)) {
+            } else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey) && (Control.ModifierKeys & Keys.Control) == Keys.Control) {
                 if (msg.WParam.ToInt32() == Convert.ToInt32(Keys.Up)) {
 					NavigateRecord("First");
 					functionReturnValue = true;

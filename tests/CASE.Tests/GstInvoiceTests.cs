@@ -73,9 +73,14 @@ namespace CASE.Tests
             return main.MdiChildren.OfType<frmInvoiceGST>().Last();
         }
 
-        private static void Key(Form form, Keys key)
+        /// <summary>Presses key, with Ctrl held down on the X keyboard when ctrl is set, as the window reads Control.ModifierKeys.</summary>
+        private static void Key(Form form, Keys key, bool ctrl = false)
         {
+            if (ctrl)
+                UI.HoldCtrl("windowfocus --sync " + form.Handle.ToInt64() + " keydown ctrl", Keys.Control);
             UI.Call(form, "ProcessCmdKey", Message.Create(form.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero), key);
+            if (ctrl)
+                UI.HoldCtrl("keyup ctrl", Keys.None);
         }
 
         /// <summary>Chooses the party in the list and leaves the box.</summary>
@@ -272,13 +277,14 @@ namespace CASE.Tests
             }
             Dialogs.Reset();
             Key(form, Keys.ControlKey);
-            Key(form, Keys.F6);                                   // Ctrl+F6: first
+            Key(form, Keys.F6, ctrl: true);                       // Ctrl+F6: first
             Assert.Equal("1", UI.Text(form, "tbxInvoiceNo"));
             Key(form, Keys.F7);                                   // F7: next
             Assert.Equal(new[] { "2", "Patel Agencies" }, new[] { UI.Text(form, "tbxInvoiceNo"), UI.Text(form, "cboPartyName") });
             Key(form, Keys.ControlKey);
-            Key(form, Keys.F7);                                   // Ctrl+F7: last
+            Key(form, Keys.F7, ctrl: true);                       // Ctrl+F7: last
             Assert.Equal("3", UI.Text(form, "tbxInvoiceNo"));
+            Key(form, Keys.ControlKey);                           // Ctrl let go before F6
             Key(form, Keys.F6);                                   // F6: previous
             Assert.Equal("2", UI.Text(form, "tbxInvoiceNo"));
             Assert.False(Application.OpenForms.OfType<frmLoadingImage>().Any(f => f.Visible));
@@ -588,7 +594,7 @@ namespace CASE.Tests
             grid.CurrentCell = grid["ItemDesc", 0];
             Dialogs.Reset();
             Key(form, Keys.ControlKey);
-            Key(form, Keys.F9);
+            Key(form, Keys.F9, ctrl: true);
             Assert.Equal("Are You Sure Want To Delete The Current Line", Dialogs.All);
             Assert.Equal(new[] { "Smart Phone", "" }, new[] { grid["ItemDesc", 0].Value, grid["ItemDesc", 1].Value });
             Assert.Equal("11,980.00", Label(form, "lblfInvGrandTotal"));

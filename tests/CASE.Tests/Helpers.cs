@@ -95,6 +95,18 @@ namespace CASE.Tests
             form.Show();
             Application.DoEvents();
         }
+
+        /// <summary>Presses or lets go of Ctrl on the X keyboard through xdotool and waits until Control.ModifierKeys reads expected.</summary>
+        public static void HoldCtrl(string xdotool, Keys expected)
+        {
+            System.Diagnostics.Process.Start("xdotool", xdotool).WaitForExit();
+            for (int i = 0; i < 100 && Control.ModifierKeys != expected; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.Equal(expected, Control.ModifierKeys);
+        }
     }
 
     /// <summary>

@@ -422,7 +422,7 @@ namespace CASE.Transections
                     PrintInvoice(this.tbxInvoiceNo.Text);
                     ProcessCmdKey_Err = true;
                 }
-                else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey)) // Ctrl
+                else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey) && (Control.ModifierKeys & Keys.Control) == Keys.Control) // Ctrl
                 {
                     if (dgvInvoice.Focused == false && dgvSearchBill.Focused == false) // if focus is not grid
                     {

@@ -295,7 +295,7 @@ namespace CASE.Transections
                     PrintInvoice(tbxInvoiceNo.Text);
                     isKeyProcessed = true;
                 }
-                else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey))
+                else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey) && (Control.ModifierKeys & Keys.Control) == Keys.Control)
                 {
                     if (dgvInvoice.Focused | dgvSearchBill.Focused)
                     {

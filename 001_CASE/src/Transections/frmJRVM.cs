@@ -116,7 +116,7 @@ namespace CASE.Transections
                 Application.DoEvents();
                 IsProcessed = true;
             }
-            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey))
+            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey) && (Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 if (!dgvSearchBill.Focused)
                 {

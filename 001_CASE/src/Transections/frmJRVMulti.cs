@@ -1122,7 +1122,7 @@ namespace CASE.Transections
                 Application.DoEvents();
                 IstrueThenConsiderProcessed = true;
             }
-            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey))
+            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey) && (Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 // First and last vouchers
                 if (!dgvSearchBill.Focused)

@@ -177,7 +177,7 @@ namespace CASE.Transections
             {
 
             }
-            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey))
+            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey) && (Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 if (!dgvSearchBill.Focused)
                 {
