@@ -133,6 +133,9 @@ namespace CASE.Tests
             Party(form, "Outer Party");
             Line(form, 0, "Widget", 3);
             Assert.Equal("0.00 6.00", UI.Text(form, "lblfInvTotalVAT") + " " + UI.Text(form, "lblfInvTotalCST"));
+            Dialogs.Reset();
+            UI.Get<DateTimePicker>(form, "dtpInvDate").Value = TELRIBEX.mvpFYSDate;   // the year's first day is in the year
+            Assert.Empty(Dialogs.Shown);
             Save(form);
 
             Assert.Equal("Want To Save Bill...? | Want to Print...?", Dialogs.All);

@@ -202,10 +202,10 @@ namespace CASE.Transections
         }
         private void dtpInvDate_ValueChanged(object sender, EventArgs e)
         {
-            // Both comparisons are strict, so the start and end dates themselves are rejected. An
-            // out-of-range date only triggers the warning: it stays in the picker and
-            // Isdatechanged is left unchanged.
-            if (dtpInvDate.Value > TELRIBEX.mvpFYSDate && dtpInvDate.Value < TELRIBEX.mvpFYEDate)
+            // Both ends are inclusive and compared by date only, so the start and end dates
+            // themselves are accepted. An out-of-range date only triggers the warning: it stays
+            // in the picker and Isdatechanged is left unchanged.
+            if (dtpInvDate.Value.Date >= TELRIBEX.mvpFYSDate.Date && dtpInvDate.Value.Date <= TELRIBEX.mvpFYEDate.Date)
             {
                 Isdatechanged = true;
             }
