@@ -11,6 +11,8 @@ namespace CASE.Transections
 {
     public partial class frmInvoiceSTD : Form
     {
+        private Font mTaxIncFont;
+
         #region "----------------Declare Variables-----------------------"
 
         #region "-------For use in Invoice Print Docs and Print Preview-------"
@@ -701,6 +703,7 @@ namespace CASE.Transections
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -818,9 +821,8 @@ namespace CASE.Transections
             }
             else
             {
-                // The party list must hold at least one entry here, since index 0 on an empty list
-                // throws.
-                cboPartyName.SelectedIndex = 0;
+                // -1 when the party list is empty, since index 0 on an empty list throws.
+                cboPartyName.SelectedIndex = (cboPartyName.Items.Count > 0 ? 0 : -1);
             }
             lblAddress.Text = "";
             lblPartyBal.Text = "0.00";
@@ -885,6 +887,11 @@ namespace CASE.Transections
             tsbVTaxInclusive.Checked = mbTaxInc;
             Font objFont = new Font(System.Windows.Forms.Control.DefaultFont, (mbTaxInc ? FontStyle.Bold : FontStyle.Regular));
             tsbVTaxInclusive.Font = objFont;
+            if (mTaxIncFont != null)
+            {
+                mTaxIncFont.Dispose();
+            }
+            mTaxIncFont = objFont;
 
             nudInvTotalDiscount.Value = 0;
 
