@@ -71,8 +71,9 @@ namespace CASE.Transections
                     sQuotDate = dtpQuotDate.Value.ToString();
                 }
                 // Rows with a blank or null ItemDesc are skipped. The header and the
-                // one-per-invoice tables are written only in the pass for row 0, and only when
-                // that row has an ItemDesc.
+                // one-per-invoice tables are written only in the pass for the first row that
+                // has an ItemDesc.
+                int iFirst = -1;
                 for (int i = 0; i <= dgvInvoice.Rows.Count - 1; i++)
                 {
                     bool blvalid = false;
@@ -86,7 +87,8 @@ namespace CASE.Transections
                     }
                     if (blvalid)
                     {
-                        if (i == 0 & (mEntOpt == "A" || mEntOpt == "M"))
+                        if (iFirst < 0) iFirst = i;
+                        if (i == iFirst & (mEntOpt == "A" || mEntOpt == "M"))
                         {
                             DataTable dtb = new DataTable();
                             dtb.Columns.Add("FldName", typeof(string));
@@ -225,7 +227,7 @@ namespace CASE.Transections
 
 
                         }
-                        if (i == 0 && (mEntOpt == "A" || mEntOpt == "M"))
+                        if (i == iFirst && (mEntOpt == "A" || mEntOpt == "M"))
                         {
 
                             // The same rounding rule as the header is applied again, so this party
@@ -288,7 +290,7 @@ namespace CASE.Transections
                             // "M" mode the DeleteVoucher("Trans") call at the top has already run.
                             retval = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, "tblVouchT", ref tdtb, TELRIBEX.ConnStrLOC, "A", "");
                         }
-                        if (i == 0 && (mEntOpt == "A" || mEntOpt == "M"))
+                        if (i == iFirst && (mEntOpt == "A" || mEntOpt == "M"))
                         {
                             if (mbSavePOchalanDetails)
                             {
@@ -308,7 +310,7 @@ namespace CASE.Transections
                                 retval = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, "tblVouchO", ref tdtb, TELRIBEX.ConnStrLOC, "A", "");
                             }
                         }
-                        if (i == 0 && (mEntOpt == "A" || mEntOpt == "M"))
+                        if (i == iFirst && (mEntOpt == "A" || mEntOpt == "M"))
                         {
                             if (mbSaveTransPortDetails)
                             {
@@ -328,7 +330,7 @@ namespace CASE.Transections
                                 retval = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, "tblVouchTrns", ref tdtb, TELRIBEX.ConnStrLOC, "A", "");
                             }
                         }
-                        if (i == 0 && (mEntOpt == "A" || mEntOpt == "M"))
+                        if (i == iFirst && (mEntOpt == "A" || mEntOpt == "M"))
                         {
                             if (mbSaveRefererDetails)
                             {
@@ -346,7 +348,7 @@ namespace CASE.Transections
                                 retval = Datas.ExecuteIM(TELRIBEX.SERVERTYPE, "tblVouchR", ref tdtb, TELRIBEX.ConnStrLOC, "A", "");
                             }
                         }
-                        if (i == 0 && (mEntOpt == "A" || mEntOpt == "M"))
+                        if (i == iFirst && (mEntOpt == "A" || mEntOpt == "M"))
                         {
                             if (mbSaveRemarks)
                             {
@@ -502,7 +504,7 @@ namespace CASE.Transections
                         // The short-and-excess line is written once per invoice, even when
                         // mdShortAndExcess is zero. It has Sno -1, ItemType "SAE" and is posted to
                         // msCorespSAEAcct.
-                        if ((mEntOpt == "A" || mEntOpt == "M") && i == 0)
+                        if ((mEntOpt == "A" || mEntOpt == "M") && i == iFirst)
                         {
                             var tdtb = new DataTable("FnV");
                             tdtb.Columns.Add("FldName", System.Type.GetType("System.String"));

@@ -82,6 +82,7 @@ namespace CASE.Transections
                     s_chalDate = dtpChallanDate.Value.ToString();
                     s_quotDate = dtpQuotDate.Value.ToString();
                 }
+                int iFirst = -1;
                 for (int i = 0; i <= dgvInvoice.Rows.Count - 1; i++)
                 {
                     // Rows without a description, such as the grid's empty new row, are skipped
@@ -97,9 +98,10 @@ namespace CASE.Transections
                     }
                     if (willAdd)
                     {
-                        // The header and all side tables are written only while row 0 is
-                        // processed. So they depend on the first grid row having a description.
-                        if (i == 0 & (mEntOpt == "A" | mEntOpt == "M"))
+                        if (iFirst < 0) iFirst = i;
+                        // The header and all side tables are written only while the first grid
+                        // row having a description is processed.
+                        if (i == iFirst & (mEntOpt == "A" | mEntOpt == "M"))
                         {
                             DataTable dtm = new DataTable();
                             dtm.Columns.Add("FldName", typeof(string));
@@ -219,7 +221,7 @@ namespace CASE.Transections
                         }
                         // The party line in tblVouchT carries SNo 0. Item lines carry the grid
                         // SNo, and the short-and-excess line carries -1.
-                        if (i == 0 && mEntOpt == "A" | mEntOpt == "M")
+                        if (i == iFirst && mEntOpt == "A" | mEntOpt == "M")
                         {
                             DataTable dtmO = null;
                             // This repeats the rounding above. Both must give the same figure so
@@ -267,7 +269,7 @@ namespace CASE.Transections
                             dtmO.Rows.Add(Datas.ReturnDataRow(dtmO, "SNo", "0", ""));
                             errmsg = Datas.ExecuteIM(SERVERTYPE, "tblVouchT", ref dtmO, ConnStrLOC, "A", "");
                         }
-                        if (i == 0 & (mEntOpt == "A" | mEntOpt == "M"))
+                        if (i == iFirst & (mEntOpt == "A" | mEntOpt == "M"))
                         {
                             // Challan, order and quotation details are written only when that
                             // option is on. They are always inserted with mode "A", on modify as
@@ -288,7 +290,7 @@ namespace CASE.Transections
                                 errmsg = Datas.ExecuteIM(SERVERTYPE, "tblVouchO", ref dtmO, ConnStrLOC, "A", "");
                             }
                         }
-                        if (i == 0 & (mEntOpt == "A" | mEntOpt == "M"))
+                        if (i == iFirst & (mEntOpt == "A" | mEntOpt == "M"))
                         {
                             // Transport details are saved only when that option is on.
                             if (mbSaveTransPortDetails == true)
@@ -307,7 +309,7 @@ namespace CASE.Transections
                                 errmsg = Datas.ExecuteIM(SERVERTYPE, "tblVouchTrns", ref dtmO, ConnStrLOC, "A", "");
                             }
                         }
-                        if (i == 0 & (mEntOpt == "A" | mEntOpt == "M"))
+                        if (i == iFirst & (mEntOpt == "A" | mEntOpt == "M"))
                         {
                             // Referrer details are saved only when that option is on, with the
                             // name upper-cased.
@@ -324,7 +326,7 @@ namespace CASE.Transections
                                 errmsg = Datas.ExecuteIM(SERVERTYPE, "tblVouchR", ref dtmO, ConnStrLOC, "A", "");
                             }
                         }
-                        if (i == 0 && (mEntOpt == "A" || mEntOpt == "M"))
+                        if (i == iFirst && (mEntOpt == "A" || mEntOpt == "M"))
                         {
                             if (mbSaveRemarks == true)
                             {
@@ -346,8 +348,8 @@ namespace CASE.Transections
                         // null, since it is read outside the inner try.
                         if (mEntOpt == "A" | mEntOpt == "M" && (dgvInvoice.Rows[i].Cells["ItemType"].Value.ToString().ToLower() == "product" || dgvInvoice.Rows[i].Cells["ItemType"].Value.ToString().ToLower() == "services" || dgvInvoice.Rows[i].Cells["ItemType"].Value.ToString().ToLower() == "others"))
                         {
-                            // An exception for one line is caught and discarded here, so the
-                            // remaining grid rows are still saved.
+                            // An exception for one line is passed on to the outer catch, so the
+                            // save stops and the error is shown.
                             try
                             {
                                 DataTable dtm = new DataTable("FnV");
@@ -404,6 +406,7 @@ namespace CASE.Transections
                             catch (Exception Exc)
                             {
                                 Exc.Message.ToString();
+                                throw;
                             }
 
 
@@ -411,8 +414,7 @@ namespace CASE.Transections
                         }
                         if (mEntOpt == "A" | mEntOpt == "M" && (dgvInvoice.Rows[i].Cells["ItemType"].Value.ToString().ToLower() != "product" && dgvInvoice.Rows[i].Cells["ItemType"].Value.ToString().ToLower() != "services" && dgvInvoice.Rows[i].Cells["ItemType"].Value.ToString().ToLower() != "others"))
                         {
-                            // As above, a failure on one line does not stop the other rows from
-                            // being written.
+                            // As above, a failure on one line stops the save and is shown.
                             try
                             {
                                 DataTable dtm = new DataTable("FnV");
@@ -463,11 +465,12 @@ namespace CASE.Transections
                             catch (Exception Exc)
                             {
                                 Exc.Message.ToString(); ;
+                                throw;
                             }
                         }
                         // The short-and-excess line is written once per save, against
                         // msCorespSAEAcct, whatever mdShortAndExcess is, zero included.
-                        if (mEntOpt == "A" | mEntOpt == "M" && i == 0)
+                        if (mEntOpt == "A" | mEntOpt == "M" && i == iFirst)
                         {
                             DataTable dtm = new DataTable("FnV");
                             dtm.Columns.Add("FldName", Type.GetType("System.String"));
