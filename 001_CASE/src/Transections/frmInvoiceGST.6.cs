@@ -359,6 +359,9 @@ namespace CASE.Transections
                         DataTable dtItem = Datas.GetDataTable(TELRIBEX.SERVERTYPE, strInvoice, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
                         if (dtItem != null)
                         {
+                            // Mono writes an open cell editor's text back after its row is gone.
+                            dgvInvoice.EndEdit();
+                            dt4Grid.Rows.Clear();
                             if (dtItem.Rows.Count > 0)
                             {
                                 DataRow dr;
@@ -367,11 +370,6 @@ namespace CASE.Transections
                                 // matched the rate table; after a Yes or No answer, later lines
                                 // take that choice without being compared.
                                 string sAction = "";
-                                // Mono writes an open cell editor's text back after its row is gone.
-                                dgvInvoice.EndEdit();
-                                // The grid table is cleared only when the invoice has item rows.
-                                // With no rows, lines from an earlier load stay in dt4Grid.
-                                dt4Grid.Rows.Clear();
                                 foreach (DataRow dr1 in dtItem.Rows)
                                 {
                                     #region "Products"
@@ -630,11 +628,8 @@ namespace CASE.Transections
                                         }
                                         else
                                         {
-                                            // When discounts are not shown per line, both values
-                                            // are parsed without an empty check. A null value ends
-                                            // the load through the outer catch.
-                                            dr["disrate"] = decimal.Parse(dr1["discrate"].ToString());
-                                            dr["disamount"] = decimal.Parse(dr1["discamt"].ToString());
+                                            dr["disrate"] = (string.IsNullOrEmpty(dr1["discrate"].ToString()) ? 0 : decimal.Parse(dr1["discrate"].ToString()));
+                                            dr["disamount"] = (string.IsNullOrEmpty(dr1["discamt"].ToString()) ? 0 : decimal.Parse(dr1["discamt"].ToString()));
                                         }
                                         #endregion "Discount"
 

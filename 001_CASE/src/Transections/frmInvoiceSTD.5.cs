@@ -553,15 +553,14 @@ namespace CASE.Transections
                     DataTable dt = Datas.GetDataTable(TELRIBEX.SERVERTYPE, lsSQl, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
                     if (dt != null)
                     {
+                        // An edit still open in the grid is ended before its rows go: under
+                        // Mono it would otherwise be committed to a row that no longer exists.
+                        dgvInvoice.EndEdit();
+                        dt4Grid.Rows.Clear();
                         if (dt.Rows.Count > 0)
                         {
                             string ls1;
                             ls1 = "";
-
-                            // An edit still open in the grid is ended before its rows go: under
-                            // Mono it would otherwise be committed to a row that no longer exists.
-                            dgvInvoice.EndEdit();
-                            dt4Grid.Rows.Clear();
 
 
                             foreach (DataRow dr in dt.Rows)
@@ -698,8 +697,8 @@ namespace CASE.Transections
                                     else
                                     {
 
-                                        row["disrate"] = decimal.Parse(dr["discrate"].ToString());
-                                        row["disamount"] = decimal.Parse(dr["discamt"].ToString());
+                                        row["disrate"] = (string.IsNullOrEmpty(dr["discrate"].ToString()) ? 0 : decimal.Parse(dr["discrate"].ToString()));
+                                        row["disamount"] = (string.IsNullOrEmpty(dr["discamt"].ToString()) ? 0 : decimal.Parse(dr["discamt"].ToString()));
                                     }
 
                                     row["cstrate"] = taxrate;
