@@ -195,7 +195,7 @@ namespace CASE.Transections
                                 myCmd.Parameters.Add("@AmtTo", SqlDbType.Decimal).Value = nudSearchTo.Value;
                             }
                             myCmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                            myCmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = (dtpSrchDateTo.Value);
+                            myCmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = (dtpSrchDateTo.Value.Date);
                             using (SqlDataAdapter myda = new System.Data.SqlClient.SqlDataAdapter(myCmd))
                             {
                                 myda.Fill(mLocalTbl);
@@ -219,7 +219,7 @@ namespace CASE.Transections
                                 myCmd.Parameters.Add("@AmtTo", SqlDbType.Decimal).Value = nudSearchTo.Value;
                             }
                             myCmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                            myCmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = (dtpSrchDateTo.Value);
+                            myCmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = (dtpSrchDateTo.Value.Date);
                             using (SqlCeDataAdapter myda = new System.Data.SqlServerCe.SqlCeDataAdapter(myCmd))
                             {
                                 myda.Fill(mLocalTbl);
@@ -319,7 +319,7 @@ namespace CASE.Transections
             else
             {
                 Str = "SELECT I.ItemID,I.ItemType, I.ItemName, I.ItemHSNCode, I.ItemVAT, I.ItemCST, I.ItemTaxCat,VATAcct,CSTAcct,";
-                Str += "I.SaleAcct,I.PurcAcct,I.ItemSaleRate,I.ItemPurcRate AS PWIR FROM tblItems as I ";
+                Str += "I.SaleAcct,I.PurcAcct,I.ItemSaleRate,I.ItemPurcRate,I.ItemPurcRate AS PWIR FROM tblItems as I ";
                 Str = Str + " Left Outer Join tblHSNSACRates as H on I.ItemHSNCode = H.HSNCode  WHERE I.ItemID = " + myItemID + " and ";
                 Str = Str + "'"+dtpInvDate.Value.ToString("yyyyMMdd")+"' between H.Efftdt and H.efftdtTo ";
             }
