@@ -90,15 +90,18 @@ namespace CASE.Transections
             int ox = 0;
             int oy = 0;
 
-            oy = DrawReportHead(e, ox, oy, new SolidBrush(Color.Black));
+            using (SolidBrush _Brush = new SolidBrush(Color.Black))
+            {
+                oy = DrawReportHead(e, ox, oy, _Brush);
 
-            oy = DrawPageHead(e, ox, oy, new SolidBrush(Color.Black));
+                oy = DrawPageHead(e, ox, oy, _Brush);
 
-            // This must run before DrawFoot, which reads mdTotalTaxableAmt and dtTaxRates filled
-            // here.
-            oy = DrawReport(e, ox, oy, new SolidBrush(Color.Black));
+                // This must run before DrawFoot, which reads mdTotalTaxableAmt and dtTaxRates
+                // filled here.
+                oy = DrawReport(e, ox, oy, _Brush);
 
-            oy = DrawFoot(e, ox, oy, new SolidBrush(Color.Black));
+                oy = DrawFoot(e, ox, oy, _Brush);
+            }
 
 
             // Every page redraws the whole slip from the top. Paging depends only on miPageNo and

@@ -499,7 +499,10 @@ namespace CASE.Transections
                     }
                 }
             }
-            catch (Exception){}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -690,8 +693,8 @@ namespace CASE.Transections
             }
             DelInvoice(tbxInvoiceNo.Text);
 
-            // In "CloseAfterEdit" mode the form is closed and disposed after the call.
-            if (m_InvoiceProcessMode.Equals("CloseAfterEdit"))
+            // In "CloseAfterEdit" mode the form is closed and disposed after a confirmed delete.
+            if (m_DelInvoiceConfirmed && m_InvoiceProcessMode.Equals("CloseAfterEdit"))
             {
                 Close();
                 Dispose();
@@ -705,8 +708,11 @@ namespace CASE.Transections
         /// Nothing happens unless the user confirms. Stock is adjusted before the voucher rows are
         /// deleted, while the voucher still exists. ClearAll then resets the form.
         /// </summary>
+        private bool m_DelInvoiceConfirmed;
+
         private void DelInvoice(String _InvNo)
         {
+            m_DelInvoiceConfirmed = false;
             if (string.IsNullOrEmpty(_InvNo))
             {
                 return;
@@ -725,6 +731,7 @@ namespace CASE.Transections
                 DeleteVoucher("All");
 
                 ClearAll();
+                m_DelInvoiceConfirmed = true;
             }
         }
 

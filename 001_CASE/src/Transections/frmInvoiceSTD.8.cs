@@ -134,7 +134,7 @@ namespace CASE.Transections
                                 dtTaxRates.Rows[_Indx]["TotalTaxAmount"] = Convert.ToDecimal(dtTaxRates.Rows[_Indx]["TotalTaxAmount"].ToString()) + _CSTVATCum;
                                 _Match = true;
                             }
-                            else if (string.IsNullOrEmpty(_Row.Cells["HSNCode"].Value.ToString()))
+                            else if (!_Match && string.IsNullOrEmpty(_Row.Cells["HSNCode"].Value.ToString()))
                             {
                                 if (decimal.Parse(dtTaxRates.Rows[_Indx]["VATTax"].ToString()) == decimal.Parse(_Row.Cells["VATRate"].Value.ToString()))
                                 {
@@ -163,8 +163,9 @@ namespace CASE.Transections
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -368,8 +369,8 @@ namespace CASE.Transections
                         break;
                     default:
                         DelInvoice(tbxInvoiceNo.Text);
-                        // In CloseAfterEdit mode the form closes and is disposed after the delete.
-                        if (m_InvoiceProcessMode.Equals("CloseAfterEdit"))
+                        // In CloseAfterEdit mode the form closes and is disposed after a confirmed delete.
+                        if (m_DelInvoiceConfirmed && m_InvoiceProcessMode.Equals("CloseAfterEdit"))
                         {
                             Close();
                             Dispose();
@@ -384,8 +385,11 @@ namespace CASE.Transections
             }
         }
 
+        private bool m_DelInvoiceConfirmed;
+
         private void DelInvoice(string _InvNo)
         {
+            m_DelInvoiceConfirmed = false;
             // An empty number returns without asking.
             if (string.IsNullOrEmpty(_InvNo))
             {
@@ -406,6 +410,7 @@ namespace CASE.Transections
                 UpdateDBaseDT();
                 DeleteVoucher("All");
                 ClearAll();
+                m_DelInvoiceConfirmed = true;
             }
         }
         #endregion
@@ -641,10 +646,13 @@ namespace CASE.Transections
             int _XCord = 0;
             int _YCord = 0;
             // Each section draws from the Y it receives and returns the next free Y.
-            _YCord = DrawReportHead(e, _XCord, _YCord, new SolidBrush(Color.Black));
-            _YCord = DrawPageHead(e, _XCord, _YCord, new SolidBrush(Color.Black));
-            _YCord = DrawReport(e, _XCord, _YCord, new SolidBrush(Color.Black));
-            _YCord = DrawFoot(e, _XCord, _YCord, new SolidBrush(Color.Black));
+            using (SolidBrush _Brush = new SolidBrush(Color.Black))
+            {
+                _YCord = DrawReportHead(e, _XCord, _YCord, _Brush);
+                _YCord = DrawPageHead(e, _XCord, _YCord, _Brush);
+                _YCord = DrawReport(e, _XCord, _YCord, _Brush);
+                _YCord = DrawFoot(e, _XCord, _YCord, _Brush);
+            }
             // miPageNo and miTotalPages are not reset here. Pages keep coming while miPageNo is
             // below miTotalPages.
             if (miPageNo < miTotalPages)
@@ -698,10 +706,12 @@ namespace CASE.Transections
             _ycord += 18;
             if (File.Exists(TELRIBEX.DATAPATH + "\\Logo.jpg"))
             {
-                Image _img = Image.FromFile(TELRIBEX.DATAPATH + "\\Logo.jpg");
+                using (Image _img = Image.FromFile(TELRIBEX.DATAPATH + "\\Logo.jpg"))
                 // A 150-wide logo placed at x+60 is centred, since (270 - 150) / 2 = 60.
-                Bitmap _logo = new Bitmap(_img, 150, 70);
-                _e.Graphics.DrawImage(_logo, new Point(_xcord + 60, _ycord));
+                using (Bitmap _logo = new Bitmap(_img, 150, 70))
+                {
+                    _e.Graphics.DrawImage(_logo, new Point(_xcord + 60, _ycord));
+                }
             }
 
             // 80 is reserved for the 70-high logo even when no logo file exists.
