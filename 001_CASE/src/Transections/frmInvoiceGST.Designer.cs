@@ -1908,7 +1908,7 @@ namespace CASE.Transections
 			65536});
 			this.nudSearchFrom.Location = new System.Drawing.Point(89, 136);
 			this.nudSearchFrom.Maximum = new decimal(new int[] {
-			9999999,
+			99999999,
 			0,
 			0,
 			0});

@@ -1970,7 +1970,7 @@ namespace CASE.Transections
             this.nudSearchFrom.DecimalPlaces = 2;
             this.nudSearchFrom.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             this.nudSearchFrom.Location = new Point(89, 136);
-            this.nudSearchFrom.Maximum = new decimal(new int[] { 9999999, 0, 0, 0 });
+            this.nudSearchFrom.Maximum = new decimal(new int[] { 99999999, 0, 0, 0 });
             this.nudSearchFrom.Name = "nudSearchFrom";
             this.nudSearchFrom.RightToLeft = RightToLeft.No;
             this.nudSearchFrom.Size = new Size(86, 20);

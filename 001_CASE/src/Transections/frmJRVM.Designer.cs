@@ -441,7 +441,7 @@ namespace CASE.Transections
             65536});
             this.nudSearchFrom.Location = new System.Drawing.Point(88, 132);
             this.nudSearchFrom.Maximum = new decimal(new int[] {
-            9999999,
+            99999999,
             0,
             0,
             0});
