@@ -330,6 +330,22 @@ namespace CASE.Tests
             Assert.Equal(new[] { 0m, 0m }, Totals(1));
             Assert.Equal(new[] { 0m, 0m }, Totals(3));
             Assert.Equal(0, Query("Select InvID from tblVouchM where InvoiceType = 'CASR'").Rows.Count);
+
+            // The next receipt is linked to no bill, and moving it to another party takes its
+            // amount off the first party.
+            Pick(form, "cboAgainstParty", "Cash in Hand");
+            Pick(form, "cboPartyName", "Ram Kumar");
+            UI.Call(form, "Controlers_LostFocus", UI.Get<ComboBox>(form, "cboPartyName"), EventArgs.Empty);
+            UI.Get<NumericUpDown>(form, "nudTotalInvValue").Value = 1000;
+            UI.Call(form, "btnTSSave_Click");
+            Assert.Equal("0", Query("Select AgainstInvID from tblVouchM where InvoiceType = 'CASR'").Rows[0][0].ToString());
+            UI.Call(form, "btnTSML_Click");
+            Pick(form, "cboPartyName", "Shyam Suppliers");
+            UI.Call(form, "Controlers_LostFocus", UI.Get<ComboBox>(form, "cboPartyName"), EventArgs.Empty);
+            UI.Call(form, "btnTSSave_Click");
+            Assert.Equal(new[] { 1000m, 0m }, Totals(1));
+            Assert.Equal(new[] { 0m, 0m }, Totals(3));
+            Assert.Equal(new[] { 0m, 1000m }, Totals(5));
         }
 
         [Fact]

@@ -126,6 +126,8 @@ namespace CASE.Transections
         }
 
         private string msLastAgainstID = "";
+        private string msLastPartyID = "";
+        private string msLastCorrespAcctID = "";
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             bool rv = false;
@@ -414,6 +416,7 @@ namespace CASE.Transections
             tbxDescription.Text = m_InvoiceDesc;
             nudTotalInvValue.Value = 0;
             tbxAgainstBill.Text = "";
+            lblAgainstAID.Text = "0";
             cboPartyName.Text = "";
             mpPartyID = "";
             tbxInstrumentNo.Text = "";
@@ -933,6 +936,7 @@ namespace CASE.Transections
                     LoadInvoiceValues("0", RecFound);
                 }
             }
+            IsVchLoading = false;
         }
         private decimal GetInvoiceAID(String For)
         {
@@ -1038,6 +1042,8 @@ namespace CASE.Transections
                         bool IsLocked = (dt.Rows[0]["IsLocked"].ToString().Equals("True") ? true : false);
                         setControlersforLockUnlockInvoice(IsLocked);
                         msLastAgainstID = dt.Rows[0]["AgainstInvID"].ToString();
+                        msLastPartyID = dt.Rows[0]["PartyID"].ToString();
+                        msLastCorrespAcctID = dt.Rows[0]["CorrespAcctID"].ToString();
                         if (!string.IsNullOrEmpty(dt.Rows[0]["EmailCount"].ToString()))
                         {
                             tslblEmailCount.Text = dt.Rows[0]["EmailCount"].ToString();
@@ -1168,7 +1174,8 @@ namespace CASE.Transections
                 {
                     if (this.mEntOpt == "M")
                     {
-                        msSQL = "Update tblAccounts SET " + ((_CrDr.ToUpper().Equals("DR")) ? "TotalDebit = TotalDebit - " : "TotalCredit = TotalCredit - ") + this.mdLastInvAmount + " WHERE AcctID = " + _AcctID;
+                        string _OldAcctID = _CrDr.Equals((InvoiceType.ToLower().Equals("casp") || InvoiceType.ToLower().Equals("banp")) ? "Dr" : "Cr") ? msLastPartyID : msLastCorrespAcctID;
+                        msSQL = "Update tblAccounts SET " + ((_CrDr.ToUpper().Equals("DR")) ? "TotalDebit = TotalDebit - " : "TotalCredit = TotalCredit - ") + this.mdLastInvAmount + " WHERE AcctID = " + _OldAcctID;
                         msTemp = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, msSQL, ConnStrLOC);
                     }
                     msSQL = "Update tblAccounts SET " + ((_CrDr.ToUpper().Equals("DR")) ? "TotalDebit = TotalDebit + " : "TotalCredit = TotalCredit + ") + nudTotalInvValue.Value + " WHERE AcctID = " + _AcctID;
