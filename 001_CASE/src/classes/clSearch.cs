@@ -390,8 +390,11 @@ namespace CASE.classes
 		{
 			int aLen = 0;
 			try {
-				// An empty box leaves RowFilter as it was. Any exception, such as a bad filter
+				// An empty box clears RowFilter. Any exception, such as a bad filter
 				// expression, is swallowed and the grid stays unchanged.
+				if (tbxForSearch.TextLength == 0) {
+					srchDataView.RowFilter = "";
+				}
 				if (rbtnFromStart.Checked) {
 					if (tbxForSearch.TextLength > 0) {
 						// "From start" matches a prefix ('abc%') and "Any Where" matches anywhere
@@ -462,9 +465,13 @@ namespace CASE.classes
 			if (dgvSearchDB != null) {
 				if (dgvSearchDB.CurrentRow != null) {
 					// A current row is required; the code and ID are both read from it.
-					if (!string.IsNullOrEmpty(dgvSearchDB.CurrentRow.Cells[ms_RetCodeFLD].ToString())) {
+					if (!string.IsNullOrEmpty(Convert.ToString(dgvSearchDB.CurrentRow.Cells[ms_RetCodeFLD].Value))) {
 						string aCode = dgvSearchDB.CurrentRow.Cells[ms_RetCodeFLD].Value.ToString();
-						ms_RetID = dgvSearchDB.CurrentRow.Cells[ms_RetIDFLD].Value.ToString();
+						ms_RetCode = aCode;
+						if (dgvSearchDB.Columns.Contains(ms_RetNameFLD)) {
+							ms_RetName = Convert.ToString(dgvSearchDB.CurrentRow.Cells[ms_RetNameFLD].Value);
+						}
+						ms_RetID = ms_RetIDFLD.Trim().Length > 0 ? Convert.ToString(dgvSearchDB.CurrentRow.Cells[ms_RetIDFLD].Value) : "";
 						MoveToRecord(aCode);
 					}
 				}
@@ -496,16 +503,16 @@ namespace CASE.classes
 		{
 			string aWord = "";
 			if (IsProcessKeyPress == true) {
-				if (e.KeyChar >= '0' | e.KeyChar <= '9') {
+				if (e.KeyChar >= '0' & e.KeyChar <= '9') {
 					tbxForSearch.Text = tbxForSearch.Text + e.KeyChar.ToString();
 					aWord = tbxForSearch.Text;
-				} else if (e.KeyChar >= 'A' | e.KeyChar <= 'Z') {
+				} else if (e.KeyChar >= 'A' & e.KeyChar <= 'Z') {
 					tbxForSearch.Text = tbxForSearch.Text + e.KeyChar.ToString();
 					aWord = tbxForSearch.Text;
-				} else if (e.KeyChar >= 'a' | e.KeyChar <= 'z') {
+				} else if (e.KeyChar >= 'a' & e.KeyChar <= 'z') {
 					tbxForSearch.Text = tbxForSearch.Text + e.KeyChar.ToString();
 					aWord = tbxForSearch.Text;
-				} else if (e.KeyChar == ' ' | e.KeyChar <= '-' | e.KeyChar <= ',') {
+				} else if (e.KeyChar == ' ' | e.KeyChar == '-' | e.KeyChar == ',') {
 					tbxForSearch.Text = tbxForSearch.Text + e.KeyChar.ToString();
 					aWord = tbxForSearch.Text;
 				}
