@@ -139,10 +139,11 @@ namespace CASE.classes
 
                 if (EnumFinYearFor == AddFinancialYear.NextYear)
                 {
-                    // The start date is written as yyyy0401 from the current date's year, for
-                    // example '20240401' for 2024, and goes to the master database, not the year
-                    // database.
-                    strquery = "Update tblCompany set CompFYSD = '" + mdtCurrentDate.Year.ToString() + "0401' , CompBSD = '" + mdtCurrentDate.Year.ToString() + "0401'";
+                    // The start date is written as yyyy0401 from the year in which the new year's
+                    // April falls, for example '20240401' for "2425", and goes to the master
+                    // database, not the year database.
+                    string strStartYear = (mdtCurrentDate.Month < 4 ? mdtCurrentDate.AddYears(-1).Year : mdtCurrentDate.Year).ToString();
+                    strquery = "Update tblCompany set CompFYSD = '" + strStartYear + "0401' , CompBSD = '" + strStartYear + "0401'";
                     strChk = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, strquery, TELRIBEX.MasterConnStrLOC);
                 }
             }
