@@ -29,11 +29,13 @@ namespace CASE.classes
                 // A missing backup file returns false with no message.
                 if (File.Exists(strBackUpFileName))
                 {                    
-                    // The current data file is deleted first because File.Copy without overwrite
-                    // throws when the target exists.
+                    // The backup is copied to a temporary file first. The current data file is only
+                    // deleted once that copy has succeeded, because File.Move throws when the target exists.
+                    File.Copy(strBackUpFileName, TELRIBEXDataPath + @"\Data" + mvpDataFileName + FileExt + ".tmp", true);
+
                     File.Delete(TELRIBEXDataPath + @"\Data" + mvpDataFileName + FileExt);
 
-                    File.Copy(strBackUpFileName, TELRIBEXDataPath + @"\Data" + mvpDataFileName + FileExt);
+                    File.Move(TELRIBEXDataPath + @"\Data" + mvpDataFileName + FileExt + ".tmp", TELRIBEXDataPath + @"\Data" + mvpDataFileName + FileExt);
 
                     ret = true;
                     MessageBox.Show("Restoring done successfully.");
@@ -42,11 +44,15 @@ namespace CASE.classes
             }
             catch (Exception ex)
             {
-                // Only "file in use" errors get a message. Any other failure returns false
-                // silently.
+                // "File in use" errors get a specific message. Any other failure shows the
+                // error message and returns false.
                 if (ex.Message.Contains("it is being used by another process."))
                 {
                     MessageBox.Show("Please shut all other open forms in background.");                    
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message);
                 }
             }
             return ret;
@@ -81,7 +87,7 @@ namespace CASE.classes
                     // A new log file starts with a blank line, like each appended note.
                     using (StreamWriter writer = File.CreateText(filePath))
                     {
-                        writer.WriteLine(contents);
+                        writer.Write(contents);
                     }
                 }
                 File.Delete(Application.StartupPath + @"\Leftover.txt");
