@@ -78,10 +78,12 @@ namespace CASE.classes
                 string[] strArray = table.Rows[0]["FontName"].ToString().Split(new char[] { '#' });
                 if (strArray.Length > 1)
                 {
-                    float num = float.Parse(strArray[1]);
                     try
                     {
-                        font = new Font(strArray[0], num);
+                        float num = float.Parse(strArray[1]);
+                        Font font2 = new Font(strArray[0], num);
+                        font.Dispose();
+                        font = font2;
                     }
                     catch (Exception)
                     {
@@ -208,7 +210,7 @@ namespace CASE.classes
                                     // and only the first company row is used.
                                     string str10 = "Select CompMobile,CompPhone from tblCompany ";
                                     DataTable table4 = Datas.GetDataTable(TELRIBEX.SERVERTYPE, str10, "", "tblCompany", "", TELRIBEX.MasterConnStrLOC, "", "", "");
-                                    if (table4 != null)
+                                    if ((table4 != null) && (table4.Rows.Count > 0))
                                     {
                                         str3 = table4.Rows[0]["CompMobile"].ToString() + ", " + table4.Rows[0]["CompPhone"].ToString();
                                     }
@@ -230,12 +232,16 @@ namespace CASE.classes
                         _e.Graphics.DrawString(str2, font, _color, num2, num3);
                     }
                 }
+                font.Dispose();
             }
         }
 
         private void mvPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            this.DrawReportHead(e, new SolidBrush(Color.Black));
+            using (SolidBrush brush = new SolidBrush(Color.Black))
+            {
+                this.DrawReportHead(e, brush);
+            }
         }
 
         public void PrintCheque()
