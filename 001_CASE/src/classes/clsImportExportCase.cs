@@ -171,7 +171,7 @@ namespace CASE.classes
                             + dr["COLUMN_NAME"].ToString() + " ,";
                     }
                 }
-                Colsneeded = Colsneeded.Substring(0, Colsneeded.Length - 1);
+                Colsneeded = Colsneeded.TrimEnd(',');
             }
 
             return Colsneeded;
