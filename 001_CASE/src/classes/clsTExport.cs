@@ -52,8 +52,8 @@ namespace CASE.classes
                     )
                 );
 
-            // No folder is created here, so the Export folder must already exist under DATAPATH
-            // before this save.
+            // The Export folder is created under DATAPATH when it is missing, before this save.
+            Directory.CreateDirectory(TELRIBEX.DATAPATH + "/Export");
             xmlDoc.Save(TELRIBEX.DATAPATH + "/Export/" + ImportFor.Trim() + "Master.xml");
             // The message uses backslashes while the save path uses forward slashes, and Windows
             // accepts both for the same file.
@@ -87,7 +87,7 @@ namespace CASE.classes
                 {
                     AcctName = dr["AcctName"].ToString();
                     ITax = dr["Pin"].ToString();
-                    OpBal = dr["AcctType"].ToString();
+                    OpBal = dr["OpeningBalance"].ToString();
 
 
 
@@ -297,12 +297,10 @@ namespace CASE.classes
                     iUnit = item["ItemUnit"].ToString();
                     iGroup = item["ItemGroup"].ToString();
 
-                    // decimal.Parse throws on an empty value, a DBNull value or non-numeric text.
-                    // The catch below then ends the loop, and the items added before that row are
-                    // still returned.
-                    IGST = decimal.Parse(item["ItemIGST"].ToString());
-                    CGST = decimal.Parse(item["ItemCGST"].ToString());
-                    SGST = decimal.Parse(item["ItemSGST"].ToString());
+                    // An empty value, a DBNull value or non-numeric text reads as a zero rate.
+                    decimal.TryParse(item["ItemIGST"].ToString(), out IGST);
+                    decimal.TryParse(item["ItemCGST"].ToString(), out CGST);
+                    decimal.TryParse(item["ItemSGST"].ToString(), out SGST);
 
                     // When IGST is set, the stored CGST and SGST are ignored and each is set to
                     // half of IGST. For example, an IGST of 18 gives 9 and 9, and an IGST of 5
@@ -312,7 +310,7 @@ namespace CASE.classes
                         // Cess is read only in this branch. It is written out only when IGST is
                         // above zero, which is also the only case where the rate details are
                         // emitted.
-                        Cess = decimal.Parse(item["ItemCess"].ToString());
+                        decimal.TryParse(item["ItemCess"].ToString(), out Cess);
                         CGST = IGST / 2;
                         SGST = IGST / 2;
                     }
@@ -448,7 +446,7 @@ namespace CASE.classes
                             AcctType = "Direct Expenses";
                             break;
                         case "profit & loss income":
-                            AcctType = "Indirect Income";
+                            AcctType = "Indirect Incomes";
                             break;
                         case "profit & loss expense":
                             AcctType = "Indirect Expenses";
