@@ -194,7 +194,7 @@ namespace CASE.classes
             catch (Exception err)
             {
                 err.ToString(); 
-               
+                RetVal = 0;
             }
 
             return RetVal;
@@ -289,7 +289,7 @@ namespace CASE.classes
 
                     //dont insert to unknown tables
 
-                    if (dtCols != null)
+                    if (dtCols != null && dtCols.Rows.Count > 0)
                     {
                         string lsINSQuery = ",";
 
@@ -419,6 +419,8 @@ namespace CASE.classes
                                 }
 
 
+                                if (_cols.Length == 0)
+                                    continue;
                                 _cols = _cols.Substring(0, _cols.Length - 1);
                                 _vals = _vals.Substring(0, _vals.Length - 1);
                                 lsqry = "";
@@ -540,9 +542,12 @@ namespace CASE.classes
                                 }
 
 
+                                if (_cols.Length == 0)
+                                    continue;
                                 _cols = _cols.Substring(0, _cols.Length - 1);
                                 _vals = _vals.Substring(0, _vals.Length - 1);
-                                _upd = _upd.Substring(0, _upd.Length - 1);
+                                if (_upd.Length > 0)
+                                    _upd = _upd.Substring(0, _upd.Length - 1);
                                 cmd.Parameters.Clear();
 
                                 if (CheckExistance)
