@@ -189,9 +189,8 @@ namespace CASE.crv
 
                 // With an empty recipient box nothing is exported or sent and the status is left
                 // as it was.
-                if (!string.IsNullOrEmpty(tbxEmailList.Text))
+                if (!string.IsNullOrEmpty(tbxEmailList.Text) && CreatingPDFFromCrysl())
                 {
-                    CreatingPDFFromCrysl();
 
                     string sSubject = "", sBody = "", sIsHTML = "no";
 
@@ -254,9 +253,10 @@ namespace CASE.crv
                     sBCCMailID = sBCCMailID.Replace("\r", "");
                     sBCCMailID = sBCCMailID.Replace("\n", "");
 
-                    SmtpClient client = new SmtpClient();
+                    using (SmtpClient client = new SmtpClient())
+                    using (MailMessage message = new MailMessage())
+                    {
                     NetworkCredential cred = new NetworkCredential(sUsername, spassword);
-                    MailMessage message = new MailMessage();
                     MailAddress address = new MailAddress(sFrom);
 
                     // SSL is switched on only when the user name contains "@gmail.com"; the port
@@ -294,6 +294,7 @@ namespace CASE.crv
                     else
                     {
                         client.Send(message);
+                    }
                     }
 
                     // Written only after Send returns; a failed send leaves no record. An empty
@@ -335,6 +336,7 @@ namespace CASE.crv
                     CrExportOptions.FormatOptions = CrFormatTypeOptions;
                 }
                 ReportDoc.Export();
+                createFileResult = true;
 
 
             }
