@@ -127,7 +127,7 @@ namespace CASE
 				System.Windows.Forms.MessageBox.Show(StBar.Panels[0].Text);
 				tbxVouchersName.Focus();
 				functionReturnValue = false;
-			} else if (grpbxCorrespAccts.Visible) {
+			} else if (grpbxCorrespAccts.Visible && decimal.Parse(cboSAEAcct.SelectedValue.ToString()) <= 0) {
 				if (decimal.Parse(cboSAEAcct.SelectedValue.ToString()) <= 0) {
 					StBar.Panels[0].Text = "Short And Excess Account Can Not Be Blank";
 					System.Windows.Forms.MessageBox.Show(StBar.Panels[0].Text);
