@@ -326,6 +326,7 @@ namespace CASE
             }
             else if (cboVoucherTaxes.Text.ToLower().Contains("vat"))
             {
+                grbpxVouchLO1.Visible = true;
                 lblShowTAXInEachLine.Visible = true;
                 cboSTAXIELOI.Visible = true;
                 grpbxVATs.Visible = true;
@@ -581,7 +582,7 @@ namespace CASE
                 {
                     if (dtblMaster.Rows.Count > 0)
                     {
-                        decimal decStp = (decimal)(100 / dtblMaster.Rows.Count);
+                        decimal decStp = (decimal)100 / dtblMaster.Rows.Count;
                         string numMode = cboNumMode.Text.ToLower();
                         int DocNo = 0;
                         // Starting from DateTime.MinValue makes the first row differ from the
