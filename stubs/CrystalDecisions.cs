@@ -199,6 +199,14 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
         }
 
+        public void Close()
+        {
+        }
+
+        public void Dispose()
+        {
+        }
+
         /// <summary>
         /// Writes the report path, parameters, formula fields and each table of the data source
         /// as plain text (tab-separated columns) to the disk file named in ExportOptions, whatever

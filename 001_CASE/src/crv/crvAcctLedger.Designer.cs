@@ -10,6 +10,11 @@ namespace CASE.crv
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                ReportDoc.Close();
+                ReportDoc.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -403,7 +403,8 @@ namespace CASE.invoice
 
                 if (TELRIBEX.SERVERTYPE.ToLower().Equals("sql"))
                 {
-                    SqlConnection mySqlConnection = new SqlConnection(TELRIBEX.ConnStrLOC);
+                    using (SqlConnection mySqlConnection = new SqlConnection(TELRIBEX.ConnStrLOC))
+                    {
                     mySqlConnection.Open();
 
                     SqlDataAdapter sda = new SqlDataAdapter(SQLStr, mySqlConnection);
@@ -499,13 +500,15 @@ namespace CASE.invoice
                     mySqlConnection.Close();
 
                     ReportDoc.SetDataSource(myDS);
+                    }
 
                 }
                 else if (TELRIBEX.SERVERTYPE.ToLower().Equals("compact"))
                 {
                     // This branch mirrors the SQL Server branch above using Compact classes. Keep
                     // both queries and table names in step.
-                    SqlCeConnection mySqlConnection = new SqlCeConnection(TELRIBEX.ConnStrLOC);
+                    using (SqlCeConnection mySqlConnection = new SqlCeConnection(TELRIBEX.ConnStrLOC))
+                    {
                     mySqlConnection.Open();
 
                     SqlCeDataAdapter sda = new SqlCeDataAdapter(SQLStr, mySqlConnection);
@@ -579,6 +582,7 @@ namespace CASE.invoice
                     mySqlConnection.Close();
 
                     ReportDoc.SetDataSource(myDS);
+                    }
                 }
 
             }
@@ -616,17 +620,21 @@ namespace CASE.invoice
                 // loads nothing for other values.
                 if (TELRIBEX.SERVERTYPE.ToLower().Equals("sql"))
                 {
-                    SqlConnection mySqlConnection = new SqlConnection(TELRIBEX.ConnStrLOC);
-                    SqlDataAdapter sda = new SqlDataAdapter(SQLStr, mySqlConnection);
-                    mySqlConnection.Open();
-                    sda.Fill(myDS, "dtblPayRec");
+                    using (SqlConnection mySqlConnection = new SqlConnection(TELRIBEX.ConnStrLOC))
+                    {
+                        SqlDataAdapter sda = new SqlDataAdapter(SQLStr, mySqlConnection);
+                        mySqlConnection.Open();
+                        sda.Fill(myDS, "dtblPayRec");
+                    }
                 }
                 else
                 {
-                    SqlCeConnection mySqlConnection = new SqlCeConnection(TELRIBEX.ConnStrLOC);
-                    SqlCeDataAdapter sda = new SqlCeDataAdapter(SQLStr, mySqlConnection);
-                    mySqlConnection.Open();
-                    sda.Fill(myDS, "dtblPayRec");
+                    using (SqlCeConnection mySqlConnection = new SqlCeConnection(TELRIBEX.ConnStrLOC))
+                    {
+                        SqlCeDataAdapter sda = new SqlCeDataAdapter(SQLStr, mySqlConnection);
+                        mySqlConnection.Open();
+                        sda.Fill(myDS, "dtblPayRec");
+                    }
                 }
 
                 if (myDS != null)
@@ -705,11 +713,10 @@ namespace CASE.invoice
                 {
                     // With an empty address box, nothing is exported or sent, and the status is
                     // left unchanged.
-                    if (!string.IsNullOrEmpty(tbxEmailList.Text))
+                    if (!string.IsNullOrEmpty(tbxEmailList.Text) && CreatingPDFFromCrysl())
                     {
                         // The PDF must be exported before SendMail, which attaches the file at
                         // msPDFFilePath.
-                        CreatingPDFFromCrysl();
                         // The subject and body template comes from tblMailData for this VoucherID.
                         // With no row, only the status text changes.
                         DataTable dt = Datas.GetDataTable(TELRIBEX.SERVERTYPE, "Select * from tblMailData where VchID = " + VoucherID, "",
@@ -773,7 +780,7 @@ namespace CASE.invoice
         {
             string lvprtrString = _text;
             lvprtrString = lvprtrString.Replace("{{{CompanyName}}}", TELRIBEX.mvpCompName);
-            lvprtrString = lvprtrString.Replace("{{{PDFFileName}}}", InvoiceName + "-" + InvoiceNo + ".PDF");
+            lvprtrString = lvprtrString.Replace("{{{PDFFileName}}}", InvoiceName.Replace("/", "-") + "-" + InvoiceNo + ".PDF");
             lvprtrString = lvprtrString.Replace("{{{InvoiceNo}}}", InvoiceNo.ToString());
             lvprtrString = lvprtrString.Replace("{{{ClientCompanyName}}}", m_iClientCompanyName);
             lvprtrString = lvprtrString.Replace("{{{ClientContactPersonName}}}", m_iClientContactPersonName);
@@ -804,10 +811,11 @@ namespace CASE.invoice
                     xBCC = xBCC.Replace("\r", "");
                     xBCC = xBCC.Replace("\n", "");
 
-                    SmtpClient client = new SmtpClient();
                     NetworkCredential acc = new NetworkCredential(mailUN, mailPasword);
-                    MailMessage msg = new MailMessage();
                     MailAddress fromID = new MailAddress(mailFrom);
+                    using (SmtpClient client = new SmtpClient())
+                    using (MailMessage msg = new MailMessage())
+                    {
 
                     if (mailSSL.ToLower().Equals("yes"))
                     {
@@ -853,6 +861,7 @@ namespace CASE.invoice
                     {
                         client.Send(msg);
                     }
+                    }
                 }
             }
         }
@@ -869,9 +878,10 @@ namespace CASE.invoice
                 ExportOptions CrExportOptions;
                 DiskFileDestinationOptions CrDiskFileDestinationOptions = new DiskFileDestinationOptions();
                 PdfRtfWordFormatOptions CrFormatTypeOptions = new PdfRtfWordFormatOptions();
-                // The file name is InvoiceName-InvoiceNo.PDF, for example "Tax Invoice-15.PDF". It
+                // The file name is InvoiceName-InvoiceNo.PDF, with any slash in the name made a
+                // dash, for example "Tax Invoice-15.PDF". It
                 // must stay in step with the {{{PDFFileName}}} placeholder in SearchnReplace.
-                msPDFFilePath = TELRIBEX.DATAPATH + "\\Export\\" + InvoiceName + "-" + InvoiceNo + ".PDF";
+                msPDFFilePath = TELRIBEX.DATAPATH + "\\Export\\" + InvoiceName.Replace("/", "-") + "-" + InvoiceNo + ".PDF";
                 // An existing file of the same name is removed so the export writes a fresh one.
                 if (File.Exists(msPDFFilePath))
                 {
@@ -886,6 +896,7 @@ namespace CASE.invoice
                     CrExportOptions.FormatOptions = CrFormatTypeOptions;
                 }
                 ReportDoc.Export();
+                retbool = true;
 
             }
             catch (System.Exception ex)
@@ -947,6 +958,11 @@ namespace CASE.invoice
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                ReportDoc.Close();
+                ReportDoc.Dispose();
             }
             base.Dispose(disposing);
         }
