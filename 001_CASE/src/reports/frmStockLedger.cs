@@ -76,9 +76,9 @@ namespace CASE.reports
 
             else if (msg.WParam.ToInt32() == Convert.ToInt32(Keys.F8))
             {
-                // F8 calls the compact path directly. It skips the server-type choice and the
-                // exception handling in GenerateReport.
-                GenerateCompact();
+                // F8 runs the same generate path as the Generate button, including its
+                // exception handling.
+                GenerateReport();
                 lvProcessResult = true;
             }
             else if (msg.WParam.ToInt32() == Convert.ToInt32(Keys.F5))
