@@ -510,7 +510,7 @@ INSERT INTO tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstI
 
             frmTradingAcctRep trading = Open<frmTradingAcctRep>("mnuReports", "Trading Account");
             UI.Call(trading, "btnGenerate_Click");
-            Assert.Equal("0", Column(UI.Get<DataGridView>(trading, "dgvReport"), "Exp. Total").Last());
+            Assert.Equal("0.00", Column(UI.Get<DataGridView>(trading, "dgvReport"), "Exp. Total").Last());
 
             frmGST3B gst = Open<frmGST3B>("mnuReports", "GST 3B");
             UI.Call(gst, "btnGenerate_Click");

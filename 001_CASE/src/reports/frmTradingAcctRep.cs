@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace CASE.reports
@@ -71,8 +72,8 @@ namespace CASE.reports
                 dr["Inc. Amount"] = i < TradingIncTable.Rows.Count ? TradingIncTable.Rows[i]["Amount"].ToString() : "";
                 dr["Exp. Amount"] = i == TradingExpTable.Rows.Count ? "--------" : dr["Exp. Amount"];
                 dr["Inc. Amount"] = i == TradingIncTable.Rows.Count ? "--------" : dr["Inc. Amount"];
-                dr["Exp. Total"] = i == TradingExpTable.Rows.Count ? totalExp.ToString() : "";
-                dr["Inc. Total"] = i == TradingIncTable.Rows.Count ? totalInc.ToString() : "";
+                dr["Exp. Total"] = i == TradingExpTable.Rows.Count ? totalExp.ToString("0.00") : "";
+                dr["Inc. Total"] = i == TradingIncTable.Rows.Count ? totalInc.ToString("0.00") : "";
                 // At i == count nothing more is added, so the total written on that row already
                 // covers every account on that side.
                 totalExp += i < TradingExpTable.Rows.Count ? decimal.Parse(TradingExpTable.Rows[i]["Amount"].ToString()) : 0;
@@ -83,7 +84,7 @@ namespace CASE.reports
             decimal stockinhand = Math.Round(GetStockValue_FIFO(), 2);
             dr = tradingTable.NewRow();
             dr["Inc. Account Name"] = "Stock In Hand";
-            dr["Inc. Total"] = stockinhand.ToString();
+            dr["Inc. Total"] = stockinhand.ToString("0.00");
             tradingTable.Rows.Add(dr);
             // Stock in hand counts as income, so it enters the gross profit or loss figure below.
             totalInc += stockinhand;
@@ -94,12 +95,12 @@ namespace CASE.reports
             if ((totalInc - totalExp) >= 0)
             {
                 dr["Exp. Account Name"] = "Gross Profit";
-                dr["Exp. Total"] = Math.Abs(totalInc - totalExp).ToString();
+                dr["Exp. Total"] = Math.Abs(totalInc - totalExp).ToString("0.00");
             }
             else
             {
                 dr["Inc. Account Name"] = "Gross Loss";
-                dr["Inc. Total"] = Math.Abs(totalInc - totalExp).ToString();
+                dr["Inc. Total"] = Math.Abs(totalInc - totalExp).ToString("0.00");
             }
             tradingTable.Rows.Add(dr);
 
@@ -268,7 +269,7 @@ namespace CASE.reports
                     // Rows whose running sum exceeds tot_sale are purchases not fully used up when
                     // sales take the oldest purchases first. Newest-first order lets the loop
                     // value the remaining quantity from the latest purchases.
-                    sqlstr += " where runingsum > " + tot_sale;
+                    sqlstr += " where runingsum > " + tot_sale.ToString(CultureInfo.InvariantCulture);
                     sqlstr += " order by newtbl.Invoicedate desc ";
                     DataTable invoice = Datas.GetDataTable(TELRIBEX.SERVERTYPE, sqlstr, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
                     if (invoice != null)
