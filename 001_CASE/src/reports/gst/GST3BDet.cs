@@ -29,13 +29,15 @@ namespace CASE.reports.gst
             // default is the previous calendar month; otherwise the stored range is reused.
             if (TELRIBEX.mvpRepToDate == DateTime.MinValue && TELRIBEX.mvpRepFromDate == DateTime.MinValue)
             {
-                // The text is built day first as "01/MM/yyyy" from DateTime.Now, so it is read as
-                // the 1st of last month only where the picker's short date format puts the day
-                // first.
-                dtpFrom.Text = "01/" + DateTime.Now.AddMonths(-1).ToString("MM/yyyy");
+                // The date is built from the year and month of DateTime.Now, so it is the 1st of
+                // last month under any short date format; it is kept within the picker's MinDate.
+                DateTime prevMonth = DateTime.Now.AddMonths(-1);
+                DateTime fromDate = new DateTime(prevMonth.Year, prevMonth.Month, 1);
+                dtpFrom.Value = fromDate < dtpFrom.MinDate ? dtpFrom.MinDate : fromDate;
                 // Subtracting the current day-of-month lands on the last day of the previous
                 // month, e.g. 15 March minus 15 days is the last day of February.
-                dtpTo.Value = TELRIBEX.mvpCurrDate.AddDays(TELRIBEX.mvpCurrDate.Day * -1);
+                DateTime toDate = TELRIBEX.mvpCurrDate.AddDays(TELRIBEX.mvpCurrDate.Day * -1);
+                dtpTo.Value = toDate < dtpTo.MinDate ? dtpTo.MinDate : toDate;
             }
             else
             {
@@ -61,16 +63,21 @@ namespace CASE.reports.gst
             lblGSTIN.Text = TELRIBEX.mvpCompGSTIN;
             // Order matters: each Fill positions its grid below the one filled before it, so 3.1,
             // 3.2, 4 and 5 must run in this sequence.
-            FillGST31();
-            FillGST32();
-            FillGST4();
-            FillGST5();
-
-            // StopThread ends the dialog and Join waits for its thread to finish before the grids
-            // are shown.
-            processing.StopThread();
-            threadGenerate.Join();
-            threadGenerate.Abort();
+            try
+            {
+                FillGST31();
+                FillGST32();
+                FillGST4();
+                FillGST5();
+            }
+            finally
+            {
+                // StopThread ends the dialog and Join waits for its thread to finish before the grids
+                // are shown.
+                processing.StopThread();
+                threadGenerate.Join();
+                threadGenerate.Abort();
+            }
 
             if (threadGenerate.IsAlive)
             {
@@ -304,7 +311,7 @@ namespace CASE.reports.gst
                             }
                             else
                             {
-                                UINPlaces += UINPlaces.ToLower().Contains(dr["State"].ToString().ToLower()) ? "" : dr["State"].ToString();
+                                UINPlaces += UINPlaces.ToLower().Contains(dr["State"].ToString().ToLower()) ? "" : dr["State"].ToString() + ",";
                                 UINPlaces_IGSTAMT += decimal.TryParse(dr["MIntegratedTax"].ToString(), out ldout) ? decimal.Parse(dr["MIntegratedTax"].ToString()) : 0;
                                 UINPlaces_AMOUNT += decimal.TryParse(dr["Amount"].ToString(), out ldout) ? decimal.Parse(dr["Amount"].ToString()) : 0;
                             }
@@ -320,13 +327,13 @@ namespace CASE.reports.gst
                             // before its GST effective date.
                             if (InvDt < GSTIN)
                             {
-                                Unregistertdplaces += Unregistertdplaces.ToLower().Contains(dr["State"].ToString().ToLower()) ? "" : dr["State"].ToString();
+                                Unregistertdplaces += Unregistertdplaces.ToLower().Contains(dr["State"].ToString().ToLower()) ? "" : dr["State"].ToString() + ",";
                                 Unregistertdplaces_IGSTAMT += decimal.TryParse(dr["MIntegratedTax"].ToString(), out ldout) ? decimal.Parse(dr["MIntegratedTax"].ToString()) : 0;
                                 Unregistertdplaces_AMOUNT += decimal.TryParse(dr["Amount"].ToString(), out ldout) ? decimal.Parse(dr["Amount"].ToString()) : 0;
                             }
                             else
                             {
-                                ComPlaces += ComPlaces.ToLower().Contains(dr["State"].ToString().ToLower()) ? "" : dr["State"].ToString();
+                                ComPlaces += ComPlaces.ToLower().Contains(dr["State"].ToString().ToLower()) ? "" : dr["State"].ToString() + ",";
                                 ComPlaces_IGSTAMT += decimal.TryParse(dr["MIntegratedTax"].ToString(), out ldout) ? decimal.Parse(dr["MIntegratedTax"].ToString()) : 0;
                                 ComPlaces_AMOUNT += decimal.TryParse(dr["Amount"].ToString(), out ldout) ? decimal.Parse(dr["Amount"].ToString()) : 0;
                             }
@@ -385,7 +392,7 @@ namespace CASE.reports.gst
             Qry += " tblVouchM AS M ON T.InvID = M.InvID";
             // Purchases whose master CountryID is not 101 are reported as imports. Sections (3)
             // and (5) below take only CountryID 101, so a purchase is never counted in both.
-            Qry += " WHERE (T.ItemType IN ('Product', 'Service')) AND (T.InvoiceType = 'PUR') AND Not (M.CountryID = 101)";
+            Qry += " WHERE (T.ItemType IN ('Product', 'Services')) AND (T.InvoiceType = 'PUR') AND Not (M.CountryID = 101)";
             Qry += " and T.InvoiceDate between '" + dtpFrom.Value.Date.ToString("yyyyMMdd") +
                    "' and DateAdd(second,-1,DAteAdd(Day,1,'" + dtpTo.Value.Date.ToString("yyyyMMdd") + "'))" ;
             // Grouping by ItemType gives at most one row per item type.
@@ -549,6 +556,8 @@ namespace CASE.reports.gst
             // is not 'No Input credit', for items whose Taxability is not 'Taxable', are included.
             Qry += " where T.InvoiceType = 'PUR' and T.ItemType in ('Product','Services') and D.GSTRegType = 'Composite' and LEN(D.GSTIN) =15 ";
             Qry += " and NOT D.GSTIN ='No Input credit' and Not I.Taxability='Taxable'";
+            Qry += " and T.InvoiceDate between '" + dtpFrom.Value.Date.ToString("yyyyMMdd") +
+                   "' and DateAdd(second,-1,DAteAdd(Day,1,'" + dtpTo.Value.Date.ToString("yyyyMMdd") + "'))";
 
             DataTable dtGST = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Qry, "", "tblVouchM", "", TELRIBEX.ConnStrLOC);
 
