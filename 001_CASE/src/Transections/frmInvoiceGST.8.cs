@@ -337,7 +337,7 @@ namespace CASE.Transections
             // The amount range applies only when the To amount is above zero. The values come from
             // numeric controls and are written into the SQL text.
             if (nudSearchTo.Value > 0)
-                mStrSQL += " (M.NetAmount BETWEEN " + nudSearchFrom.Value + " AND " + nudSearchTo.Value + ") AND ";
+                mStrSQL += " (M.NetAmount BETWEEN " + nudSearchFrom.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND " + nudSearchTo.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") AND ";
             // The upper bound is one day less one second after @Todt. With @Todt at midnight this
             // covers the whole To day up to 23:59:59. Both @Todt and @Fromdt are cut to
             // midnight.

@@ -1088,7 +1088,7 @@ namespace CASE.Transections
             // from numeric controls and are written into the SQL text.
             if(nudSearchTo.Value > 0)
             {
-                msSql += " (M.Amount BETWEEN  " + nudSearchFrom.Value + " AND " + nudSearchTo.Value + ") AND ";
+                msSql += " (M.Amount BETWEEN  " + nudSearchFrom.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND " + nudSearchTo.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") AND ";
             }
             // The upper bound is one second short of a day after @Todt. dtpSrchDateTo.Value is cut
             // to midnight, so that covers the whole To day up to 23:59:59.

@@ -2119,7 +2119,7 @@ namespace CASE.Transections
 
             if (nudSearchTo.Value > 0)
             {
-                MQry = MQry + " (M.Amount BETWEEN  " + nudSearchFrom.Value + " AND " + nudSearchTo.Value + ") AND ";
+                MQry = MQry + " (M.Amount BETWEEN  " + nudSearchFrom.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND " + nudSearchTo.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") AND ";
             }
             MQry = MQry + " M.InvoiceDate between @Fromdt AND DATEADD(second , -1, DateAdd(Day,1, @Todt))  order by M.InvoiceDate desc";
 

@@ -734,7 +734,7 @@ namespace CASE.Transections
             msSQL = msSQL + " (A.AcctName  like @AcctName)  AND M.InvoiceNo like @VouchNo AND ";
             if (nudSearchTo.Value > 0)
             {
-                msSQL = msSQL + " (M.NetAmount BETWEEN  " + nudSearchFrom.Value + " AND " + nudSearchTo.Value + ") AND ";
+                msSQL = msSQL + " (M.NetAmount BETWEEN  " + nudSearchFrom.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND " + nudSearchTo.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") AND ";
             }
             msSQL = msSQL + " M.InvoiceDate between @Fromdt AND @Todt  order by M.InvoiceDate desc";
 

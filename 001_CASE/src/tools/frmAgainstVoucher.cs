@@ -128,7 +128,7 @@ namespace CASE.tools
 			sQry += " where VD.InvoiceID = @InvID";
 			sQry += " and VD.InvoiceType = @InvType";
 			DataTable dtbl = GetTable(sQry, new Dictionary<string, object> { { "@InvID", mSInvoiceID }, { "@InvType", msInvoiceType ?? "" } });
-			if(dtbl != null || dtbl.Rows.Count > 0)
+			if(dtbl != null)
 			{
 				dgvAgainst.DataSource = dtbl;
 				// These names come from the query aliases, so renaming a column in the SQL breaks
@@ -215,7 +215,7 @@ namespace CASE.tools
 			// A To amount of 0 turns the amount filter off, so a From value alone is ignored.
 			if(nudSearchTo.Value > 0)
 			{
-				sQry += " (M.NetAmount BETWEEN " + nudSearchFrom.Value + " AND " + nudSearchTo.Value + ") AND ";
+				sQry += " (M.NetAmount BETWEEN " + nudSearchFrom.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND " + nudSearchTo.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") AND ";
 			}
 			// The end bound is @Todt plus one day minus one second. For example, 31/03 00:00
 			// becomes 31/03 23:59:59.
@@ -246,7 +246,7 @@ namespace CASE.tools
                     cmd.Parameters.AddWithValue("@InvFilter", sInvFilter);
                     cmd.Parameters.AddWithValue("@AcctName", tbxSrchAcctName.Text);
                     cmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                    cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value;
+                    cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value.Date;
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
                     da.Fill(mydata);
                     }}
@@ -260,7 +260,7 @@ namespace CASE.tools
                     cmd.Parameters.AddWithValue("@InvFilter", sInvFilter);
                     cmd.Parameters.AddWithValue("@AcctName", tbxSrchAcctName.Text);
                     cmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                    cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value;
+                    cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value.Date;
                     SqlCeDataAdapter da = new SqlCeDataAdapter(cmd);
                     da.Fill(mydata);
                     }
