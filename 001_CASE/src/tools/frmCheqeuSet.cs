@@ -97,8 +97,8 @@ namespace CASE.tools
 
         private void DeleteChequeMaster()
         {
-            // mInvID starts as "0", so this branch is reached even when no record has been loaded.
-            if (!string.IsNullOrEmpty(mInvID))
+            // Only a record loaded in modify mode is deleted; mInvID may still hold an earlier ID.
+            if (mEntOpt == "M" && !string.IsNullOrEmpty(mInvID))
             {
                 if (MessageBox.Show("Are you sure you want to delete this cheque Master", "Delete", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
@@ -108,6 +108,7 @@ namespace CASE.tools
                     string retVal = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, delQuery, TELRIBEX.MasterConnStrLOC);
                     delQuery = "Delete from tblChequeMaster where AID = " + NumericId(mInvID);
                     retVal = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, delQuery, TELRIBEX.MasterConnStrLOC);
+                    ClearAll();
                 }
             }
             else
@@ -136,8 +137,8 @@ namespace CASE.tools
 
                 ((Label)sender).Location = new Point(((Label)sender).Location.X - ptMove.X, ((Label)sender).Location.Y - ptMove.Y);
 
-                tbxX.Text = (((Label)sender).Location.X - ptMove.X).ToString();
-                tbxY.Text = (((Label)sender).Location.Y - ptMove.Y).ToString();
+                tbxX.Text = ((Label)sender).Location.X.ToString();
+                tbxY.Text = ((Label)sender).Location.Y.ToString();
                 // Resetting the reference point makes each event apply only the travel since the
                 // last one; without it the offset would build up on every step.
                 firstPos = ptCurrent;
@@ -160,7 +161,7 @@ namespace CASE.tools
                 tbxlabelText.Focus();
                 tbxlabelText.SelectionLength = tbxlabelText.Text.Length;
                 firstPos = Cursor.Position;
-                BringToFront();
+                ((Label)sender).BringToFront();
             }
         }
 

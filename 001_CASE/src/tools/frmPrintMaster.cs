@@ -34,7 +34,7 @@ namespace CASE.tools
         {
             // Both ids are filled only when NavigateRecord finds a row, so nothing can be deleted
             // before a record has been loaded.
-            if (mpCurID.Length == 0 | mpCurVouchers.Length == 0)
+            if (mEntOpt != "M" | mpCurID.Length == 0 | mpCurVouchers.Length == 0)
                 MessageBox.Show("No Records To Delete");
             else if (MessageBox.Show("Want to Delete", "Delete " + tbxPrintName.Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
