@@ -41,7 +41,6 @@ namespace CASE.tools
                 SetEntOpt("D");
                 StBar.Panels["StBarMode"].Text = "Delete";
                 UpdateDBase();
-                NavigateRecord("Next");
             }
         }
 
@@ -122,7 +121,7 @@ namespace CASE.tools
         /// </summary>
         private void SetItemInListBox(string _String)
         {
-            int _Index = 0;
+            int _Index = -1;
             _Index = lsbxPrinterName.FindString(_String, _Index);
             if (_Index != -1)
             {
@@ -242,7 +241,7 @@ namespace CASE.tools
                             }
                     }
                     catch (Exception ex)
-                    { MessageBox.Show(ex.Message); }
+                    { MessageBox.Show(ex.Message); functionReturnValue = false; }
                 }
             }
             return functionReturnValue;
@@ -405,7 +404,7 @@ namespace CASE.tools
         private void btnSelectPrintFile_Click(System.Object sender, System.EventArgs e)
         {
             ofdPrintFilePath.Title = "Please Select a File";
-            ofdPrintFilePath.InitialDirectory = "C:temp";
+            ofdPrintFilePath.InitialDirectory = "C:\\temp";
             ofdPrintFilePath.RestoreDirectory = true;
             ofdPrintFilePath.ShowDialog();
         }
@@ -416,7 +415,7 @@ namespace CASE.tools
             if (myDialog.ShowDialog() == DialogResult.OK)
             {
                 tbxFontName.Font = myDialog.Font;
-                tbxFontName.Text = myDialog.Font.Name.ToString() + ", " + myDialog.Font.Size.ToString() + ", " + this.Font.Style;
+                tbxFontName.Text = myDialog.Font.Name.ToString() + ", " + myDialog.Font.Size.ToString() + ", " + myDialog.Font.Style;
             }
         }
 
@@ -434,6 +433,7 @@ namespace CASE.tools
             // The text is measured on the text box's screen Graphics using the font last chosen in
             // myDialog, not the one shown in tbxFontName.
             sizeOfString = objGraphics.MeasureString(tbxString.Text, myDialog.Font);
+            objGraphics.Dispose();
             tbxWidth.Text = sizeOfString.Width.ToString();
             tbxHeight.Text = sizeOfString.Height.ToString();
         }
