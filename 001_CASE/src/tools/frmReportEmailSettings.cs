@@ -79,10 +79,10 @@ namespace CASE.tools
                         break;
                     case "prev":
                         // Prev and Next need msCurrID to hold the AID of the record shown now.
-                        lsQry = lsQry + " AID < " + msCurrID + " and VchID = 0 order by ReportName ";
+                        lsQry = lsQry + " AID < " + msCurrID + " and VchID = 0 order by AID desc";
                         break;
                     case "next":
-                        lsQry = lsQry + " AID > " + msCurrID + " and VchID = 0 order by ReportName ";
+                        lsQry = lsQry + " AID > " + msCurrID + " and VchID = 0 order by AID";
                         break;
                     case "last":
                         lsQry = lsQry + " VchID = 0 order by AID desc";
