@@ -513,9 +513,9 @@ public class Datas
                 _qs = _fulURLQStr.Split('&'); //seperate all the individual qs separating them by & sign 
                 for (int i = 0; i < _qs.Length; i++) //loop of splitted qs
                 {
-                    if (_qs[i].ToLower().Contains(_valuefor + "="))
+                    string[] _range = _qs[i].Split('=');
+                    if (_range.Length > 1 && _range[0].Trim().Equals(_valuefor, StringComparison.OrdinalIgnoreCase))
                     {
-                        string[] _range = _qs[i].Split('=');
                         _ret = _range[1].ToString().Trim(); //and assigning it 
                         break;
 
