@@ -59,6 +59,7 @@ namespace Delved
         {
             string _Result;
             IDbCommand cmd = null;
+            bool _WasClosed = false;
             try
             {
                 if (_Type == "O")
@@ -71,14 +72,15 @@ namespace Delved
                 }
 
                 IDbConnection _Connection = (IDbConnection)_conn;
-                if (_Connection.State == ConnectionState.Closed) _Connection.Open();
+                _WasClosed = _Connection.State == ConnectionState.Closed;
+                if (_WasClosed) _Connection.Open();
                 _Result = Strings.Left(_strSQL, 6) + " : " + cmd.ExecuteNonQuery().ToString();
-                _Connection.Close();
+                if (_WasClosed) _Connection.Close();
                 cmd.Dispose();
             }
             catch (Exception ex)
             {
-                ((IDbConnection)_conn).Close();
+                if (_WasClosed) ((IDbConnection)_conn).Close();
                 _Result = ex.ToString();
             }
             return _Result;
@@ -141,7 +143,7 @@ namespace Delved
             }
             catch (Exception)
             {
-                _Ret = "___";
+                throw;
             }
             return _Ret;
         }
@@ -171,15 +173,17 @@ namespace Delved
             {
                 _strSQL = _strSQL + " AND " + _Filter;
             }
+            SqlConnection _Conn = null;
+            SqlDataReader _rdr = null;
             try
             {
                 if (_ServerType == "SQL")
                 {
-                    SqlConnection _Conn = new SqlConnection(_ConnStr);
+                    _Conn = new SqlConnection(_ConnStr);
                     SqlCommand _Comm = new SqlCommand(_strSQL, _Conn);
                     _Comm.Parameters.AddWithValue("@SearchText", _SearchText ?? "");
                     if (_Conn.State != ConnectionState.Open) _Conn.Open();
-                    SqlDataReader _rdr = _Comm.ExecuteReader();
+                    _rdr = _Comm.ExecuteReader();
                     if (_rdr.HasRows)
                     {
                         if (_rdr.Read())
@@ -200,7 +204,9 @@ namespace Delved
             }
             catch (Exception)
             {
-                _Ret = "___";
+                if (_rdr != null) _rdr.Close();
+                if (_Conn != null) _Conn.Dispose();
+                throw;
             }
             return _Ret;
         }
@@ -238,7 +244,7 @@ namespace Delved
             }
             catch (Exception)
             {
-                _Ret = "___";
+                throw;
             }
             return _Ret;
         }
@@ -265,12 +271,12 @@ namespace Delved
 
             try
             {
-                if (_Type == "O")
+                if (_Type.ToUpper() == "O")
                 {
                     _Command = new OleDbCommand();
                     _OA = new OleDbDataAdapter();
                 }
-                else if (_Type == "COMPACT")
+                else if (_Type.ToUpper() == "COMPACT")
                 {
                     _Command = new SqlCeCommand();
                     _OA = new SqlCeDataAdapter();
@@ -293,11 +299,11 @@ namespace Delved
                 _strSQL = _strSQL + " from " + _TblName;
                 if (!string.IsNullOrEmpty(_Filter)) _strSQL = _strSQL + " WHERE " + _Filter + " ";
                 if (!string.IsNullOrEmpty(_Order)) _strSQL = _strSQL + " ORDER BY " + _Order + " ";
-                if (_Type == "O")
+                if (_Type.ToUpper() == "O")
                 {
                     _Command = new OleDbCommand(_strSQL, (OleDbConnection)_Conn);
                 }
-                else if (_Type == "COMPACT")
+                else if (_Type.ToUpper() == "COMPACT")
                 {
                     _Command = new SqlCeCommand(_strSQL, (SqlCeConnection)_Conn);
                 }
@@ -339,7 +345,8 @@ namespace Delved
         public static int CountRecords(string _Connection, string _Query)
         {
             SqlConnection conn = new SqlConnection(_Connection);
-            _Query = _Query.Replace("*", "Count(*)");
+            int _StarPos = _Query.IndexOf("*");
+            if (_StarPos >= 0) _Query = _Query.Remove(_StarPos, 1).Insert(_StarPos, "Count(*)");
             SqlCommand cmd = new SqlCommand(_Query, conn);
             int cnt = 0;
             try
@@ -453,7 +460,7 @@ namespace Delved
         public static bool IsIDFoundonRemote(string _Connection, string _TableName, int _ID)
         {
             SqlConnection _Conn = new SqlConnection(_Connection);
-            SqlCommand _Comm = new SqlCommand("SELECT * FROM " + _TableName + " WHERE ID=@ID", _Conn);
+            SqlCommand _Comm = new SqlCommand("SELECT COUNT(*) FROM " + _TableName + " WHERE ID=@ID", _Conn);
             _Comm.Parameters.AddWithValue("@ID", _ID);
             bool _Exists = false;
             try
@@ -467,6 +474,7 @@ namespace Delved
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
