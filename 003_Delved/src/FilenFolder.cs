@@ -10,9 +10,11 @@ namespace Delved
             bool bl = false;
             try
             {
-                StreamWriter b = new StreamWriter(_FileName);
-                b.Write(_Text);
-                b.Close();
+                using (StreamWriter b = new StreamWriter(_FileName))
+                {
+                    b.Write(_Text);
+                    b.Close();
+                }
                 bl = true;
             }
             catch (Exception ErrExp)
@@ -31,9 +33,11 @@ namespace Delved
             string _contLct = "";
             try
             {
-                sr = new StreamReader(FullPath);
-                _contLct = sr.ReadToEnd();
-                sr.Close();
+                using (sr = new StreamReader(FullPath))
+                {
+                    _contLct = sr.ReadToEnd();
+                    sr.Close();
+                }
                 strContents = _contLct;
             }
             catch (Exception ex)
@@ -51,9 +55,11 @@ namespace Delved
             bool bAns = false;
             try
             {
-                StreamWriter objReader = new StreamWriter(FullPath);
-                objReader.Write(strData);
-                objReader.Close();
+                using (StreamWriter objReader = new StreamWriter(FullPath))
+                {
+                    objReader.Write(strData);
+                    objReader.Close();
+                }
                 bAns = true;
             }
             catch (Exception Ex)
@@ -190,6 +196,8 @@ namespace Delved
                 // file of that name is overwritten.
                 _DestinationFile = _dfname + s;
                 File.Copy(_sfname, _DestinationFile, true);
+                File.Delete(_sfname);
+                ok = true;
             }
             return ok;
         }
