@@ -55,6 +55,7 @@ namespace Delved
             }
             finally
             {
+                mail.Dispose();
                 mail = null;
             }
         }
