@@ -324,6 +324,7 @@ namespace Delved
                 }
                 catch (Exception ex)
                 {
+                    throw;
                 }
                 finally
                 {
@@ -349,6 +350,7 @@ namespace Delved
             }
             catch (Exception ex)
             {
+                throw;
             }
             return sText;
         }
@@ -469,22 +471,22 @@ namespace Delved
 
             if (_Type == "All")
             {
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "INSERT", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "UPDATE", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "DELETE", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "UNION", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "SET", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "FROM", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "WHERE", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "LIKE", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "ALTER", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "DROP", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "TABLE", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "ORDER", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "OR", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "AND", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "SELECT", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                cleanStr = Microsoft.VisualBasic.Strings.Replace(cleanStr, "JOIN", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bINSERT\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bUPDATE\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bDELETE\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bUNION\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bSET\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bFROM\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bWHERE\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bLIKE\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bALTER\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bDROP\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bTABLE\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bORDER\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bOR\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bAND\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bSELECT\b", "");
+                cleanStr = System.Text.RegularExpressions.Regex.Replace(cleanStr, @"\bJOIN\b", "");
                 cleanStr = Microsoft.VisualBasic.Strings.Trim(cleanStr);
             }
             return cleanStr;
@@ -575,6 +577,7 @@ namespace Delved
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
