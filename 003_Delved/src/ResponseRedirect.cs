@@ -40,6 +40,7 @@ namespace Delved
                 }
 
                 script = String.Format(script, url, target, windowFeatures);
+                page.ClientScript.RegisterStartupScript(typeof(Page), "Redirect", script, true);
             }
         }
     }
