@@ -17,7 +17,7 @@ namespace Delved
             String strReturn=null;
             _ServerType = _ServerType.ToUpper();
 
-            if (_ServerType.ToUpper() == "SQLEXPESS") strReturn  = CreateDBSQLExp(_Path, _FileName); 
+            if (_ServerType.ToUpper() == "SQLEXPRESS") strReturn  = CreateDBSQLExp(_Path, _FileName); 
             else if (_ServerType.ToUpper() == "COMPACT") ;
              else  strReturn  = "_Server Type is Not Clear" ;
   
@@ -31,7 +31,7 @@ namespace Delved
             String strReturn="";
             _ServerType = _ServerType.ToUpper();
 
-            if (_ServerType == "SQLEXPESS") {
+            if (_ServerType == "SQLEXPRESS") {
             } else if ( _ServerType == "COMPACT"){
                  
              }
@@ -42,7 +42,7 @@ namespace Delved
             Boolean blnReturn=false;
             _ServerType = _ServerType.ToUpper();
 
-            if (_ServerType == "SQLEXPESS") {
+            if (_ServerType == "SQLEXPRESS") {
             } else if ( _ServerType == "COMPACT"){
                  
              }
@@ -54,7 +54,7 @@ namespace Delved
             Boolean blnReturn=false;
             _ServerType = _ServerType.ToUpper();
             
-            if (_ServerType == "SQLEXPESS") {
+            if (_ServerType == "SQLEXPRESS") {
             } else if ( _ServerType == "COMPACT"){
                  
              }
@@ -68,7 +68,7 @@ namespace Delved
             String strReturn="";
              _ServerType = _ServerType.ToUpper();
 
-            if (_ServerType == "SQLEXPESS") {
+            if (_ServerType == "SQLEXPRESS") {
                 
             } else if ( _ServerType == "COMPACT"){
                 

@@ -38,7 +38,7 @@ namespace Delved
         public static void CreateMDF(string _ServerType, string _Path, string _FileName)
         {
             _ServerType = _ServerType.ToUpper();
-            if (_ServerType.ToUpper() == "SQLEXPESS")
+            if (_ServerType.ToUpper() == "SQLEXPRESS")
                 CreateSqlExpressDatabase(_Path, _FileName);
         }
 
@@ -49,7 +49,7 @@ namespace Delved
             if (_PW == null)
                 _PW = "";
             _ServerType = _ServerType.ToUpper();
-            if (_ServerType == "SQLEXPESS")
+            if (_ServerType == "SQLEXPRESS")
                 CreateTableInExpressDatabase(_Path, _FileName, _UN, _PW, _TableStru);
         }
 
@@ -62,15 +62,21 @@ namespace Delved
             SqlConnection conn = new SqlConnection(connStr);
             if (conn.State != ConnectionState.Open)
                 conn.Open();
-            SqlCommand cmd = new SqlCommand(strSql, conn);
-            cmd.ExecuteNonQuery();
+            try
+            {
+                SqlCommand cmd = new SqlCommand(strSql, conn);
+                cmd.ExecuteNonQuery();
 
-            cmd.CommandText = "EXEC sp_detach_db @dbname, 'true'";
-            cmd.Parameters.AddWithValue("@dbname", dbName);
-            if (conn.State != ConnectionState.Open)
-                conn.Open();
-            cmd.ExecuteNonQuery();
-            conn.Close();
+                cmd.CommandText = "EXEC sp_detach_db @dbname, 'true'";
+                cmd.Parameters.AddWithValue("@dbname", dbName);
+                if (conn.State != ConnectionState.Open)
+                    conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private static void CreateTableInExpressDatabase(string _filePath, string _filename, string _UN, string _PW, string _TableStru)
@@ -88,6 +94,10 @@ namespace Delved
             catch (SqlException ex)
             {
                 Interaction.MsgBox(ex.Message.ToString(), MsgBoxStyle.OkOnly, null);
+            }
+            finally
+            {
+                conn.Close();
             }
         }
 
@@ -225,7 +235,7 @@ namespace Delved
             else if (_FldType == (double)SqlDbType.Float & _FldValue.Equals(""))
                 _FldValue = 0d;
             else if (_FldType == (double)SqlDbType.Date & _FldValue.Equals(""))
-                _FldValue = DateTime.Parse(Convert.ToString(_FldValue));
+                _FldValue = DateTime.MinValue;
             dr["FldVal"] = _FldValue.ToString();
             dr["FldType"] = _FldType.ToString();
             return dr;
@@ -285,8 +295,7 @@ namespace Delved
                     SqlCommand cmd = new SqlCommand(strSql, (SqlConnection)conn);
                     foreach (DataRow drFld in _DT.Rows)
                     {
-                        if (Convert.ToDouble(drFld["FldType"]) == (double)SqlDbType.NVarChar)
-                            cmd.Parameters.AddWithValue("@" + drFld["FldName"], drFld["FldVal"]);
+                        cmd.Parameters.AddWithValue("@" + drFld["FldName"], drFld["FldVal"]);
                     }
                     if (conn.State == ConnectionState.Closed)
                         conn.Open();
@@ -359,7 +368,14 @@ namespace Delved
                     cmd.Parameters.AddWithValue("@" + drFld["FldName"], drFld["FldVal"]);
                 if (cnn.State == ConnectionState.Closed)
                     cnn.Open();
-                strReturn = cmd.ExecuteNonQuery().ToString();
+                try
+                {
+                    strReturn = cmd.ExecuteNonQuery().ToString();
+                }
+                finally
+                {
+                    cnn.Close();
+                }
             }
             else if (_ServerType.ToUpper().Trim() == "COMPACT")
             {
@@ -369,8 +385,14 @@ namespace Delved
                     cmd.Parameters.AddWithValue("@" + drFld["FldName"], drFld["FldVal"]);
                 if (cnn.State == ConnectionState.Closed)
                     cnn.Open();
-                strReturn = cmd.ExecuteNonQuery().ToString();
-                cnn.Close();
+                try
+                {
+                    strReturn = cmd.ExecuteNonQuery().ToString();
+                }
+                finally
+                {
+                    cnn.Close();
+                }
             }
             return strReturn;
         }
