@@ -183,7 +183,7 @@ public class Validator
 
             bool isNumericParam;
             isNumericParam = IsNumeric(Conversions.ToString(param));
-            if (isNumericParam) returnVal = Conversions.ToLong(param);else
+            if (isNumericParam) returnVal = Conversions.ToDecimal(param) == decimal.Truncate(Conversions.ToDecimal(param)) ? (object)Conversions.ToLong(param) : Conversions.ToDecimal(param);else
                 returnVal = Strings.Replace(Conversions.ToString(param), "'", "''", 1, -1, CompareMethod.Binary);
         }
 
@@ -212,22 +212,22 @@ public class Validator
         returnVal = Strings.Replace(returnVal, ";", "", 1, -1, CompareMethod.Binary);                  // Replace ;
         if (Operators.CompareString(_Type, "All", false) == 0)
         {
-            returnVal = Strings.Replace(returnVal, "INSERT", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "UPDATE", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "DELETE", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "UNION", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "SET", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "FROM", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "WHERE", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "LIKE", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "ALTER", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "DROP", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "TABLE", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "ORDER", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "OR", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "AND", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "SELECT", "", 1, -1, CompareMethod.Binary);
-            returnVal = Strings.Replace(returnVal, "JOIN", "", 1, -1, CompareMethod.Binary);
+            returnVal = Regex.Replace(returnVal, @"\bINSERT\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bUPDATE\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bDELETE\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bUNION\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bSET\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bFROM\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bWHERE\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bLIKE\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bALTER\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bDROP\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bTABLE\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bORDER\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bOR\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bAND\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bSELECT\b", "");
+            returnVal = Regex.Replace(returnVal, @"\bJOIN\b", "");
             returnVal = Strings.Trim(returnVal);
         }
 
@@ -286,7 +286,7 @@ public class Validator
     public static bool TrapOnlyApphaNumric(int KCode)
     {
         // KCode = KeyCode
-        if (KCode >= 65 & KCode <= 91 | KCode >= 101 & KCode <= 127 | KCode == 8 | KCode == 46)
+        if (KCode >= 48 & KCode <= 57 | KCode >= 65 & KCode <= 90 | KCode >= 97 & KCode <= 122 | KCode == 8 | KCode == 46)
             // If an allowed key Is pressed OR backspace Is pressed OR .
             return false;
         else
