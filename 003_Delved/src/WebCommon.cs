@@ -66,6 +66,16 @@ namespace Delved
 			foreach (Control c in _page.Controls) {
 				if (c is TextBox)
 					((TextBox)c).Enabled = false;
+				DisableTextBoxesIn(c);
+			}
+		}
+
+		private static void DisableTextBoxesIn(Control parent)
+		{
+			foreach (Control c in parent.Controls) {
+				if (c is TextBox)
+					((TextBox)c).Enabled = false;
+				DisableTextBoxesIn(c);
 			}
 		}
 
@@ -199,8 +209,6 @@ namespace Delved
 
 			res = Strings.UCase(br.Browser) + ":" + br.Version;
 
-			res = "ie";
-
 
 			return res;
 		}
@@ -247,6 +255,7 @@ namespace Delved
 
 			if (HttpContext.Current.Request.Browser.Browser == "IE") {
 				HttpContext.Current.Response.Write("You are using IE");
+			} else {
 				HttpContext.Current.Response.Write("You are using some other browser");
 			}
 
@@ -278,12 +287,14 @@ namespace Delved
 			string _absolutepath = "";
 
 			System.Web.UI.Control c = new System.Web.UI.Control();
-			_absolutepath = c.ResolveUrl("~/Dramelix/default.aspx");
+			_absolutepath = c.ResolveUrl(relativeUrl);
 
 			//following code will work in from webform codebehind pages
 
-			Page page = (Page)HttpContext.Current.CurrentHandler;
-			page.ResolveUrl("Your URL");
+			Page page = HttpContext.Current.CurrentHandler as Page;
+			if (page != null) {
+				_absolutepath = page.ResolveUrl(relativeUrl);
+			}
 
 			return _absolutepath;
 		}
@@ -372,7 +383,7 @@ namespace Delved
 		{
 			Control ctl;
 			StringBuilder sb = new StringBuilder();
-			ctl = new Control();
+			ctl = frmForm;
 			sMsg = sMsg.Replace("'", "\\'");
 			sMsg = sMsg.Replace("\"", "\\\"");
 			sMsg = sMsg.Replace("\r\n", "\\n");
@@ -381,8 +392,8 @@ namespace Delved
 			sb.Append(sMsg);
 
 			foreach (Control c in frmForm.Controls) {
-				ctl = c;
 				if (c is HtmlForm) {
+					ctl = c;
 					break;
 				}
 			}
@@ -439,7 +450,12 @@ namespace Delved
 
 
 				} catch (Exception ex) {
-
+					throw;
+				} finally {
+					if (_dr != null) {
+						_dr.Close();
+					}
+					_Conn.Close();
 				}
 
 				_Cmd.Dispose();
@@ -493,7 +509,7 @@ namespace Delved
 		//Reads the text from path given to a variable
 		public static string ReadHTML(string _txtFileName)
 		{
-			string _Data = _txtFileName;
+			string _Data = "";
 			try {
 				StreamReader _SR = new StreamReader(_txtFileName);
 				_Data = _SR.ReadToEnd();
@@ -501,6 +517,7 @@ namespace Delved
 
 
 			} catch (Exception ex) {
+				throw;
 			}
 
 
@@ -516,12 +533,11 @@ namespace Delved
 			var sb = new System.Text.StringBuilder();
 			sb.Append(@"<script type='text/javascript'>");
 			sb.Append("\r\n");
-			sb.Append(@"alert('This script is registered and run at the second page startup. Perfect!');");
 			sb.Append("document.getElementById('islin').value='" + strMessage + "';");
 			sb.Append("\r\n");
 			sb.Append("</script>");
 
-			aspxPage.ClientScript.RegisterClientScriptBlock(aspxPage.GetType(), "onLoadCall", sb.ToString());
+			aspxPage.ClientScript.RegisterClientScriptBlock(aspxPage.GetType(), strKey, sb.ToString());
 
 		}
 
@@ -603,7 +619,7 @@ namespace Delved
 
 					if (!IsMetaFound) {
 
-						if (_Title.Trim().Length > 0)
+						if (_Title != null && _Title.Trim().Length > 0)
 							_Title = _Title + "growth statistics details figures";
 						else {
 							_Title = "  growth statistics details figures";
@@ -618,7 +634,7 @@ namespace Delved
 
 				}
 			} catch (Exception ex) {
-
+				throw;
 			} finally {
 				_CN.Close();
 			}
@@ -712,7 +728,7 @@ namespace Delved
 
 				}
 			} catch (Exception ex) {
-
+				throw;
 			} finally {
 				_CN.Close();
 			}
@@ -877,7 +893,7 @@ namespace Delved
 			if ((Strings.Len(Path) > 0 & Strings.InStrRev(Path, @"\", -1, Constants.vbBinaryCompare) != Strings.Len(Path))) {
 				FilePath = Strings.Left(Path, Strings.InStrRev(Path, @"\", -1, Constants.vbBinaryCompare));
 			} else {
-				StripFileName("");
+				FilePath = "";
 			}
 
 			return FilePath;
@@ -942,7 +958,7 @@ namespace Delved
 
 
 			} catch (Exception ex) {
-
+				throw;
 			}
 
 			return _isEx;
