@@ -239,7 +239,7 @@ namespace Delved
             //Create an encryption object
             ICryptoTransform DESEncrypt = DES.CreateEncryptor();
 
-            byte[] Buffer = ASCIIEncoding.ASCII.GetBytes(sIn);
+            byte[] Buffer = Encoding.UTF8.GetBytes(sIn);
             return Convert.ToBase64String(DESEncrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
         }
 
@@ -263,7 +263,7 @@ namespace Delved
                 byte[] Buffer = Convert.FromBase64String(sOut);
 
                 //Return the clear decrypted text
-                return ASCIIEncoding.ASCII.GetString(DESDecrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
+                return Encoding.UTF8.GetString(DESDecrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
             }
             catch (Exception ex)
             {

@@ -38,7 +38,7 @@ namespace Delved
             }
             catch (Exception ex)
             {
-                functionReturnValue = ex.Message;
+                throw;
             }
             return functionReturnValue;
         }
@@ -137,7 +137,7 @@ namespace Delved
             objTripleDES.Key = objHashMD5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(sKey));
             objTripleDES.Mode = System.Security.Cryptography.CipherMode.ECB;
             objTransform = objTripleDES.CreateEncryptor();
-            temp = System.Text.Encoding.ASCII.GetBytes(sIn);
+            temp = System.Text.Encoding.UTF8.GetBytes(sIn);
             return Convert.ToBase64String(objTransform.TransformFinalBlock(temp, 0, temp.Length));
         }
 
@@ -153,7 +153,7 @@ namespace Delved
             try
             {
                 byte[] temp = Convert.FromBase64String(sOut);
-                return System.Text.Encoding.ASCII.GetString(objTransform.TransformFinalBlock(temp, 0, temp.Length));
+                return System.Text.Encoding.UTF8.GetString(objTransform.TransformFinalBlock(temp, 0, temp.Length));
             }
             catch (Exception ex)
             {
