@@ -116,7 +116,7 @@ namespace CASE.Transections
                 Application.DoEvents();
                 IsProcessed = true;
             }
-            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey))
+            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey) && (Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 if (!dgvSearchBill.Focused)
                 {
@@ -1088,10 +1088,10 @@ namespace CASE.Transections
             // from numeric controls and are written into the SQL text.
             if(nudSearchTo.Value > 0)
             {
-                msSql += " (M.Amount BETWEEN  " + nudSearchFrom.Value + " AND " + nudSearchTo.Value + ") AND ";
+                msSql += " (M.Amount BETWEEN  " + nudSearchFrom.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND " + nudSearchTo.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") AND ";
             }
-            // The upper bound is one second short of a day after @Todt. dtpSrchDateTo.Value keeps
-            // its time part, so a value at midnight covers that whole day up to 23:59:59.
+            // The upper bound is one second short of a day after @Todt. dtpSrchDateTo.Value is cut
+            // to midnight, so that covers the whole To day up to 23:59:59.
             msSql += " M.InvoiceDate between @Fromdt AND DATEADD(second , -1, DateAdd(Day,1, @Todt))  order by M.InvoiceDate desc";
             try
             {
@@ -1100,7 +1100,7 @@ namespace CASE.Transections
                     new SqlParameter("@InvoiceType", SqlDbType.NVarChar) { Value = (object)InvoiceType ?? DBNull.Value },
                     new SqlParameter("@VouchNo", SqlDbType.NVarChar) { Value = tbxSearchVouchNo.Text },
                     new SqlParameter("@Fromdt", SqlDbType.DateTime) { Value = dtpSrchDateFrom.Value.Date },
-                    new SqlParameter("@Todt", SqlDbType.DateTime) { Value = dtpSrchDateTo.Value });
+                    new SqlParameter("@Todt", SqlDbType.DateTime) { Value = dtpSrchDateTo.Value.Date });
 
                 if (ds.Rows.Count > 0)
                 {

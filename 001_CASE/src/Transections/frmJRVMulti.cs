@@ -576,7 +576,7 @@ namespace CASE.Transections
 															  65536});
             this.nudSearchFrom.Location = new System.Drawing.Point(88, 132);
             this.nudSearchFrom.Maximum = new decimal(new int[] {
-															   9999999,
+															   99999999,
 															   0,
 															   0,
 															   0});
@@ -1122,7 +1122,7 @@ namespace CASE.Transections
                 Application.DoEvents();
                 IstrueThenConsiderProcessed = true;
             }
-            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey))
+            else if (LastASCIIKeyPress == Convert.ToInt32(Keys.ControlKey) && (Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 // First and last vouchers
                 if (!dgvSearchBill.Focused)
@@ -2119,7 +2119,7 @@ namespace CASE.Transections
 
             if (nudSearchTo.Value > 0)
             {
-                MQry = MQry + " (M.Amount BETWEEN  " + nudSearchFrom.Value + " AND " + nudSearchTo.Value + ") AND ";
+                MQry = MQry + " (M.Amount BETWEEN  " + nudSearchFrom.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND " + nudSearchTo.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") AND ";
             }
             MQry = MQry + " M.InvoiceDate between @Fromdt AND DATEADD(second , -1, DateAdd(Day,1, @Todt))  order by M.InvoiceDate desc";
 
@@ -2135,7 +2135,7 @@ namespace CASE.Transections
                         {
                             cmd.Parameters.Add("@VouchNo", SqlDbType.NVarChar).Value = "%" + tbxSearchVouchNo.Text + "%";
                             cmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                            cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value;
+                            cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value.Date;
                             SqlDataAdapter adap = new SqlDataAdapter(cmd);
                             //Applying the Adapter to Datatable
                             adap.Fill(dt);
@@ -2150,7 +2150,7 @@ namespace CASE.Transections
                         {
                             cmd.Parameters.Add("@VouchNo", SqlDbType.NVarChar).Value = "%" + tbxSearchVouchNo.Text + "%";
                             cmd.Parameters.Add("@Fromdt", SqlDbType.DateTime).Value = dtpSrchDateFrom.Value.Date;
-                            cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value;
+                            cmd.Parameters.Add("@Todt", SqlDbType.DateTime).Value = dtpSrchDateTo.Value.Date;
                             SqlCeDataAdapter adap = new SqlCeDataAdapter(cmd);
                             //Applying the Adapter to Datatable
                             adap.Fill(dt);
