@@ -73,8 +73,7 @@ namespace Delved
         private bool ClearPreviouRecord(String SQLTableName, String ConnStr)
         {
           bool result = false;
-          using (var sConn = new SqlConnection(ConnStr))
-          {
+          using var sConn = new SqlConnection(ConnStr);
           // The name is passed as a parameter and resolved with OBJECT_ID. An unknown or null name
           // raises an error that surfaces as a SqlException.
           SqlCommand command = new SqlCommand(
@@ -87,7 +86,6 @@ namespace Delved
           sConn.Open();
           command.ExecuteNonQuery();
           sConn.Close();
-          }
           return result;
         }
     }

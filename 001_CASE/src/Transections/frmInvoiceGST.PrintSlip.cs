@@ -152,13 +152,11 @@ namespace CASE.Transections
             _ycord += 18;
             if (File.Exists(TELRIBEX.DATAPATH + "\\Logo.jpg"))
             {
-                using (Image img = Image.FromFile(TELRIBEX.DATAPATH + "\\Logo.jpg"))
+                using Image img = Image.FromFile(TELRIBEX.DATAPATH + "\\Logo.jpg");
                 // The logo is scaled to 150 by 70 and placed at x 60, so it sits centred in the
                 // 270-wide slip (60 + 150 + 60).
-                using (Bitmap bmImage = new Bitmap(img, 150, 70))
-                {
-                    _e.Graphics.DrawImage(bmImage, new Point(_xcord + 60, _ycord));
-                }
+                using Bitmap bmImage = new Bitmap(img, 150, 70);
+                _e.Graphics.DrawImage(bmImage, new Point(_xcord + 60, _ycord));
             }
             // The advance happens whether or not the logo file exists, so the text below keeps the
             // same position.

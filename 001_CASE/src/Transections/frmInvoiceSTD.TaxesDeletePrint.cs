@@ -706,12 +706,10 @@ namespace CASE.Transections
             _ycord += 18;
             if (File.Exists(TELRIBEX.DATAPATH + "\\Logo.jpg"))
             {
-                using (Image _img = Image.FromFile(TELRIBEX.DATAPATH + "\\Logo.jpg"))
+                using Image _img = Image.FromFile(TELRIBEX.DATAPATH + "\\Logo.jpg");
                 // A 150-wide logo placed at x+60 is centred, since (270 - 150) / 2 = 60.
-                using (Bitmap _logo = new Bitmap(_img, 150, 70))
-                {
-                    _e.Graphics.DrawImage(_logo, new Point(_xcord + 60, _ycord));
-                }
+                using Bitmap _logo = new Bitmap(_img, 150, 70);
+                _e.Graphics.DrawImage(_logo, new Point(_xcord + 60, _ycord));
             }
 
             // 80 is reserved for the 70-high logo even when no logo file exists.

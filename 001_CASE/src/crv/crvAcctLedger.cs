@@ -253,9 +253,8 @@ namespace CASE.crv
                     sBCCMailID = sBCCMailID.Replace("\r", "");
                     sBCCMailID = sBCCMailID.Replace("\n", "");
 
-                    using (SmtpClient client = new SmtpClient())
-                    using (MailMessage message = new MailMessage())
-                    {
+                    using SmtpClient client = new SmtpClient();
+                    using MailMessage message = new MailMessage();
                     NetworkCredential cred = new NetworkCredential(sUsername, spassword);
                     MailAddress address = new MailAddress(sFrom);
 
@@ -294,7 +293,6 @@ namespace CASE.crv
                     else
                     {
                         client.Send(message);
-                    }
                     }
 
                     // Written only after Send returns; a failed send leaves no record. An empty

@@ -403,8 +403,7 @@ namespace CASE.invoice
 
                 if (TELRIBEX.SERVERTYPE.ToLower().Equals("sql"))
                 {
-                    using (SqlConnection mySqlConnection = new SqlConnection(TELRIBEX.ConnStrLOC))
-                    {
+                    using SqlConnection mySqlConnection = new SqlConnection(TELRIBEX.ConnStrLOC);
                     mySqlConnection.Open();
 
                     SqlDataAdapter sda = new SqlDataAdapter(SQLStr, mySqlConnection);
@@ -500,15 +499,13 @@ namespace CASE.invoice
                     mySqlConnection.Close();
 
                     ReportDoc.SetDataSource(myDS);
-                    }
 
                 }
                 else if (TELRIBEX.SERVERTYPE.ToLower().Equals("compact"))
                 {
                     // This branch mirrors the SQL Server branch above using Compact classes. Keep
                     // both queries and table names in step.
-                    using (SqlCeConnection mySqlConnection = new SqlCeConnection(TELRIBEX.ConnStrLOC))
-                    {
+                    using SqlCeConnection mySqlConnection = new SqlCeConnection(TELRIBEX.ConnStrLOC);
                     mySqlConnection.Open();
 
                     SqlCeDataAdapter sda = new SqlCeDataAdapter(SQLStr, mySqlConnection);
@@ -582,7 +579,6 @@ namespace CASE.invoice
                     mySqlConnection.Close();
 
                     ReportDoc.SetDataSource(myDS);
-                    }
                 }
 
             }
@@ -813,9 +809,8 @@ namespace CASE.invoice
 
                     NetworkCredential acc = new NetworkCredential(mailUN, mailPasword);
                     MailAddress fromID = new MailAddress(mailFrom);
-                    using (SmtpClient client = new SmtpClient())
-                    using (MailMessage msg = new MailMessage())
-                    {
+                    using SmtpClient client = new SmtpClient();
+                    using MailMessage msg = new MailMessage();
 
                     if (mailSSL.ToLower().Equals("yes"))
                     {
@@ -860,7 +855,6 @@ namespace CASE.invoice
                     else
                     {
                         client.Send(msg);
-                    }
                     }
                 }
             }
