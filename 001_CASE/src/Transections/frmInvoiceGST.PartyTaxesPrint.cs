@@ -691,10 +691,8 @@ namespace CASE.Transections
                 MessageBox.Show("Un-Suffcient Rights");
                 return;
             }
-            DelInvoice(tbxInvoiceNo.Text);
-
             // In "CloseAfterEdit" mode the form is closed and disposed after a confirmed delete.
-            if (m_DelInvoiceConfirmed && m_InvoiceProcessMode.Equals("CloseAfterEdit"))
+            if (DelInvoice(tbxInvoiceNo.Text) && m_InvoiceProcessMode.Equals("CloseAfterEdit"))
             {
                 Close();
                 Dispose();
@@ -706,16 +704,14 @@ namespace CASE.Transections
         }
         /// <summary>
         /// Nothing happens unless the user confirms. Stock is adjusted before the voucher rows are
-        /// deleted, while the voucher still exists. ClearAll then resets the form.
+        /// deleted, while the voucher still exists. ClearAll then resets the form. Returns whether
+        /// the invoice was deleted.
         /// </summary>
-        private bool m_DelInvoiceConfirmed;
-
-        private void DelInvoice(String _InvNo)
+        private bool DelInvoice(String _InvNo)
         {
-            m_DelInvoiceConfirmed = false;
             if (string.IsNullOrEmpty(_InvNo))
             {
-                return;
+                return false;
             }
             if (MessageBox.Show("Are You Sure Want To Delete The COMPLETE INVOICE " , "DELETE", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
@@ -731,8 +727,9 @@ namespace CASE.Transections
                 DeleteVoucher("All");
 
                 ClearAll();
-                m_DelInvoiceConfirmed = true;
+                return true;
             }
+            return false;
         }
 
          /// <summary>

@@ -368,9 +368,8 @@ namespace CASE.Transections
                         MessageBox.Show("Un-Suffcient Rights");
                         break;
                     default:
-                        DelInvoice(tbxInvoiceNo.Text);
                         // In CloseAfterEdit mode the form closes and is disposed after a confirmed delete.
-                        if (m_DelInvoiceConfirmed && m_InvoiceProcessMode.Equals("CloseAfterEdit"))
+                        if (DelInvoice(tbxInvoiceNo.Text) && m_InvoiceProcessMode.Equals("CloseAfterEdit"))
                         {
                             Close();
                             Dispose();
@@ -385,15 +384,13 @@ namespace CASE.Transections
             }
         }
 
-        private bool m_DelInvoiceConfirmed;
-
-        private void DelInvoice(string _InvNo)
+        /// <summary>Returns whether the invoice was deleted.</summary>
+        private bool DelInvoice(string _InvNo)
         {
-            m_DelInvoiceConfirmed = false;
             // An empty number returns without asking.
             if (string.IsNullOrEmpty(_InvNo))
             {
-                return;
+                return false;
             }
 
 
@@ -410,8 +407,9 @@ namespace CASE.Transections
                 UpdateDBaseDT();
                 DeleteVoucher("All");
                 ClearAll();
-                m_DelInvoiceConfirmed = true;
+                return true;
             }
+            return false;
         }
         #endregion
 
