@@ -73,16 +73,6 @@ namespace CASE.Tests
             return main.MdiChildren.OfType<frmInvoiceGST>().Last();
         }
 
-        /// <summary>Presses key, with Ctrl held down on the X keyboard when ctrl is set, as the window reads Control.ModifierKeys.</summary>
-        private static void Key(Form form, Keys key, bool ctrl = false)
-        {
-            if (ctrl)
-                UI.HoldCtrl("windowfocus --sync " + form.Handle.ToInt64() + " keydown ctrl", Keys.Control);
-            UI.Call(form, "ProcessCmdKey", Message.Create(form.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero), key);
-            if (ctrl)
-                UI.HoldCtrl("keyup ctrl", Keys.None);
-        }
-
         /// <summary>Chooses the party in the list and leaves the box.</summary>
         private static void Party(frmInvoiceGST form, string name)
         {
@@ -112,7 +102,7 @@ namespace CASE.Tests
                 UI.Call(search, "SendValueBackToCaller");
             };
             pick.Start();
-            Key(form, Keys.F3);
+            UI.PressKey(form, Keys.F3);
             pick.Dispose();
             grid["Qty", row].Value = qty;
             grid.CurrentCell = grid["Amount", row];
@@ -136,7 +126,7 @@ namespace CASE.Tests
         {
             Dialogs.Reset();
             Grid(form).EndEdit();
-            Key(form, Keys.F10);
+            UI.PressKey(form, Keys.F10);
         }
 
         /// <summary>A sale of 3 T-shirts and a phone to Ram Stores (local), net 11980 + 1680.</summary>
@@ -247,16 +237,16 @@ namespace CASE.Tests
         {
             frmInvoiceGST form = SaveLocalSale();
             Dialogs.Reset();
-            Key(form, Keys.F9);
+            UI.PressKey(form, Keys.F9);
             Assert.Equal("Please Select the Invoice First", Dialogs.All);
             TypeNumber(form, "1");
             TELRIBEX.LOCAL_USER_GROUP = "USER";
             Dialogs.Reset();
-            Key(form, Keys.F9);
+            UI.PressKey(form, Keys.F9);
             Assert.Equal("Un-Suffcient Rights", Dialogs.All);
             TELRIBEX.LOCAL_USER_GROUP = "MAN";
             Dialogs.Reset();
-            Key(form, Keys.F9);
+            UI.PressKey(form, Keys.F9);
             Assert.Equal("Are You Sure Want To Delete The COMPLETE INVOICE ", Dialogs.All);
             Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblVouchM")));
             Assert.Equal(0L, Convert.ToInt64(Value("Select count(*) from tblVouchT")));
@@ -276,21 +266,21 @@ namespace CASE.Tests
                 Save(form);
             }
             Dialogs.Reset();
-            Key(form, Keys.ControlKey);
-            Key(form, Keys.F6, ctrl: true);                       // Ctrl+F6: first
+            UI.PressKey(form, Keys.ControlKey);
+            UI.PressKey(form, Keys.F6, ctrl: true);                       // Ctrl+F6: first
             Assert.Equal("1", UI.Text(form, "tbxInvoiceNo"));
-            Key(form, Keys.F7);                                   // F7: next
+            UI.PressKey(form, Keys.F7);                                   // F7: next
             Assert.Equal(new[] { "2", "Patel Agencies" }, new[] { UI.Text(form, "tbxInvoiceNo"), UI.Text(form, "cboPartyName") });
-            Key(form, Keys.ControlKey);
-            Key(form, Keys.F7, ctrl: true);                       // Ctrl+F7: last
+            UI.PressKey(form, Keys.ControlKey);
+            UI.PressKey(form, Keys.F7, ctrl: true);                       // Ctrl+F7: last
             Assert.Equal("3", UI.Text(form, "tbxInvoiceNo"));
-            Key(form, Keys.ControlKey);                           // Ctrl let go before F6
-            Key(form, Keys.F6);                                   // F6: previous
+            UI.PressKey(form, Keys.ControlKey);                           // Ctrl let go before F6
+            UI.PressKey(form, Keys.F6);                                   // F6: previous
             Assert.Equal("2", UI.Text(form, "tbxInvoiceNo"));
             Assert.False(Application.OpenForms.OfType<frmLoadingImage>().Any(f => f.Visible));
             Assert.Equal(new[] { "Change Made in the current Invoice Will not be saved , Continuew Anyway" }, Dialogs.All.Split(new[] { " | " }, StringSplitOptions.None).Distinct());
 
-            Key(form, Keys.F5);
+            UI.PressKey(form, Keys.F5);
             Assert.True(UI.Get<Panel>(form, "pnlSearchBill").Visible);
             UI.Type(form, "tbxSrchAcctName", "ram");
             UI.Call(form, "btnSearchBill_Click");
@@ -440,7 +430,7 @@ namespace CASE.Tests
             TypeNumber(form, "1");
             Assert.False(UI.Get<ToolStripButton>(form, "tsbLockUnlockInv").Enabled);   // a locked invoice's button is off for MAN and DEV
             Dialogs.Reset();
-            Key(form, Keys.F10);
+            UI.PressKey(form, Keys.F10);
             Assert.Equal("", Dialogs.All);                             // a locked invoice is not saved
             Sql("Update tblVouchM set IsLocked = 0");
             TELRIBEX.LOCAL_USER_GROUP = "DEV";
@@ -474,7 +464,7 @@ namespace CASE.Tests
         /// <summary>F4 on the opened invoice 1, the print style chosen in the box it shows, OK.</summary>
         private static void Print(frmInvoiceGST form, string style)
         {
-            Key(form, Keys.F4);
+            UI.PressKey(form, Keys.F4);
             Assert.True(UI.Get<GroupBox>(form, "grpbxPrintInvoice").Visible);
             Assert.Equal("GST Invoice A4", UI.Text(form, "cboPrintStyle"));
             UI.Get<ComboBox>(form, "cboPrintStyle").Text = style;
@@ -582,7 +572,7 @@ namespace CASE.Tests
             DataGridView grid = Grid(form);
             grid.CurrentCell = grid["ItemDesc", 1];
             grid.Focus();
-            Key(form, Keys.F2);
+            UI.PressKey(form, Keys.F2);
             Assert.True(UI.Get<GroupBox>(form, "grpbxSelAccouunts").Visible);
             Assert.Equal(new[] { "Sales Account", "CGST Payable", "SGST Payable", "IGST Payable", "Cess Payable" }, new[] { "cboAcctSelSalPur", "cboAcctSelCGST", "cboAcctSelSGST", "cboAcctSelIGST", "cboAcctSelCess" }.Select(c => UI.Text(form, c)));
             ComboBox sales = UI.Get<ComboBox>(form, "cboAcctSelSalPur");
@@ -593,8 +583,8 @@ namespace CASE.Tests
 
             grid.CurrentCell = grid["ItemDesc", 0];
             Dialogs.Reset();
-            Key(form, Keys.ControlKey);
-            Key(form, Keys.F9, ctrl: true);
+            UI.PressKey(form, Keys.ControlKey);
+            UI.PressKey(form, Keys.F9, ctrl: true);
             Assert.Equal("Are You Sure Want To Delete The Current Line", Dialogs.All);
             Assert.Equal(new[] { "Smart Phone", "" }, new[] { grid["ItemDesc", 0].Value, grid["ItemDesc", 1].Value });
             Assert.Equal("11,980.00", Label(form, "lblfInvGrandTotal"));
@@ -606,7 +596,7 @@ namespace CASE.Tests
         public void F1OpensTheHelpPageOfTheInvoiceType()
         {
             frmInvoiceGST form = Open("Sales GST");
-            Key(form, Keys.F1);
+            UI.PressKey(form, Keys.F1);
             frmHelpWIndow help = main.MdiChildren.OfType<frmHelpWIndow>().Single();
             Assert.Equal(new[] { "Invoices", TELRIBEX.mvpHelpURL + "Sale" }, new[] { help.Heading, help.URL });
         }

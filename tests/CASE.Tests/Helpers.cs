@@ -96,8 +96,18 @@ namespace CASE.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Presses key through the form's ProcessCmdKey, with Ctrl held down on the X keyboard when ctrl is set, as the windows read Control.ModifierKeys.</summary>
+        public static void PressKey(Form form, Keys key, bool ctrl = false)
+        {
+            if (ctrl)
+                HoldCtrl("windowfocus --sync " + form.Handle.ToInt64() + " keydown ctrl", Keys.Control);
+            Call(form, "ProcessCmdKey", Message.Create(form.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero), key);
+            if (ctrl)
+                HoldCtrl("keyup ctrl", Keys.None);
+        }
+
         /// <summary>Presses or lets go of Ctrl on the X keyboard through xdotool and waits until Control.ModifierKeys reads expected.</summary>
-        public static void HoldCtrl(string xdotool, Keys expected)
+        private static void HoldCtrl(string xdotool, Keys expected)
         {
             System.Diagnostics.Process.Start("xdotool", xdotool).WaitForExit();
             for (int i = 0; i < 100 && Control.ModifierKeys != expected; i++)
