@@ -95,8 +95,10 @@ namespace CASE
                     else if (fileoperation.ToLower().Contains("delete"))
                     {
                         string DBPATHLOC = content[1].Replace("\r", "");
-                        // Deletes the whole directory tree, including subfolders and files.
-                        Directory.Delete(DBPATHLOC, true);
+                        // Deletes the whole directory tree, including subfolders and files. A folder
+                        // already gone leaves nothing to do, and the file is still removed.
+                        if (Directory.Exists(DBPATHLOC))
+                            Directory.Delete(DBPATHLOC, true);
                     }
                     #endregion
 

@@ -386,7 +386,6 @@ namespace CASE
 
         private void DeleteInProc()
         {
-            mEntOpt = "D";
             if (mpCurID.Length == 0 || mpCurAcct.Length == 0)
             {
                 MessageBox.Show("No Records To Delete");
@@ -396,6 +395,7 @@ namespace CASE
             {
                 if (MessageBox.Show("Want To Delete " + tbxAcctName.Text, "Delete", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
+                    mEntOpt = "D";
                     StBar.Panels["StBarMode"].Text = "Delete";
 
                     UpdateDBase();
@@ -722,7 +722,8 @@ namespace CASE
         private void btnSTList_Click(object sender, EventArgs e)
         {
             SSWindows();
-            SetEntOpt("M");
+            // A cancelled search leaves the mode as it was; a chosen account was loaded for edit.
+            SetEntOpt(mEntOpt);
         }
 
         private void btnTSMP_Click(object sender, EventArgs e)

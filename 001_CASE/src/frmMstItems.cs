@@ -194,6 +194,10 @@ namespace CASE
             {
                 MessageBox.Show("No Records To Delete");
             }
+            else if (!ValidateDeletion())
+            {
+                MessageBox.Show("Item in use...  Can't delete");
+            }
             else if (MessageBox.Show("Want to Delete", "Delete " + tbxItemName.Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 SetEntOpt("D");

@@ -63,6 +63,11 @@ namespace CASE
 							// string literal.
 							string strSQL = "Update tblVouchRem set Remarks = '" + mstr.Replace("'", "''") + "' where InvID = " + rwCur["InvID"].ToString();
 							string ret = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, strSQL, TELRIBEX.ConnStrLOC);				
+							if (ret.Equals("Error"))
+							{
+								MessageBox.Show("Remarks of Invoice No " + rwCur["InvoiceNo"].ToString() + " could not be updated");
+								return;
+							}
 							 
 							vTotal = vTotal +pbInterval;
 							prgbrUpdateNar.Value = Convert.ToInt32(vTotal);

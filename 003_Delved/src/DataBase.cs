@@ -224,8 +224,8 @@ namespace Delved
             {
                 DataRow row = _dt.NewRow();
                 row["FldName"] = _FldName;
-                if (_FldType == Conversions.ToDouble("I") & _FldValue.Equals("")) _FldValue = 0;
-                else if (_FldType == Conversions.ToDouble("Img")) _FldValue = _FldValue;
+                if (_FldType == (double)SqlDbType.Int & _FldValue.Equals("")) _FldValue = 0;
+                else if (_FldType == (double)SqlDbType.Image) _FldValue = _FldValue;
 
                 row["FldVal"] = _FldValue.ToString();
                 row["FldType"] = _FldType.ToString();

@@ -113,7 +113,7 @@ namespace CASE.Tests
 
             fields = Fields();
             fields.Rows.Add(Sql.ReturnDataRowN(fields, "ItemName", "Ruler"));
-            fields.Rows.Add(Sql.ReturnDataRowN(fields, "Qty", "", (double)SqlDbType.Int));
+            fields.Rows.Add(DataBase.ReturnDataRowN(fields, "Qty", "", (double)SqlDbType.Int));
             fields.Rows.Add(Sql.ReturnDataRowN(fields, "Rate", "8.25", (double)SqlDbType.Float));
             Assert.Equal("1", Sql.ExecuteIMN("COMPACT", "tblItems", ref fields, conn, "A"));
             fields.Rows.RemoveAt(2);

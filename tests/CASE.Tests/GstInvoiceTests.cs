@@ -481,12 +481,14 @@ namespace CASE.Tests
         {
             Sql("Update tblAccountDet set CreditDays = 20 where AcctID = 1");
             frmInvoiceGST form = SaveLocalSale();
-            TypeNumber(form, "1");
+            Sql("Update tblVouchM set InvoiceNo = 40000");
+            Sql("Update tblVouchT set InvoiceNo = 40000");
+            TypeNumber(form, "40000");
             Dialogs.Reset();
             Print(form, "GST Invoice A4");
             Assert.Equal("", Dialogs.All);
             crvInvoiceGST window = Application.OpenForms.OfType<crvInvoiceGST>().Single();
-            Assert.Equal("Sales GST - Invoice No. :1", window.Text);
+            Assert.Equal("Sales GST - Invoice No. :40000", window.Text);
             DataSet data = ReportData(window);
             DataRow head = data.Tables["dtblISM"].Rows[0];
             Assert.Equal(new object[] { "Ram Stores", "15/03/2027", "04/04/2027", "07AABCR1111A1Z1", "07", 13660m }, new[] { "PartyName", "InvoiceDate", "Duedate", "PartyGSTIN", "OurStateCode", "GrandTotal" }.Select(c => head[c]));

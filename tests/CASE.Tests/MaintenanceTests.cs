@@ -479,6 +479,11 @@ namespace CASE.Tests
                 Program.DoLeftOverOperations();
                 Assert.False(Directory.Exists(company.Folder));
                 Assert.False(File.Exists(leftover));
+
+                // Asked again once the folder is gone, the start goes on and drops the file.
+                File.WriteAllText(leftover, "Delete\n" + company.Folder);
+                Program.DoLeftOverOperations();
+                Assert.False(File.Exists(leftover));
             }
         }
     }

@@ -271,6 +271,10 @@ INSERT INTO tblAgainstVoucherDet (InvoiceID, InvoiceType, AgnstInvoiceID, AgnstI
 
             UI.Type(ledger, "tbxSearchFilter", "CR-1");
             Assert.Equal(2, grid.CurrentCell.RowIndex);
+            UI.Type(ledger, "tbxSearchFilter", "balance");               // on from CR-1 to the closing balance
+            Assert.Equal(4, grid.CurrentCell.RowIndex);
+            UI.Call(ledger, "btnPrev_Click");                             // back to the opening balance's Particulars
+            Assert.Equal(1, grid.CurrentCell.RowIndex);
 
             Assert.True(Key(ledger, Keys.F4));
             crvAcctLedger print = Application.OpenForms.OfType<crvAcctLedger>().Last();

@@ -251,6 +251,8 @@ namespace CASE.Tests
             frmInvoiceSTD form = Open("Sales VAT");
             foreach (string party in new[] { "Local Party", "Outer Party" })
             {
+                if (party == "Outer Party")
+                    UI.Call(form, "NavigateInvoices", "Next");      // nothing after the new invoice 2
                 Party(form, party);
                 Line(form, 0, "Widget", 1);
                 Save(form);

@@ -221,15 +221,29 @@ namespace CASE.Tests
             UI.Call(form, "tsbLockUnlockInv_Click");
             Assert.Equal(0, Query("Select InvoiceNo from tblVouchM where IsLocked = 1").Rows.Count);
 
-            UI.Call(form, "btnSTNew_Click");
+            // Lines copied from voucher 1 into the opened voucher 2 are saved to voucher 2.
             UI.Call(form, "tsbVCopyFrom_Click");
             UI.Call(form, "btnSearchBill_Click");
             DataGridView found = UI.Get<DataGridView>(form, "dgvSearchBill");
             found.CurrentCell = found["InvoiceNo", found.Rows.Cast<DataGridViewRow>().First(r => r.Cells["InvoiceNo"].Value.ToString() == "1").Index];
             UI.Call(form, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(1, found.CurrentCell.RowIndex));
+            Line(form, 0, new DateTime(2027, 3, 2), null, 0, "Cash in Hand", 1, 1000);      // the date, which a copy leaves empty
+            UI.Call(form, "btnSave_Click");
+            Assert.Equal(new[] { "1 1000.00", "2 1000.00" }, Query("Select InvoiceNo, NetAmount from tblVouchM where InvoiceType = 'CON' order by InvoiceNo").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+
+            UI.Call(form, "btnSTNew_Click");
+            UI.Call(form, "tsbVCopyFrom_Click");
+            UI.Call(form, "btnSearchBill_Click");
+            found.CurrentCell = found["InvoiceNo", found.Rows.Cast<DataGridViewRow>().First(r => r.Cells["InvoiceNo"].Value.ToString() == "1").Index];
+            UI.Call(form, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(1, found.CurrentCell.RowIndex));
             DataGridView grid = UI.Get<DataGridView>(form, "dgvInvoice");
             Assert.Equal(new object[] { "State Bank", "Cash in Hand", 1000m }, new[] { grid["Debit Account", 0].Value, grid["Credit Account", 0].Value, grid["Amount", 0].Value });
             Assert.Equal("3", UI.Text(form, "tbxInvoiceNo"));
+            // Next finds nothing after a new voucher, which is still saved as a new one.
+            UI.Call(form, "btnTSMN_Click");
+            Line(form, 0, new DateTime(2027, 3, 3), null, 0, "Cash in Hand", 1, 1000);
+            UI.Call(form, "btnSave_Click");
+            Assert.Equal(1, Query("Select InvID from tblVouchM where InvoiceType = 'CON' and InvoiceNo = 3 and NetAmount = 1000").Rows.Count);
 
             UI.Call(form, "toolStripButton1_Click");
             Assert.EndsWith("Contra", main.MdiChildren.OfType<frmHelpWIndow>().Single().URL);

@@ -112,9 +112,15 @@ namespace CASE.Masters
 
         private void DeleteInProc()
         {
-            // Nothing is deleted unless the user answers Yes.
+            // Nothing is deleted unless the user answers Yes. The rates go as Save replaces them:
+            // the item's when opened from an item, the account's when opened from an account.
             if (System.Windows.Forms.MessageBox.Show("Are you sure to delete?", CASE.MessageCaptions.msgCaption, System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes) {
-                DeleteOldRates4Item();
+                if (CalledFrm.ToLower().Equals("account")) {
+                    DeleteOldRates4Account();
+                }
+                else {
+                    DeleteOldRates4Item();
+                }
             }
         }
 

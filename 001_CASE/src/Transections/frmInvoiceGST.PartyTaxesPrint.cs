@@ -843,9 +843,8 @@ namespace CASE.Transections
                              // report matches the current grid.
                              CalculateTaxBracketsHSNwise();
                              crvInvoiceGST repdoc = new crvInvoiceGST();
-                             // Convert.ToInt16 limits the invoice number to 32767. A non-numeric
-                             // number throws, and the catch below shows the message.
-                             repdoc.InvoiceNo = Convert.ToInt16(_InvNo);
+                             // A non-numeric number throws, and the catch below shows the message.
+                             repdoc.InvoiceNo = Convert.ToInt32(_InvNo);
                              repdoc.InvoiceAmount = Convert.ToDecimal(lblfInvGrandTotal.Text);
                              repdoc.InvoiceName = InvoiceName;
                              repdoc.InvoiceType = InvoiceType;

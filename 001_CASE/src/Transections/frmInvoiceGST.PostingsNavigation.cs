@@ -144,7 +144,6 @@ namespace CASE.Transections
                 newThread.Start();
                 try
                 {
-                    mEntOpt = "M";
                     btnTSVDeleteInvoice.Enabled = true;
                     InvID = GetInvoiceAID(_For);
                     if (InvID == 0)
@@ -153,6 +152,7 @@ namespace CASE.Transections
                     }
                     else
                     {
+                        mEntOpt = "M";
                         LoadInvoiceValues(tbxInvoiceNo.Text, InvID);
                     }
                 }

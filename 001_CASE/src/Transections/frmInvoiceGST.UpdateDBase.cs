@@ -639,8 +639,9 @@ namespace CASE.Transections
             {
                 // On failure the mode becomes "M", so a second save takes the edit path. It
                 // reverses and rewrites the invoice under the current mInvID instead of adding
-                // another header.
-                mEntOpt = "M";
+                // another header. A new invoice that failed before its header was written
+                // (mInvID still "0") stays in "A", so a second save adds it.
+                if (mInvID != "0") mEntOpt = "M";
                 MessageBox.Show(exep.Message);
             }
 

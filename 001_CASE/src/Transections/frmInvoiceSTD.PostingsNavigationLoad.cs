@@ -139,7 +139,6 @@ namespace CASE.Transections
         {
             if (MessageBox.Show("Change Made in the current Invoice Will not be saved , Continuew Anyway", "Continue", MessageBoxButtons.YesNoCancel) == System.Windows.Forms.DialogResult.Yes)
             {
-                mEntOpt = "M";
                 btnTSVDeleteInvoice.Enabled = true;
 
                 // The next invoice is looked up before the wait dialog opens: a message box shown
@@ -151,6 +150,7 @@ namespace CASE.Transections
                 }
                 else
                 {
+                    mEntOpt = "M";
                     System.Threading.Thread thLoadDialog;
                     frmLoadingImage processing = new frmLoadingImage();
                     thLoadDialog = new System.Threading.Thread(processing.LoadDialog);

@@ -545,9 +545,9 @@ namespace CASE.Transections
                         // dtTaxRates.
                         CalculateTaxBracketsHSNwise();
                         invoice.crvInvoiceGST _fInv = new invoice.crvInvoiceGST();
-                        // Numbers above 32767 throw an overflow, which the catch reports, and no
-                        // report form opens.
-                        _fInv.InvoiceNo = Convert.ToInt16(_InvNo);
+                        // A non-numeric number throws, which the catch reports, and no report form
+                        // opens.
+                        _fInv.InvoiceNo = Convert.ToInt32(_InvNo);
                         _fInv.InvoiceAmount = Convert.ToDecimal(lblfInvGrandTotal.Text);
                         _fInv.InvoiceName = InvoiceName;
                         _fInv.InvoiceType = InvoiceType;

@@ -593,8 +593,9 @@ namespace CASE.Transections
             {
                 // Setting the mode to "M" makes a retry take the modify path. That path reverses
                 // and deletes whatever is already posted under mInvID before writing again, so a
-                // half-finished save is not posted twice.
-                mEntOpt = "M";
+                // half-finished save is not posted twice. A new invoice that failed before its
+                // header was written (mInvID still "0") stays in "A", so a second save adds it.
+                if (mInvID != "0") mEntOpt = "M";
                 MessageBox.Show(exc.Message);
             }
         }

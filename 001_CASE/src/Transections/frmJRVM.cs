@@ -812,9 +812,8 @@ namespace CASE.Transections
             // Only Yes continues. No and Cancel both leave the current entry as it is.
             if (MessageBox.Show("Change Made in the current Voucher Will not be saved , Continue Anyway", "Continue", MessageBoxButtons.YesNoCancel) == DialogResult.Yes)
             {
-                // The form switches to modification mode before the lookup. It stays in that mode
-                // even when no voucher is found.
-                mEntOpt = "M";
+                // The form switches to modification mode only when a voucher is found. Otherwise
+                // it stays in the mode it had.
                 var mAutoID = GetInvoiceAID(_For);
                 if (mAutoID == 0)
                 {
@@ -822,6 +821,7 @@ namespace CASE.Transections
                 }
                 else
                 {
+                    mEntOpt = "M";
                     LoadInvoiceValues(tbxInvoiceNo.Text, mAutoID);
 
                 }
@@ -1134,16 +1134,17 @@ namespace CASE.Transections
         private void dgvSearchBill_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             string tblName = "";
-            InvoiceID = dgvSearchBill.CurrentRow.Cells["InvID"].Value.ToString();
             tblName = dgvSearchBill.CurrentRow.Cells["tblName"].Value.ToString();
             // In copy mode the chosen voucher's lines are loaded into the grid, and the entry mode
-            // stays as it was. Otherwise the voucher itself is opened for editing.
+            // and the voucher being entered stay as they were. Otherwise the voucher itself is
+            // opened for editing.
             if (msInvSearchMode.ToLower().Contains("copy"))
             {
-                FillGrid2Copy(InvoiceID);
+                FillGrid2Copy(dgvSearchBill.CurrentRow.Cells["InvID"].Value.ToString());
             }
             else
             {
+                InvoiceID = dgvSearchBill.CurrentRow.Cells["InvID"].Value.ToString();
                 mEntOpt = "M";
                 tbxInvoiceNo.Text = dgvSearchBill.CurrentRow.Cells["InvoiceNo"].Value.ToString();
                 LoadInvoiceValues(tbxInvoiceNo.Text, decimal.Parse(InvoiceID));
@@ -1153,14 +1154,12 @@ namespace CASE.Transections
 
         private void FillGrid2Copy(string mInvID2Copy)
         {
-            // InvoiceID already holds the chosen voucher's id, because the double-click handler
-            // sets it before calling here.
-            if (InvoiceID.Trim().Length > 0)
+            if (mInvID2Copy.Trim().Length > 0)
             {
                 var msSQL = "Select A.AcctName,T.NetAmount,T.ItemDesc,T.Sno,T.PartyID,T.DrCr From tblVouchT as T Left Outer Join tblAccounts as A on A.AcctID = T.PartyID ";
                 msSQL += " WHERE InvID = @InvID";
 
-                var dbResData1 = QueryTable(msSQL, new SqlParameter("@InvID", InvoiceID));
+                var dbResData1 = QueryTable(msSQL, new SqlParameter("@InvID", mInvID2Copy));
                 if (dbResData1 != null)
                 {
                     if (dbResData1.Rows.Count > 0)

@@ -1803,7 +1803,6 @@ namespace CASE.Transections
         {
             if (MessageBox.Show("Change Made in the current Voucher Will not be saved , Continue Anyway", "Continue", MessageBoxButtons.YesNoCancel) == DialogResult.Yes)
             {
-                mEntOpt = "M";
                 decimal InvID = GetInvoiceAID(_For);
                 if (InvID == 0)
                 {
@@ -1811,6 +1810,7 @@ namespace CASE.Transections
                 }
                 else
                 {
+                    mEntOpt = "M";
                     LoadInvoiceValues(tbxInvoiceNo.Text, InvID);
                 }
             }
@@ -2190,14 +2190,14 @@ namespace CASE.Transections
         private void dgvSearchBill_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             string LclTranTableName = "";
-            InvoiceID = dgvSearchBill.CurrentRow.Cells["InvID"].Value.ToString();
             LclTranTableName = dgvSearchBill.CurrentRow.Cells["tblName"].Value.ToString();
             if (msInvSearchMode.ToLower().Contains("copy"))
             {
-                FillGrid2Copy(InvoiceID);
+                FillGrid2Copy(dgvSearchBill.CurrentRow.Cells["InvID"].Value.ToString());
             }
             else 
             {
+                InvoiceID = dgvSearchBill.CurrentRow.Cells["InvID"].Value.ToString();
                 mEntOpt = "M";
                 tbxInvoiceNo.Text = dgvSearchBill.CurrentRow.Cells["InvoiceNo"].Value.ToString();    
                 LoadInvoiceValues(tbxInvoiceNo.Text, decimal.Parse(InvoiceID));
@@ -2207,12 +2207,12 @@ namespace CASE.Transections
 
         private void FillGrid2Copy(string mInvID2Copy)
         {
-            if (InvoiceID.Trim().Length > 0)
+            if (mInvID2Copy.Trim().Length > 0)
             {
                 string Qry = "Select A.AcctName,T.NetAmount,T.ItemDesc,T.Sno,T.PartyID,T.DrCr " +                    
                           "From tblVouchT as T " +
                           "Left Outer Join tblAccounts as A on A.AcctID = T.PartyID " +
-                          " WHERE InvID =" + InvoiceID;
+                          " WHERE InvID =" + mInvID2Copy;
                 DataTable tblT = Datas.GetDataTable(TELRIBEX.SERVERTYPE, Qry, "", "tblVouchT", "", TELRIBEX.ConnStrLOC, "", "", "");
                 if (tblT != null)
                 {

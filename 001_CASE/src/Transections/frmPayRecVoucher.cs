@@ -857,7 +857,7 @@ namespace CASE.Transections
 
 
             var FRV = new invoice.crvInvoiceGST(); 
-            FRV.InvoiceNo = Convert.ToInt16(_InvNo);
+            FRV.InvoiceNo = Convert.ToInt32(_InvNo);
             FRV.InvoiceName = InvoiceName;
             FRV.InvoiceType = InvoiceType;
             FRV.InvoiceCode = InvoiceCode;

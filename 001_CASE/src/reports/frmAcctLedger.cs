@@ -1027,7 +1027,8 @@ namespace CASE.reports
                         break;
                     }
                 }
-                iCol = 0;
+                // Only the first row scanned starts at iCol; earlier rows start at the last column.
+                iCol = dgvReport.Columns.Count - 1;
                 if (found == true)
                     break;
             }
