@@ -94,6 +94,16 @@ namespace CASE.Tests
             grid.CurrentCell = grid["Particulars", row];
         }
 
+        /// <summary>Copy From: searches the vouchers and double-clicks the one of that number.</summary>
+        private static void CopyFrom(frmJRVMulti form, string number)
+        {
+            UI.Call(form, "tsbVCopyFrom_Click");
+            UI.Call(form, "btnSearchBill_Click");
+            DataGridView found = UI.Get<DataGridView>(form, "dgvSearchBill");
+            found.CurrentCell = found["InvoiceNo", found.Rows.Cast<DataGridViewRow>().First(r => r.Cells["InvoiceNo"].Value.ToString() == number).Index];
+            UI.Call(form, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(1, found.CurrentCell.RowIndex));
+        }
+
         private void SaveJournal(decimal amount)
         {
             frmJRVMulti form = Open<frmJRVMulti>("Journal");
@@ -222,20 +232,13 @@ namespace CASE.Tests
             Assert.Equal(0, Query("Select InvoiceNo from tblVouchM where IsLocked = 1").Rows.Count);
 
             // Lines copied from voucher 1 into the opened voucher 2 are saved to voucher 2.
-            UI.Call(form, "tsbVCopyFrom_Click");
-            UI.Call(form, "btnSearchBill_Click");
-            DataGridView found = UI.Get<DataGridView>(form, "dgvSearchBill");
-            found.CurrentCell = found["InvoiceNo", found.Rows.Cast<DataGridViewRow>().First(r => r.Cells["InvoiceNo"].Value.ToString() == "1").Index];
-            UI.Call(form, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(1, found.CurrentCell.RowIndex));
+            CopyFrom(form, "1");
             Line(form, 0, new DateTime(2027, 3, 2), null, 0, "Cash in Hand", 1, 1000);      // the date, which a copy leaves empty
             UI.Call(form, "btnSave_Click");
             Assert.Equal(new[] { "1 1000.00", "2 1000.00" }, Query("Select InvoiceNo, NetAmount from tblVouchM where InvoiceType = 'CON' order by InvoiceNo").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
 
             UI.Call(form, "btnSTNew_Click");
-            UI.Call(form, "tsbVCopyFrom_Click");
-            UI.Call(form, "btnSearchBill_Click");
-            found.CurrentCell = found["InvoiceNo", found.Rows.Cast<DataGridViewRow>().First(r => r.Cells["InvoiceNo"].Value.ToString() == "1").Index];
-            UI.Call(form, "dgvSearchBill_CellDoubleClick", found, new DataGridViewCellEventArgs(1, found.CurrentCell.RowIndex));
+            CopyFrom(form, "1");
             DataGridView grid = UI.Get<DataGridView>(form, "dgvInvoice");
             Assert.Equal(new object[] { "State Bank", "Cash in Hand", 1000m }, new[] { grid["Debit Account", 0].Value, grid["Credit Account", 0].Value, grid["Amount", 0].Value });
             Assert.Equal("3", UI.Text(form, "tbxInvoiceNo"));
