@@ -400,7 +400,10 @@ namespace CASE
 
                     UpdateDBase();
 
-                    UpdateDBaseInDetail();
+                    if (isDataSaveSuccessfully)
+                    {
+                        UpdateDBaseInDetail();
+                    }
                     NavigateRecord("Next");
                 }
             }

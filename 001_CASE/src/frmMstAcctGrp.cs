@@ -228,9 +228,9 @@ namespace CASE
                     if (mEntOpt == "D")
                         miCRecNo--;
                     NavigateRecord("Next");
-                    // Edit mode is forced here even when the move found no record and switched to
-                    // New.
-                    SetEntOpt("M");
+                    // The mode is the one the move set: Edit on the record found, New when none
+                    // was found.
+                    SetEntOpt(mEntOpt);
                     StBar.Panels[0].Text = "Done";
                 }
                 catch (Exception ex)

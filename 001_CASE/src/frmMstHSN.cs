@@ -438,7 +438,8 @@ namespace CASE
         private void btnSTList_Click(object sender, EventArgs e)
         {
             SSWindows();
-            SetEntOpt("M");
+            // A cancelled search leaves the mode as it was; a chosen record was loaded for edit.
+            SetEntOpt(mEntOpt);
             
         }
 

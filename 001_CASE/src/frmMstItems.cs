@@ -232,6 +232,7 @@ namespace CASE
                         StBar.Panels["StBarMode"].Text = "Delete";
                         UpdateDBase();
                         ClearBoxes();
+                        SetEntOpt("A");
                     }
                 }
                 else 
@@ -256,9 +257,9 @@ namespace CASE
 
                 if (mEntOpt == "A" | mEntOpt == "M")
                 {
-                    // The hidden label takes the typed text, so ItemHSNCode is saved exactly as
-                    // entered.
-                    lblHSNCode.Text = tbxHSNCode.Text;
+                    // The hidden label takes the code that the typed HSN name or code resolves
+                    // to, or the typed text when the box is empty.
+                    lblHSNCode.Text = tbxHSNCode.Text.Length > 0 && GetHSNCodeTaxRates("UpdateControls") ? lblHSNCode.Text : tbxHSNCode.Text;
                     tbl = new DataTable("FnV");
                     tbl.Columns.Add("FldName", Type.GetType("System.String"));
                     tbl.Columns.Add("FldVal", Type.GetType("System.String"));

@@ -285,7 +285,7 @@ namespace CASE
 					vs.Rows.Add(Datas.ReturnDataRow(vs, "ShowDiscount", cboShowDiscount.Text));
 					vs.Rows.Add(Datas.ReturnDataRow(vs, "ShowBankColl", cboShowBankColl.Text));
 					vs.Rows.Add(Datas.ReturnDataRow(vs, "ShowAdvBal", cboShowAdvBal.Text));
-					vs.Rows.Add(Datas.ReturnDataRow(vs, "ShowCashColl", cboShowAdvBal.Text));
+					vs.Rows.Add(Datas.ReturnDataRow(vs, "ShowCashColl", cboShowCashColl.Text));
 					vs.Rows.Add(Datas.ReturnDataRow(vs, "VouchBackColor", tbxNumColorCode.Text));
 					vs.Rows.Add(Datas.ReturnDataRow(vs, "GRTotalROType", cboGRTotalROType.Text));
 

@@ -312,6 +312,7 @@ namespace Delved
                        
                             commSQL.Parameters.Add("@" + drSQL["FldName"], drSQL["FldType"]).Value = drSQL["FldVal"];
                         }
+                        else commSQL.Parameters.AddWithValue("@" + drSQL["FldName"], drSQL["FldVal"]);
                  
                     }
                
@@ -320,6 +321,7 @@ namespace Delved
                 intRet = commSQL.ExecuteNonQuery();
                 
                 strReturn = intRet.ToString();
+                connSQL.Close();
 
                 }
                 else if ((_ServerType.ToUpper().Trim() == "COMPACT"))
@@ -403,6 +405,7 @@ namespace Delved
                     intRet = commSQL.ExecuteNonQuery();
                     
                     strReturn =intRet.ToString();
+                    connSQL.Close();
 
                 }
                 else if ((_ServerType.ToUpper().Trim() == "COMPACT"))

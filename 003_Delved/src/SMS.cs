@@ -38,6 +38,7 @@ namespace Delved
 			string msg = null;
             msg = sms;
 
+            SetComPort(PortNo);
             Opens();
 
 				if (serialPort.IsOpen)
@@ -55,6 +56,7 @@ namespace Delved
 					}
 					catch (Exception ex)
 					{
+						return false;
 					}
 					finally
 					{
@@ -86,6 +88,7 @@ namespace Delved
 					}
 					catch (Exception ex)
 					{
+						return false;
 					}
 					finally
 					{

@@ -424,15 +424,17 @@ namespace CASE.Tests
             UI.Call(form, "tsbLockUnlockInv_Click");
             Assert.Equal(true, Value("Select IsLocked from tblVouchM"));
             Assert.False(UI.Get<ToolStripButton>(form, "btnTSVSave").Enabled);
+            Assert.False(UI.Get<ToolStripButton>(form, "tsbLockUnlockInv").Enabled);   // only MAN and DEV unlock
 
             TELRIBEX.LOCAL_USER_GROUP = "MAN";
             UI.Call(form, "btnTSVNew_Click");
             TypeNumber(form, "1");
-            Assert.False(UI.Get<ToolStripButton>(form, "tsbLockUnlockInv").Enabled);   // a locked invoice's button is off for MAN and DEV
             Dialogs.Reset();
             UI.PressKey(form, Keys.F10);
             Assert.Equal("", Dialogs.All);                             // a locked invoice is not saved
-            Sql("Update tblVouchM set IsLocked = 0");
+            Assert.True(UI.Get<ToolStripButton>(form, "tsbLockUnlockInv").Enabled);
+            UI.Call(form, "tsbLockUnlockInv_Click");
+            Assert.Equal(false, Value("Select IsLocked from tblVouchM"));
             TELRIBEX.LOCAL_USER_GROUP = "DEV";
             UI.Call(form, "btnTSVNew_Click");
             TypeNumber(form, "1");

@@ -272,12 +272,19 @@ namespace CASE.Tests
                         UI.Load(automatic);
                         Assert.True(automatic.IsDisposed);
                         Assert.Equal(1L, Convert.ToInt64(Value("SELECT COUNT(*) FROM States WHERE Name = 'Delhi NCR'", TELRIBEX.ResourcesConnStrLOC)));
+
+                        server.Kill();
+                        server.WaitForExit();
+                        Dialogs.Reset();
+                        UI.Call(form, "btnDUNV_Click");                 // the server can't be reached
+                        Assert.NotEmpty(Dialogs.Shown);
+                        Assert.DoesNotContain("Updation Successfully Done", results.Items.Cast<string>());
                     }
                 }
                 finally
                 {
                     Sql("UPDATE States SET Name = 'Delhi' WHERE Name = 'Delhi NCR'", TELRIBEX.ResourcesConnStrLOC);
-                    server.Kill();
+                    if (!server.HasExited) server.Kill();
                     File.Delete(updates);
                 }
             }

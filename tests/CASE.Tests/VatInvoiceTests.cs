@@ -369,7 +369,7 @@ namespace CASE.Tests
         }
 
         [Fact]
-        public void ALockedInvoiceCannotBeSavedAndItsLockButtonIsOffForAManager()
+        public void ALockedInvoiceCannotBeSavedAndOnlyAManagerUnlocksIt()
         {
             frmInvoiceSTD form = Open("Sales VAT");
             Party(form, "Local Party");
@@ -381,14 +381,16 @@ namespace CASE.Tests
             Assert.Equal("True True", Value("SELECT IsLocked FROM tblVouchM") + " " + Value("SELECT IsLocked FROM tblVouchT WHERE SNo = 1"));
             UI.Call(form, "tsbLockUnlockInv_Click");                 // a user's click always locks
             Assert.Equal("True", Value("SELECT IsLocked FROM tblVouchM"));
-            Assert.True(lockButton.Enabled);
+            Assert.False(lockButton.Enabled);
             Dialogs.Reset();
             Key(form, Keys.F10);
             Assert.Equal("", Dialogs.All);
 
             company.SignIn(TestCompany.ManagerPassword);
             Find(form, "1");
-            Assert.False(lockButton.Enabled);                        // unlocking is the account ledger's Lock/Unlock
+            Assert.True(lockButton.Enabled);
+            UI.Call(form, "tsbLockUnlockInv_Click");
+            Assert.Equal("False", Value("SELECT IsLocked FROM tblVouchM"));
         }
 
         [Fact]

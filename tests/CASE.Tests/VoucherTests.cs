@@ -139,6 +139,12 @@ namespace CASE.Tests
             Assert.Equal(new[] { 0m, 1500m }, Totals(1));
             Assert.Equal(new[] { 0m, 500m }, Totals(2));
             Assert.Equal("2", UI.Text(form, "tbxInvoiceNo"));
+
+            Line(form, 1, null, "Office Rent", 4, "State Bank", 2, 300);   // the first line left blank
+            grid["Date", 1].Value = "11/03/2027";
+            UI.Call(form, "btnSave_Click");
+            object second = Query("Select InvID from tblVouchM where InvoiceType = 'JRV' and InvoiceNo = 2").Rows[0][0];
+            Assert.Equal(new[] { "4 D 300.00", "2 C 300.00" }, Query("Select PartyID, DrCr, Amount from tblVouchT where InvID = " + second + " order by ID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
         }
 
         [Fact]
@@ -298,6 +304,11 @@ namespace CASE.Tests
             Dialogs.Reset();
             UI.Call(form, "btnTSML_Click");
             Assert.Contains("Reached at the limit", Dialogs.All);
+
+            grid["AcctName", 1].Value = "Office Rent"; grid["AcctID", 1].Value = 4; grid["DrCr", 1].Value = "Dr"; grid["Amount", 1].Value = 300m;   // the first line left blank
+            grid["AcctName", 2].Value = "Cash in Hand"; grid["AcctID", 2].Value = 1; grid["DrCr", 2].Value = "Cr"; grid["Amount", 2].Value = 300m;
+            UI.Call(form, "btnSave_Click");
+            Assert.Equal(new[] { "4 D", "1 C" }, Query("Select T.PartyID, T.DrCr from tblVouchT as T join tblVouchM as M on M.InvID = T.InvID where M.InvoiceType = 'JRV' order by T.ID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
         }
 
         [Fact]

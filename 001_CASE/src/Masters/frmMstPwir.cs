@@ -364,7 +364,11 @@ namespace CASE.Masters
                     dgvItemOrAcct.Columns["LastRate"].Visible = false;
                 }
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                // Save replaces every stored rate with the grid's, so it is turned off when the
+                // grid could not be filled.
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+                btnTSSave.Enabled = false;
             }
         }
     }

@@ -26,6 +26,7 @@ namespace CASE.Transections {
                         // Per-line amounts are reset so a row with empty cells does not inherit
                         // the previous row's values.
                         Qty = 0; Rate = 0; RateIncTax = 0; Amt = 0; disRate = 0;
+                        Cgstrate = 0; Sgstrate = 0; Igstrate = 0;
                         mdNetTaxAmt = 0; CgstAmt = 0; SgstAmt = 0; IgstAmt = 0;
                         mdDistotalAmt = 0; mdTotalAmt = 0; Cessrate = 0; Cessamt = 0;
                         if (dgvInvoice.Rows[i].Cells["Qty"].Value != null) {

@@ -489,11 +489,9 @@ namespace CASE.Transections
 
         private void setControlersforLockUnlockInvoice(bool IsLocked)
         {
-            // For "man" and "dev" users, a locked invoice also disables the lock button.
-            if ((TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev")) && IsLocked)
-            {
-                tsbLockUnlockInv.Enabled = false;
-            }
+            // Only "man" and "dev" can unlock, so a locked voucher turns the lock button off for
+            // every other group.
+            tsbLockUnlockInv.Enabled = !IsLocked || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev");
             mbisInvoiceLocked = IsLocked;
             tsbLockUnlockInv.Text = mbisInvoiceLocked ? "UnLock" : "Lock";
             pictureBox1.Visible = mbisInvoiceLocked;

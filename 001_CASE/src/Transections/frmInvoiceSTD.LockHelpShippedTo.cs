@@ -170,13 +170,9 @@ namespace CASE.Transections
 
         private void setControlersforLockUnlockInvoice(bool IsLocked)
         {
-            if (TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev"))
-            {
-                if (IsLocked)
-                {
-                    tsbLockUnlockInv.Enabled = false;
-                }
-            }
+            // Only "man" and "dev" can unlock, so a locked voucher turns the lock button off for
+            // every other group.
+            tsbLockUnlockInv.Enabled = !IsLocked || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev");
             mbisInvoiceLocked = IsLocked;
             tsbLockUnlockInv.Text = IsLocked ? "UnLock" : "Lock";
             pictureBox1.Visible = IsLocked;

@@ -618,6 +618,7 @@ namespace CASE.Transections
             }
 
 
+            bool IsMasterWritten = false;
             for (var i = 0; i <= dgvInvoice.Rows.Count - 1; i++)
             {
                 var IsIrVaildAC = false;
@@ -635,11 +636,12 @@ namespace CASE.Transections
                 {
                     try
                     {
-                        // The master record is written while handling grid row 0, before any
-                        // detail rows. In addition mode the new InvID is read back right after
-                        // that, because every detail row stores it.
-                        if (i == 0)
+                        // The master record is written while handling the first grid row that
+                        // has an account, before any detail rows. In addition mode the new InvID
+                        // is read back right after that, because every detail row stores it.
+                        if (!IsMasterWritten)
                         {
+                            IsMasterWritten = true;
                             DataTable FnV;
                             if (mEntOpt == "A" || mEntOpt == "M")
                             {
@@ -695,13 +697,14 @@ namespace CASE.Transections
                         }
                         var mTotAmt = decimal.Parse(dgvInvoice.Rows[i].Cells["Amount"].Value.ToString());
                         // Account totals are raised row by row with the same side text the grid
-                        // shows. An exception on one row is caught and the loop moves on to the
+                        // shows. An exception on one row is shown and the loop moves on to the
                         // next row.
                         UpdatetblAccounts(dgvInvoice.Rows[i].Cells["AcctID"].Value.ToString(), mTotAmt, dgvInvoice.Rows[i].Cells["DrCr"].Value.ToString(), "");
                     }
                     catch (Exception ex1)
                     {
                         ex = ex1;
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -1391,12 +1394,9 @@ namespace CASE.Transections
 
         private void setControlersforLockUnlockInvoice(Boolean IsLocked)
         {
-            // For "man" and "dev", opening a locked voucher disables the lock button. Every group
-            // gets the overlay and the read-only controls.
-            if ((TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev")) && IsLocked)
-            {
-                tsbLockUnlockInv.Enabled = false;
-            }
+            // Only "man" and "dev" can unlock, so a locked voucher turns the lock button off for
+            // every other group. Every group gets the overlay and the read-only controls.
+            tsbLockUnlockInv.Enabled = !IsLocked || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev");
             tsbLockUnlockInv.Text = IsLocked ? "UnLock" : "Lock";
             pictureBox1.Visible = IsLocked;
             grpbxInvDetail.Enabled = !IsLocked;

@@ -1608,6 +1608,7 @@ namespace CASE.Transections
 
             #region  Master Field
 
+            bool IsMasterWritten = false;
             for (int x = 0; x <= dgvInvoice.Rows.Count - 1; x++)
             {
                 string Sqry = "";
@@ -1652,8 +1653,9 @@ namespace CASE.Transections
                     //Master Balnk
                     try
                     {
-                        if (x ==0 & (mEntOpt=="A" | mEntOpt =="M"))
+                        if (!IsMasterWritten & (mEntOpt=="A" | mEntOpt =="M"))
                         {
+                            IsMasterWritten = true;
                             Sqry = "";
                             DataTable tblM = new DataTable("FnV");
                             tblM.Columns.Add("FldName", typeof(string));
@@ -2533,10 +2535,9 @@ namespace CASE.Transections
 
         private void setControlersforLockUnlockInvoice(bool IsLocked)
         {
-            if ((!TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") && !TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev")) && IsLocked)
-            {
-                tsbLockUnlockInv.Enabled = false;
-            }
+            // Only "man" and "dev" can unlock, so a locked voucher turns the lock button off for
+            // every other group.
+            tsbLockUnlockInv.Enabled = !IsLocked || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("man") || TELRIBEX.LOCAL_USER_GROUP.ToLower().Equals("dev");
 
             tsbLockUnlockInv.Text = IsLocked ? "UnLock" : "Lock";
             pictureBox1.Visible = IsLocked ? true : false;

@@ -171,6 +171,7 @@ namespace CASE.classes
                 {
                     tmpMessage += s;
                 }
+                MessageBox.Show(tmpMessage);
                 classes.clsXML.ListOfErrors = null;
             }
         }

@@ -463,7 +463,14 @@ namespace CASE.tools
 
     private void btnDUNV_Click(object sender, EventArgs e)
     {
-      checkUpdates();
+      try
+      {
+        checkUpdates();
+      }
+      catch (WebException Ex)
+      {
+        MessageBox.Show(Ex.Message);
+      }
     }
 
     public void checkUpdates()
@@ -506,7 +513,7 @@ namespace CASE.tools
         }
         else
         {
-          string CmdTxt = "CREATE TABLE [tblMyUpdates] ( [DUdt] datetime  NULL  , [DUBy] nvarchar(20) NULL  );";
+          string CmdTxt = "CREATE TABLE [tblMyUpdates] ( [DUdt] datetime  NULL  , [DUBy] nvarchar(20) NULL  , [DUVersion] nvarchar(50) NULL  );";
           string strAccess = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, CmdTxt, TELRIBEX.ConnStrLOC);
           if (strAccess == "-1")
           {

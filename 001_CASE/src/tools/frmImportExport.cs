@@ -729,10 +729,10 @@ namespace CASE.tools
                 {
                     DataRow row = dt.NewRow();
                     string txnDate = (((Excel.Range)xlWorksheet.Cells[i, 2]).Value2).ToString();
-                    // This path always reads the date from sheet column 2. The From date is
-                    // inclusive and the To date exclusive.
+                    // This path always reads the date from sheet column 2. The From day counts
+                    // whole; the To date is compared with the picker's time of day.
                     DateTime date = DateTime.ParseExact(txnDate.Substring(0, 10), cbotxnDateFormat.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    if (date < dtpTODate.Value && date >= dtpFromDate.Value)
+                    if (date < dtpTODate.Value && date >= dtpFromDate.Value.Date)
                     {
                         for (int j = 1; j <= colCount; j++)
                         {
