@@ -257,9 +257,9 @@ namespace CASE
 
                 if (mEntOpt == "A" | mEntOpt == "M")
                 {
-                    // The hidden label takes the code that the typed HSN name or code resolves
-                    // to, or the typed text when the box is empty.
-                    lblHSNCode.Text = tbxHSNCode.Text.Length > 0 && GetHSNCodeTaxRates("UpdateControls") ? lblHSNCode.Text : tbxHSNCode.Text;
+                    // The hidden label holds the code CheckValidity resolved from the typed HSN
+                    // name or code, or the typed text when the box is empty.
+                    lblHSNCode.Text = tbxHSNCode.Text.Length > 0 ? lblHSNCode.Text : tbxHSNCode.Text;
                     tbl = new DataTable("FnV");
                     tbl.Columns.Add("FldName", Type.GetType("System.String"));
                     tbl.Columns.Add("FldVal", Type.GetType("System.String"));
@@ -418,8 +418,8 @@ namespace CASE
 
         /// <summary>
         /// Checks run in order and only the first failure is reported. A non-empty HSN code must
-        /// exist in tblHSNSACRates. The lookup here passes an empty mode, so it checks without
-        /// touching the rate controls.
+        /// exist in tblHSNSACRates. The lookup also loads its code into the hidden label and its
+        /// rates and accounts into the controls, as leaving the HSN box does.
         /// </summary>
         private bool CheckValidity()
         {
@@ -446,7 +446,7 @@ namespace CASE
                 functionReturnValue = false;
             } else if (!string.IsNullOrEmpty(tbxHSNCode.Text)) 
             {
-                if (!GetHSNCodeTaxRates("")) 
+                if (!GetHSNCodeTaxRates("UpdateControls")) 
                 {
                     functionReturnValue = false;
                 }
