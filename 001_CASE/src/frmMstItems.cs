@@ -258,8 +258,8 @@ namespace CASE
                 if (mEntOpt == "A" | mEntOpt == "M")
                 {
                     // The hidden label holds the code CheckValidity resolved from the typed HSN
-                    // name or code, or the typed text when the box is empty.
-                    lblHSNCode.Text = tbxHSNCode.Text.Length > 0 ? lblHSNCode.Text : tbxHSNCode.Text;
+                    // name or code; an empty box saves no code.
+                    if (tbxHSNCode.Text.Length == 0) lblHSNCode.Text = "";
                     tbl = new DataTable("FnV");
                     tbl.Columns.Add("FldName", Type.GetType("System.String"));
                     tbl.Columns.Add("FldVal", Type.GetType("System.String"));
