@@ -497,7 +497,6 @@ namespace CASE
             catch(Exception ex)
             {
                 StBar.Panels[0].Text = "Failed";
-                IsDetailsRequired = false;
                 isDataSaveSuccessfully = false;
                 MessageBox.Show(ex.Message);
             }
@@ -638,7 +637,7 @@ namespace CASE
             if (this.CheckValidity())
             {
                 UpdateDBase();
-                if (IsDetailsRequired)
+                if (IsDetailsRequired && isDataSaveSuccessfully)
                 {
                     UpdateDBaseInDetail();
                 }
@@ -795,7 +794,7 @@ namespace CASE
                 IsDetailsRequired = dsCountries.Rows[0]["DetailsRequired"].ToString().ToLower().Equals("yes") ? true : false;
                 if (cboGroupType.Text.ToLower().Contains("bank"))
                 {
-                    tctrlAccountDet.Enabled = true;
+                    tctrlAccountDet.Visible = true;
                     gbxAdd.Visible = false;
                     gbxReg.Visible = false;
                     grpbxOther.Visible = false;

@@ -207,6 +207,15 @@ namespace Delved
                     SqlDataReader reader = cmd.ExecuteReader();
                     dt.Load(reader, LoadOption.OverwriteChanges);
                 }
+                else if (_ServerType.ToUpper() == "O")
+                {
+                    conn.Open();
+                    OleDbCommand cmd = new OleDbCommand(strSql, (OleDbConnection)conn);
+                    if (useCompValue)
+                        cmd.Parameters.AddWithValue("@CompValue", _CompValue ?? "");
+                    OleDbDataReader reader = cmd.ExecuteReader();
+                    dt.Load(reader, LoadOption.OverwriteChanges);
+                }
             }
             finally
             {

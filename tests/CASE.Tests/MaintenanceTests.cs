@@ -273,6 +273,15 @@ namespace CASE.Tests
                         Assert.True(automatic.IsDisposed);
                         Assert.Equal(1L, Convert.ToInt64(Value("SELECT COUNT(*) FROM States WHERE Name = 'Delhi NCR'", TELRIBEX.ResourcesConnStrLOC)));
 
+                        // An update that fails is reported and asked for again: the last update date stays.
+                        File.AppendAllText(updates, "20991231 11:00:00\tdata\tUPDATE tblNoSuchTable SET Name = ''\n");
+                        object checkedAt = Value("SELECT DUdt FROM tblMyUpdates");
+                        Dialogs.Reset();
+                        UI.Call(form, "btnDUNV_Click");
+                        Assert.Equal("Updation Failed", Dialogs.All);
+                        Assert.DoesNotContain("Updation Successfully Done", results.Items.Cast<string>());
+                        Assert.Equal(checkedAt, Value("SELECT DUdt FROM tblMyUpdates"));
+
                         server.Kill();
                         server.WaitForExit();
                         Dialogs.Reset();

@@ -234,6 +234,10 @@ namespace CASE.Tests
             UI.Call(form, "tsbLockUnlockInv_Click");
             Assert.Equal(2, Query("Select InvoiceNo from tblVouchM where InvoiceType = 'CON' and IsLocked = 1").Rows.Cast<DataRow>().Single()[0]);
             Assert.False(UI.Get<ToolStripButton>(form, "btnTSVSave").Enabled);
+            UI.Call(form, "btnSTNew_Click");                 // a new voucher after the locked one is open to entry
+            Assert.True(UI.Get<ToolStripButton>(form, "btnTSVSave").Enabled);
+            Assert.True(UI.Get<GroupBox>(form, "grpbxInvDetail").Enabled);
+            UI.Call(form, "btnTSML_Click");
             UI.Call(form, "tsbLockUnlockInv_Click");
             Assert.Equal(0, Query("Select InvoiceNo from tblVouchM where IsLocked = 1").Rows.Count);
 
@@ -271,9 +275,11 @@ namespace CASE.Tests
             Assert.Equal(new object[] { "Office Rent", "Dr", 1500m, "Cash in Hand", "Cr", 1500m }, new[] { grid["AcctName", 0].Value, grid["DrCr", 0].Value, grid["Amount", 0].Value, grid["AcctName", 1].Value, grid["DrCr", 1].Value, grid["Amount", 1].Value });
             Assert.Equal(new DateTime(2027, 3, 15), UI.Get<DateTimePicker>(form, "dtpInvDate").Value.Date);
 
+            grid["Amount", 0].Value = DBNull.Value;           // an emptied amount
+            UI.Call(form, "btnSave_Click");
             grid["Amount", 0].Value = 1200m;
             UI.Call(form, "btnSave_Click");
-            Assert.Equal("Debit-Credit MisMatch", Dialogs.All);
+            Assert.Equal("Debit-Credit MisMatch | Debit-Credit MisMatch", Dialogs.All);
             Assert.Equal(new[] { 1500m, 0m }, Totals(4));
 
             grid["Amount", 1].Value = 1200m;
@@ -309,6 +315,12 @@ namespace CASE.Tests
             grid["AcctName", 2].Value = "Cash in Hand"; grid["AcctID", 2].Value = 1; grid["DrCr", 2].Value = "Cr"; grid["Amount", 2].Value = 300m;
             UI.Call(form, "btnSave_Click");
             Assert.Equal(new[] { "4 D", "1 C" }, Query("Select T.PartyID, T.DrCr from tblVouchT as T join tblVouchM as M on M.InvID = T.InvID where M.InvoiceType = 'JRV' order by T.ID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+
+            UI.Call(form, "btnTSML_Click");
+            UI.Call(form, "tsbLockUnlockInv_Click");
+            Assert.False(UI.Get<GroupBox>(form, "grpbxInvDetail").Enabled);
+            UI.Call(form, "btnSTNew_Click");                 // a new voucher after the locked one is open to entry
+            Assert.True(UI.Get<GroupBox>(form, "grpbxInvDetail").Enabled);
         }
 
         [Fact]

@@ -174,6 +174,7 @@ namespace CASE.Transections
             lblCredit.Text = "0.00";
             lblDebit.Text = "0.00";
             IsVoucherLoading = false;
+            setControlersforLockUnlockInvoice(false);
         }
 
         private void frmJrV_Load(object sender, EventArgs e)
@@ -489,7 +490,8 @@ namespace CASE.Transections
                 row.Cells["SNo"].Value = i + 1;
                 if (row.Cells["Amount"].Value != null)
                 {
-                    mAmount = decimal.Parse(row.Cells["Amount"].Value.ToString());
+                    // An emptied amount counts as 0.
+                    decimal.TryParse(row.Cells["Amount"].Value.ToString(), out mAmount);
                     if (mAmount > 0)
                     {
                         var mDC = row.Cells["DrCr"].Value.ToString();

@@ -1172,6 +1172,7 @@ namespace CASE.Transections
             SetGrid();
             lblTotal.Text = "0.00";
             IsVoucherLoading = false;
+            setControlersforLockUnlockInvoice(false);
         }
 
         private void frmJrV_Load(object sender, EventArgs e)

@@ -86,7 +86,8 @@ namespace CASE.classes
                 foreach (DataRow dr in dT.Rows)
                 {
                     AcctName = dr["AcctName"].ToString();
-                    ITax = dr["Pin"].ToString();
+                    // A "D" or "d" in DebitCredit marks a debit entry, which is deemed positive.
+                    ITax = dr["DebitCredit"].ToString().ToLower().Equals("d") ? "Yes" : "No";
                     OpBal = dr["OpeningBalance"].ToString();
 
 
@@ -115,8 +116,8 @@ namespace CASE.classes
                                             new XElement("LEDGERNAME", ""),
                                             new XElement("ISDEEMEDPOSITIVE", ITax),
                                             new XElement("LEDGERFROMITEM", ""),
-                                            new XElement("ISPARTYLEDGER", "India"),
-                                            new XElement("ISLASTDEEMEDPOSITIVE", "Regular"),
+                                            new XElement("ISPARTYLEDGER", "No"),
+                                            new XElement("ISLASTDEEMEDPOSITIVE", ITax),
                                             new XElement("AMOUNT", OpBal))
                                      )
 

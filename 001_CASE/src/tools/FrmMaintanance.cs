@@ -411,6 +411,7 @@ namespace CASE.tools
           int Progressional = (returnArray.Length > 0 ? 100 / returnArray.Length : 100);
           string f;
           f = "";
+          bool IsFailed = false;
           for (int j = 0; j <= returnArray.Length - 1; j += 2)
           {
             // 'Conn Selection
@@ -439,15 +440,19 @@ namespace CASE.tools
             try
             {
               strAccess = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, returnArray[j + 1].ToString(), ConnSelect);
+              if (strAccess == "Error") IsFailed = true;
               f = f + returnArray[j + 1].ToString() + Environment.NewLine;
               prbar.Value += Progressional;
             }
             catch (Exception Exx)
             {
+              IsFailed = true;
             }
             lsbxResults.Items[UpdatingVal] = lsbxResults.Items[UpdatingVal].ToString() + ".";
             Application.DoEvents();
           }
+          // A failed update keeps the last update date, so the next check asks for it again.
+          if (IsFailed) throw new Exception("Updation Failed");
 
           string CmdTxt = "Update tblMyUpdates set DUDt = '" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + "',DUby = '" + SqlText(TELRIBEX.LOCAL_USER_GROUP) + "',DUVersion = '" + Application.ProductVersion + "'";
           string strResult = Datas.ExecuteQuery(TELRIBEX.SERVERTYPE, CmdTxt, TELRIBEX.ConnStrLOC);
@@ -467,7 +472,7 @@ namespace CASE.tools
       {
         checkUpdates();
       }
-      catch (WebException Ex)
+      catch (Exception Ex)
       {
         MessageBox.Show(Ex.Message);
       }

@@ -5,7 +5,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using Excel = Microsoft.Office.Interop.Excel;
 using CASE.classes;
 
@@ -605,7 +607,9 @@ namespace CASE.tools
 
                     for (int i = 0; i <= lines.Length - 1; i++)
                     {
-                        string[] fields = lines[i].Split(',');
+                        // A comma inside double quotes belongs to the field, and the quotes around
+                        // a field are dropped, so "NEFT, SALARY" stays one field.
+                        string[] fields = Regex.Split(lines[i], ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)").Select(f => Regex.Replace(f, "^\"|\"$", "").Replace("\"\"", "\"")).ToArray();
                         DataRow drRow = dt.NewRow();
                         for (int j = 0; j <= fields.Length - 1; j++)
                         {
@@ -885,6 +889,8 @@ namespace CASE.tools
                     cboColInstrumentNo.DataSource = dt;
                     cboColInstrumentNo.ValueMember = "ColumnIndex";
                     cboColInstrumentNo.DisplayMember = "ColumnName";
+                    // The instrument column is optional, so none is chosen until the user picks one.
+                    cboColInstrumentNo.SelectedIndex = -1;
 
                     pnlColNamesNIndices.Visible = true;
                 }
@@ -1238,6 +1244,8 @@ namespace CASE.tools
 
                     ds1.Rows.Add(Datas.ReturnDataRow(ds1, "InvID", InvID.ToString(), ""));
                     ds1.Rows.Add(Datas.ReturnDataRow(ds1, "Remarks", dgridRow[cboColDesc.Text].ToString(), ""));
+                    // The mode is taken from the description column chosen for the import.
+                    dgridRow["Mode"] = checkMode(dgridRow, dgridRow.Table.Columns.IndexOf(cboColDesc.Text));
                     ds1.Rows.Add(Datas.ReturnDataRow(ds1, "ModeOfPay", dgridRow["Mode"].ToString(), ""));
                     // InstrumentNo is written only when an instrument column was chosen; otherwise
                     // the field is left out of the insert.
@@ -1296,8 +1304,8 @@ namespace CASE.tools
 
                     foreach (DataGridViewRow row in dgvReport.Rows)
                     {
-                        // The description combo's value is used as a cell index into the grid row.
-                        int DescriptionColumn = Convert.ToInt16(cboColDesc.SelectedValue);
+                        // The description column is found by its name, as the import finds it.
+                        string DescriptionColumn = cboColDesc.Text;
 
                         if (row.Cells[DescriptionColumn].Value.ToString() == dgvReport.Rows[CurrentRow].Cells[DescriptionColumn].Value.ToString())
                         {
